@@ -1,4 +1,5 @@
 using UnityEngine;
+using EvdeRo;
 using System.Collections;
 using System.Collections.Generic;
 

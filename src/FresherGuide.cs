@@ -51,6 +51,8 @@ public class FresherGuide : MonoBehaviour
         }
     }
 
+    public class Stage { public const int Defeat = 0, FormationSet = 1, BagSell = 2, CardEvolve = 7; }
+    public class E_GuildType { public const int Guild_MainUI = 0; }
     private GuideConfig[] _steps;
 
     public static FresherGuide Instance;

@@ -61,7 +61,7 @@ public class FriendApplyUI : MonoBehaviour
             IPlayerInfoList NewItems = m_FS.getMyApplyFriends();
             for (int i = 0; i < NewItems.getCount(); i++)
             {
-                PlayerInfo Info = NewItems.getItem(i);
+                EvdeRo.PlayerInfo Info = NewItems.getItem(i);
                 GameObject obj = UnityEngine.Object.Instantiate(ItemPrefab.gameObject) as GameObject;
                 if (obj != null)
                 {

@@ -16,7 +16,7 @@ public class FriendInfo : MonoBehaviour
     public string m_LastLoginDayText;
     public string m_LastLoginWeekText;
     public UISprite m_spMainCard;
-    public PlayerInfo m_PlayerInfo;
+    public EvdeRo.PlayerInfo m_PlayerInfo;
     public string[] PlayerActivityText;
     #endregion
 
@@ -35,7 +35,7 @@ public class FriendInfo : MonoBehaviour
     /// <summary>
     /// Init,
     /// </summary>
-    public void Init(PlayerInfo PlayerInfo)
+    public void Init(EvdeRo.PlayerInfo PlayerInfo)
     {
         m_PlayerInfo = PlayerInfo;
         m_labLevel.text = "Lv "+m_PlayerInfo.Level.ToString();

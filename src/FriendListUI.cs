@@ -66,7 +66,7 @@ public class FriendListUI : MonoBehaviour
             IPlayerInfoList NewItems = m_FS.getMyFriends();
             for (int i = 0; i < NewItems.getCount(); i++)
             {
-                PlayerInfo Info = NewItems.getItem(i);
+                EvdeRo.PlayerInfo Info = NewItems.getItem(i);
                 GameObject obj = UnityEngine.Object.Instantiate(ItemPrefab.gameObject) as GameObject;
                 if (obj != null)
                 {

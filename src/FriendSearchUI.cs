@@ -74,7 +74,7 @@ public class FriendSearchUI : MonoBehaviour
             }
             for (int i = 0; i < NewItems.getCount(); i++)
             {
-                PlayerInfo Info = NewItems.getItem(i);
+                EvdeRo.PlayerInfo Info = NewItems.getItem(i);
                 GameObject obj = UnityEngine.Object.Instantiate(ItemPrefab.gameObject) as GameObject;
                 if (obj != null)
                 {

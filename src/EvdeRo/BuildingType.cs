@@ -1,0 +1,11 @@
+namespace EvdeRo {
+
+public enum BuildingType {
+  btHome,
+  btBar,
+  btCoffer,
+  btObelisk,
+  btSkillCollege
+}
+
+}

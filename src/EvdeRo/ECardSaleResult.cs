@@ -1,0 +1,7 @@
+namespace EvdeRo {
+
+public enum ECardSaleResult {
+  csrOK
+}
+
+}

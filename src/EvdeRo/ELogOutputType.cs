@@ -1,0 +1,9 @@
+namespace EvdeRo {
+
+public enum ELogOutputType {
+  lotConsole,
+  lotFile,
+  lotDB
+}
+
+}

@@ -1,0 +1,9 @@
+namespace EvdeRo {
+
+public enum ELoggerLevel {
+  llStandard,
+  llWarnings,
+  llErrors
+}
+
+}

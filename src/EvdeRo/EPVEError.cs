@@ -1,0 +1,9 @@
+namespace EvdeRo {
+
+public enum EPVEError {
+  peOk,
+  peCardBagIsFull,
+  peEquipBagIsFull
+}
+
+}

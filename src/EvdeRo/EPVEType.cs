@@ -1,0 +1,9 @@
+namespace EvdeRo {
+
+public enum EPVEType {
+  ptNormal,
+  ptElite,
+  ptActivity
+}
+
+}

@@ -1,0 +1,10 @@
+namespace EvdeRo {
+
+public enum EquipType {
+  etUndefined,
+  etWeapon,
+  etArmor,
+  etJewelry
+}
+
+}

@@ -1,0 +1,8 @@
+namespace EvdeRo {
+
+public enum MailState {
+  msNew,
+  msReadAndTaken
+}
+
+}

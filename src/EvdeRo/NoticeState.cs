@@ -1,0 +1,7 @@
+namespace EvdeRo {
+
+public enum NoticeState {
+  nsNew
+}
+
+}

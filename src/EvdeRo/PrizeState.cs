@@ -1,0 +1,8 @@
+namespace EvdeRo {
+
+public enum PrizeState {
+  psReady,
+  psTaken
+}
+
+}

@@ -1,0 +1,6 @@
+namespace EvdeRo {
+
+public enum eReliableType {
+}
+
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// Fresher guide stages started by a type, cast to int for FresherGuide.
+/// </summary>
+public enum GuideType
+{
+    Second = 12,
+}
