@@ -51,50 +51,26 @@ partial class EvdeRoCorePINVOKE {
     }
   }
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_BuildingItem_Description_get")]
-  public static extern string BuildingItem_Description_get(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_BuildingItem_Description_set")]
   public static extern void BuildingItem_Description_set(HandleRef jarg1, string jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_BuildingItem_Name_get")]
-  public static extern string BuildingItem_Name_get(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_BuildingItem_Name_set")]
   public static extern void BuildingItem_Name_set(HandleRef jarg1, string jarg2);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_BuildingLevelItem_CoinUpperLimit_get")]
-  public static extern int BuildingLevelItem_CoinUpperLimit_get(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_BuildingLevelItem_CoinUpperLimit_set")]
   public static extern void BuildingLevelItem_CoinUpperLimit_set(HandleRef jarg1, int jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_BuildingLevelItem_Coin_get")]
-  public static extern int BuildingLevelItem_Coin_get(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_BuildingLevelItem_Coin_set")]
   public static extern void BuildingLevelItem_Coin_set(HandleRef jarg1, int jarg2);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_BuildingLevelItem_IncCardBagCapacity_get")]
-  public static extern int BuildingLevelItem_IncCardBagCapacity_get(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_BuildingLevelItem_IncCardBagCapacity_set")]
   public static extern void BuildingLevelItem_IncCardBagCapacity_set(HandleRef jarg1, int jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_BuildingLevelItem_IncFriendUpperLimit_get")]
-  public static extern int BuildingLevelItem_IncFriendUpperLimit_get(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_BuildingLevelItem_IncFriendUpperLimit_set")]
   public static extern void BuildingLevelItem_IncFriendUpperLimit_set(HandleRef jarg1, int jarg2);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_BuildingLevelItem_RelatedLevel_get")]
-  public static extern int BuildingLevelItem_RelatedLevel_get(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_BuildingLevelItem_RelatedLevel_set")]
   public static extern void BuildingLevelItem_RelatedLevel_set(HandleRef jarg1, int jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_BuildingLevelItem_UpgradeConsumedCoin_get")]
-  public static extern int BuildingLevelItem_UpgradeConsumedCoin_get(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_BuildingLevelItem_UpgradeConsumedCoin_set")]
   public static extern void BuildingLevelItem_UpgradeConsumedCoin_set(HandleRef jarg1, int jarg2);
@@ -858,53 +834,26 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_GankTopListItem_Score_set")]
   public static extern void GankTopListItem_Score_set(HandleRef jarg1, int jarg2);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_Goods_CanBuy_get")]
-  public static extern bool Goods_CanBuy_get(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_Goods_CanBuy_set")]
   public static extern void Goods_CanBuy_set(HandleRef jarg1, bool jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_Goods_Id_get")]
-  public static extern int Goods_Id_get(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_Goods_Id_set")]
   public static extern void Goods_Id_set(HandleRef jarg1, int jarg2);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_Goods_Name_get")]
-  public static extern string Goods_Name_get(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_Goods_Name_set")]
   public static extern void Goods_Name_set(HandleRef jarg1, string jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_Goods_Price_get")]
-  public static extern int Goods_Price_get(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_Goods_Price_set")]
   public static extern void Goods_Price_set(HandleRef jarg1, int jarg2);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_Goods_Quantity_get")]
-  public static extern int Goods_Quantity_get(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_Goods_Quantity_set")]
   public static extern void Goods_Quantity_set(HandleRef jarg1, int jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_Goods_RemainderBuyTimes_get")]
-  public static extern int Goods_RemainderBuyTimes_get(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_Goods_RemainderBuyTimes_set")]
   public static extern void Goods_RemainderBuyTimes_set(HandleRef jarg1, int jarg2);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_Goods_Type_get")]
-  public static extern int Goods_Type_get(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_Goods_Type_set")]
   public static extern void Goods_Type_set(HandleRef jarg1, int jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IAccountListener_SWIGUpcast")]
-  public static extern IntPtr IAccountListener_SWIGUpcast(IntPtr jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IAccountListener_director_connect")]
-  public static extern void IAccountListener_director_connect(HandleRef jarg1, IAccountListener.SwigDelegateIAccountListener_0 jarg2, IAccountListener.SwigDelegateIAccountListener_1 jarg3, IAccountListener.SwigDelegateIAccountListener_2 jarg4, IAccountListener.SwigDelegateIAccountListener_3 jarg5, IAccountListener.SwigDelegateIAccountListener_4 jarg6, IAccountListener.SwigDelegateIAccountListener_5 jarg7, IAccountListener.SwigDelegateIAccountListener_6 jarg8);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IAccountListener_onAccountBeginLogin")]
   public static extern void IAccountListener_onAccountBeginLogin(HandleRef jarg1, HandleRef jarg2, HandleRef jarg3);
@@ -933,15 +882,6 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IAccount_getPassword")]
   public static extern string IAccount_getPassword(HandleRef jarg1);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IAccount_getPreAccount")]
-  public static extern string IAccount_getPreAccount(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IAccount_getPrePassword")]
-  public static extern string IAccount_getPrePassword(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IAccount_getPreServer")]
-  public static extern string IAccount_getPreServer(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IAccount_getServerName")]
   public static extern string IAccount_getServerName(HandleRef jarg1);
 
@@ -960,21 +900,6 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IAccount_regist")]
   public static extern void IAccount_regist(HandleRef jarg1, string jarg2, string jarg3, string jarg4, string jarg5);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IAccount_registerListener")]
-  public static extern void IAccount_registerListener(HandleRef jarg1, HandleRef jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IAccount_setPreAccount")]
-  public static extern void IAccount_setPreAccount(HandleRef jarg1, string jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IAccount_setPrePassword")]
-  public static extern void IAccount_setPrePassword(HandleRef jarg1, string jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IAccount_setPreServer")]
-  public static extern void IAccount_setPreServer(HandleRef jarg1, string jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IAccount_unregisterListener")]
-  public static extern void IAccount_unregisterListener(HandleRef jarg1, HandleRef jarg2);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IAutoSkillRefresherListener_SWIGUpcast")]
   public static extern IntPtr IAutoSkillRefresherListener_SWIGUpcast(IntPtr jarg1);
 
@@ -990,9 +915,6 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IAutoSkillRefresher_getCurrentAutoSkill")]
   public static extern string IAutoSkillRefresher_getCurrentAutoSkill(HandleRef jarg1);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IAutoSkillRefresher_getHighQualityProbability")]
-  public static extern float IAutoSkillRefresher_getHighQualityProbability(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IAutoSkillRefresher_getMinValidCardQuality")]
   public static extern ushort IAutoSkillRefresher_getMinValidCardQuality(HandleRef jarg1);
 
@@ -1004,12 +926,6 @@ partial class EvdeRoCorePINVOKE {
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IAutoSkillRefresher_getTargetCardId")]
   public static extern IntPtr IAutoSkillRefresher_getTargetCardId(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IAutoSkillRefresher_getWillConsumeGold")]
-  public static extern int IAutoSkillRefresher_getWillConsumeGold(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IAutoSkillRefresher_loadFromBuffer")]
-  public static extern void IAutoSkillRefresher_loadFromBuffer(HandleRef jarg1, IntPtr jarg2, int jarg3);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IAutoSkillRefresher_loadFromFile")]
   public static extern void IAutoSkillRefresher_loadFromFile(HandleRef jarg1, string jarg2);
@@ -1038,12 +954,6 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IBuildingLevelTable_getBuildingLevelByRelatedLevel")]
   public static extern int IBuildingLevelTable_getBuildingLevelByRelatedLevel(HandleRef jarg1, int jarg2);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IBuildingLevelTable_getItem")]
-  public static extern IntPtr IBuildingLevelTable_getItem(HandleRef jarg1, int jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IBuildingLevelTable_getMaxBuildingLevel")]
-  public static extern int IBuildingLevelTable_getMaxBuildingLevel(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IBuildingLevelTable_getMinBuildingLevel")]
   public static extern int IBuildingLevelTable_getMinBuildingLevel(HandleRef jarg1);
 
@@ -1071,12 +981,6 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IBuildingManager_cleanLevyCooling")]
   public static extern int IBuildingManager_cleanLevyCooling(HandleRef jarg1);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IBuildingManager_getBuildingLevelTable")]
-  public static extern IntPtr IBuildingManager_getBuildingLevelTable(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IBuildingManager_getBuildingTable")]
-  public static extern IntPtr IBuildingManager_getBuildingTable(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IBuildingManager_getCastleFormTable")]
   public static extern IntPtr IBuildingManager_getCastleFormTable(HandleRef jarg1);
 
@@ -1091,9 +995,6 @@ partial class EvdeRoCorePINVOKE {
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IBuildingManager_levy")]
   public static extern int IBuildingManager_levy(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IBuildingManager_loadFromBuffer")]
-  public static extern void IBuildingManager_loadFromBuffer(HandleRef jarg1, IntPtr jarg2, int jarg3);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IBuildingManager_loadFromFile")]
   public static extern void IBuildingManager_loadFromFile(HandleRef jarg1, string jarg2);
@@ -1110,9 +1011,6 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IBuildingManager_upgrade")]
   public static extern int IBuildingManager_upgrade(HandleRef jarg1, int jarg2);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IBuildingTable_getItem")]
-  public static extern IntPtr IBuildingTable_getItem(HandleRef jarg1, int jarg2);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_ICardEvolveRelation_getEvolvedCardName")]
   public static extern string ICardEvolveRelation_getEvolvedCardName(HandleRef jarg1);
 
@@ -1127,12 +1025,6 @@ partial class EvdeRoCorePINVOKE {
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_ICardEvolveTable_findByTargetCardName")]
   public static extern IntPtr ICardEvolveTable_findByTargetCardName(HandleRef jarg1, string jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ICardEvolveTable_hasEvolveRelation")]
-  public static extern bool ICardEvolveTable_hasEvolveRelation(HandleRef jarg1, string jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ICardEvolveTable_loadConfigFromBuffer")]
-  public static extern void ICardEvolveTable_loadConfigFromBuffer(HandleRef jarg1, IntPtr jarg2, int jarg3);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_ICardEvolveTable_loadConfigFromFile")]
   public static extern void ICardEvolveTable_loadConfigFromFile(HandleRef jarg1, string jarg2);
@@ -1185,17 +1077,11 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_ICardEvolver_unregisterListener")]
   public static extern void ICardEvolver_unregisterListener(HandleRef jarg1, HandleRef jarg2);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ICardLevelTable_getExpByLevel")]
-  public static extern uint ICardLevelTable_getExpByLevel(HandleRef jarg1, ushort jarg2);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_ICardLevelTable_getLevelByExp")]
   public static extern ushort ICardLevelTable_getLevelByExp(HandleRef jarg1, uint jarg2);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_ICardLevelTable_getMaxLevel")]
   public static extern ushort ICardLevelTable_getMaxLevel(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ICardLevelTable_loadConfigFromBuffer")]
-  public static extern void ICardLevelTable_loadConfigFromBuffer(HandleRef jarg1, IntPtr jarg2, int jarg3);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_ICardLevelTable_loadConfigFromFile")]
   public static extern void ICardLevelTable_loadConfigFromFile(HandleRef jarg1, string jarg2);
@@ -1359,26 +1245,8 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_ICore_CalcNowToAfterTime")]
   public static extern IntPtr ICore_CalcNowToAfterTime(HandleRef jarg1, HandleRef jarg2);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ICore_clear")]
-  public static extern void ICore_clear(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ICore_getAccount")]
-  public static extern IntPtr ICore_getAccount(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ICore_getAutoSkillRefresher")]
-  public static extern IntPtr ICore_getAutoSkillRefresher(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ICore_getBuildingManager")]
-  public static extern IntPtr ICore_getBuildingManager(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ICore_getCardEvolveTable")]
-  public static extern IntPtr ICore_getCardEvolveTable(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_ICore_getCardEvolver")]
   public static extern IntPtr ICore_getCardEvolver(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ICore_getCardLevelTable")]
-  public static extern IntPtr ICore_getCardLevelTable(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_ICore_getCardShop")]
   public static extern IntPtr ICore_getCardShop(HandleRef jarg1);
@@ -1389,12 +1257,6 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_ICore_getChatManager")]
   public static extern IntPtr ICore_getChatManager(HandleRef jarg1);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ICore_getElementSystem")]
-  public static extern IntPtr ICore_getElementSystem(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ICore_getEquipBuildTable")]
-  public static extern IntPtr ICore_getEquipBuildTable(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_ICore_getEquipBuilding")]
   public static extern IntPtr ICore_getEquipBuilding(HandleRef jarg1);
 
@@ -1403,9 +1265,6 @@ partial class EvdeRoCorePINVOKE {
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_ICore_getEquipEnhancing")]
   public static extern IntPtr ICore_getEquipEnhancing(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ICore_getEquipLevelTable")]
-  public static extern IntPtr ICore_getEquipLevelTable(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_ICore_getEquipRenting")]
   public static extern IntPtr ICore_getEquipRenting(HandleRef jarg1);
@@ -1419,38 +1278,14 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_ICore_getFriendlySlot")]
   public static extern IntPtr ICore_getFriendlySlot(HandleRef jarg1);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ICore_getGankSystem")]
-  public static extern IntPtr ICore_getGankSystem(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_ICore_getGiftSystem")]
   public static extern IntPtr ICore_getGiftSystem(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_ICore_getGoldSlot")]
   public static extern IntPtr ICore_getGoldSlot(HandleRef jarg1);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ICore_getGuideConfig")]
-  public static extern IntPtr ICore_getGuideConfig(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ICore_getGuideImageConfig")]
-  public static extern IntPtr ICore_getGuideImageConfig(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ICore_getLanguageConfig")]
-  public static extern IntPtr ICore_getLanguageConfig(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ICore_getLogger")]
-  public static extern IntPtr ICore_getLogger(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_ICore_getMacAddress")]
   public static extern string ICore_getMacAddress(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ICore_getMailManager")]
-  public static extern IntPtr ICore_getMailManager(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ICore_getMiscConfig")]
-  public static extern IntPtr ICore_getMiscConfig(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ICore_getMsgParser")]
-  public static extern IntPtr ICore_getMsgParser(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_ICore_getNetCenter")]
   public static extern IntPtr ICore_getNetCenter(HandleRef jarg1);
@@ -1458,44 +1293,20 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_ICore_getNoticeManager")]
   public static extern IntPtr ICore_getNoticeManager(HandleRef jarg1);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ICore_getPVE")]
-  public static extern IntPtr ICore_getPVE(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_ICore_getPVPTopList")]
   public static extern IntPtr ICore_getPVPTopList(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_ICore_getPlatformId")]
   public static extern int ICore_getPlatformId(HandleRef jarg1);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ICore_getPlayerKnighthoodTable")]
-  public static extern IntPtr ICore_getPlayerKnighthoodTable(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ICore_getPlayerLevelTable")]
-  public static extern IntPtr ICore_getPlayerLevelTable(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_ICore_getPlayerManager")]
   public static extern IntPtr ICore_getPlayerManager(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ICore_getPrizeManager")]
-  public static extern IntPtr ICore_getPrizeManager(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_ICore_getRedirect")]
   public static extern IntPtr ICore_getRedirect(HandleRef jarg1);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ICore_getRobSystem")]
-  public static extern IntPtr ICore_getRobSystem(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_ICore_getServerList")]
   public static extern IntPtr ICore_getServerList(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ICore_getShop")]
-  public static extern IntPtr ICore_getShop(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ICore_getSkillConfigManager")]
-  public static extern IntPtr ICore_getSkillConfigManager(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ICore_getTest")]
-  public static extern IntPtr ICore_getTest(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_ICore_getTimeCalibrater")]
   public static extern IntPtr ICore_getTimeCalibrater(HandleRef jarg1);
@@ -1506,17 +1317,8 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_ICore_getUniqueFactory")]
   public static extern IntPtr ICore_getUniqueFactory(HandleRef jarg1);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ICore_getVIPSystem")]
-  public static extern IntPtr ICore_getVIPSystem(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_ICore_init__SWIG_1")]
   public static extern void ICore_init__SWIG_1(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ICore_reset")]
-  public static extern void ICore_reset(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ICore_run")]
-  public static extern void ICore_run(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_ICtrlerVisitor_onAccept")]
   public static extern bool ICtrlerVisitor_onAccept(HandleRef jarg1, HandleRef jarg2);
@@ -1554,17 +1356,11 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IElementDefineLibraryListener_onBeforeRemoveElementDefine")]
   public static extern void IElementDefineLibraryListener_onBeforeRemoveElementDefine(HandleRef jarg1, HandleRef jarg2, HandleRef jarg3);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IElementDefineLibrary_SWIGUpcast")]
-  public static extern IntPtr IElementDefineLibrary_SWIGUpcast(IntPtr jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IElementDefineLibrary_addElementDefine")]
   public static extern IntPtr IElementDefineLibrary_addElementDefine(HandleRef jarg1, string jarg2);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IElementDefineLibrary_clear")]
   public static extern void IElementDefineLibrary_clear(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IElementDefineLibrary_getElementDefine")]
-  public static extern IntPtr IElementDefineLibrary_getElementDefine(HandleRef jarg1, string jarg2);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IElementDefineLibrary_getElementDefineCount")]
   public static extern int IElementDefineLibrary_getElementDefineCount(HandleRef jarg1);
@@ -1602,9 +1398,6 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IElementDefineVisitor_onAccept")]
   public static extern bool IElementDefineVisitor_onAccept(HandleRef jarg1, HandleRef jarg2);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IElementDefine_SWIGUpcast")]
-  public static extern IntPtr IElementDefine_SWIGUpcast(IntPtr jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IElementDefine_addProperty")]
   public static extern IntPtr IElementDefine_addProperty(HandleRef jarg1, string jarg2);
 
@@ -1617,9 +1410,6 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IElementDefine_existMixDefine")]
   public static extern bool IElementDefine_existMixDefine(HandleRef jarg1, string jarg2, bool jarg3);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IElementDefine_getDescription")]
-  public static extern string IElementDefine_getDescription(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IElementDefine_getDisplayName")]
   public static extern string IElementDefine_getDisplayName(HandleRef jarg1);
 
@@ -1629,20 +1419,11 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IElementDefine_getMixElementDefine")]
   public static extern IntPtr IElementDefine_getMixElementDefine(HandleRef jarg1, int jarg2);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IElementDefine_getName")]
-  public static extern string IElementDefine_getName(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IElementDefine_getPropertyCount")]
   public static extern int IElementDefine_getPropertyCount(HandleRef jarg1);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IElementDefine_getPropertyDefaultValues")]
-  public static extern IntPtr IElementDefine_getPropertyDefaultValues(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IElementDefine_getProperty__SWIG_0")]
   public static extern IntPtr IElementDefine_getProperty__SWIG_0(HandleRef jarg1, int jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IElementDefine_getProperty__SWIG_1")]
-  public static extern IntPtr IElementDefine_getProperty__SWIG_1(HandleRef jarg1, string jarg2);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IElementDefine_getSyncItem")]
   public static extern IntPtr IElementDefine_getSyncItem(HandleRef jarg1, int jarg2);
@@ -1719,14 +1500,8 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IElementPropertyDefineListener_onValueTypeChange")]
   public static extern void IElementPropertyDefineListener_onValueTypeChange(HandleRef jarg1, HandleRef jarg2, int jarg3);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IElementPropertyDefine_SWIGUpcast")]
-  public static extern IntPtr IElementPropertyDefine_SWIGUpcast(IntPtr jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IElementPropertyDefine_addSubProperty")]
   public static extern IntPtr IElementPropertyDefine_addSubProperty(HandleRef jarg1, string jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IElementPropertyDefine_getDescription")]
-  public static extern string IElementPropertyDefine_getDescription(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IElementPropertyDefine_getDisplayName")]
   public static extern string IElementPropertyDefine_getDisplayName(HandleRef jarg1);
@@ -1790,9 +1565,6 @@ partial class EvdeRoCorePINVOKE {
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IElementSystem_clear")]
   public static extern void IElementSystem_clear(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IElementSystem_getDefineLibrary")]
-  public static extern IntPtr IElementSystem_getDefineLibrary(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IElementSystem_getFactory")]
   public static extern IntPtr IElementSystem_getFactory(HandleRef jarg1);
@@ -1989,9 +1761,6 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IEquipBuildTable_getItemCount")]
   public static extern int IEquipBuildTable_getItemCount(HandleRef jarg1);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IEquipBuildTable_loadConfigFromBuffer")]
-  public static extern void IEquipBuildTable_loadConfigFromBuffer(HandleRef jarg1, IntPtr jarg2, int jarg3);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IEquipBuildTable_loadConfigFromFile")]
   public static extern void IEquipBuildTable_loadConfigFromFile(HandleRef jarg1, string jarg2);
 
@@ -2102,12 +1871,6 @@ partial class EvdeRoCorePINVOKE {
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IEquipEnhancing_unregisterListener")]
   public static extern void IEquipEnhancing_unregisterListener(HandleRef jarg1, HandleRef jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IEquipLevelTable_getExpByLevel")]
-  public static extern uint IEquipLevelTable_getExpByLevel(HandleRef jarg1, ushort jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IEquipLevelTable_loadConfigFromBuffer")]
-  public static extern void IEquipLevelTable_loadConfigFromBuffer(HandleRef jarg1, IntPtr jarg2, int jarg3);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IEquipRentingListener_SWIGUpcast")]
   public static extern IntPtr IEquipRentingListener_SWIGUpcast(IntPtr jarg1);
@@ -2403,9 +2166,6 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IGankSystem_getFightResult")]
   public static extern int IGankSystem_getFightResult(HandleRef jarg1);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IGankSystem_getGoldForBribing")]
-  public static extern int IGankSystem_getGoldForBribing(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IGankSystem_getHolyShitTimes")]
   public static extern int IGankSystem_getHolyShitTimes(HandleRef jarg1);
 
@@ -2426,9 +2186,6 @@ partial class EvdeRoCorePINVOKE {
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IGankSystem_getReplay")]
   public static extern IntPtr IGankSystem_getReplay(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IGankSystem_getRoundCount")]
-  public static extern int IGankSystem_getRoundCount(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IGankSystem_getRoundDescription")]
   public static extern string IGankSystem_getRoundDescription(HandleRef jarg1);
@@ -2456,9 +2213,6 @@ partial class EvdeRoCorePINVOKE {
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IGankSystem_go")]
   public static extern int IGankSystem_go(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IGankSystem_loadFromBuffer")]
-  public static extern void IGankSystem_loadFromBuffer(HandleRef jarg1, IntPtr jarg2, int jarg3);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IGankSystem_loadFromFile")]
   public static extern void IGankSystem_loadFromFile(HandleRef jarg1, string jarg2);
@@ -2585,15 +2339,6 @@ partial class EvdeRoCorePINVOKE {
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IGoldSlot_unregisterListner")]
   public static extern void IGoldSlot_unregisterListner(HandleRef jarg1, HandleRef jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IGoodsList_getCount")]
-  public static extern int IGoodsList_getCount(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IGoodsList_getItem")]
-  public static extern IntPtr IGoodsList_getItem(HandleRef jarg1, int jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IGoodsList_getItemById")]
-  public static extern IntPtr IGoodsList_getItemById(HandleRef jarg1, int jarg2);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IIntKeyValueContainerListener_director_connect")]
   public static extern void IIntKeyValueContainerListener_director_connect(HandleRef jarg1, IIntKeyValueContainerListener.SwigDelegateIIntKeyValueContainerListener_0 jarg2, IIntKeyValueContainerListener.SwigDelegateIIntKeyValueContainerListener_1 jarg3, IIntKeyValueContainerListener.SwigDelegateIIntKeyValueContainerListener_2 jarg4, IIntKeyValueContainerListener.SwigDelegateIIntKeyValueContainerListener_3 jarg5, IIntKeyValueContainerListener.SwigDelegateIIntKeyValueContainerListener_4 jarg6, IIntKeyValueContainerListener.SwigDelegateIIntKeyValueContainerListener_5 jarg7, IIntKeyValueContainerListener.SwigDelegateIIntKeyValueContainerListener_6 jarg8, IIntKeyValueContainerListener.SwigDelegateIIntKeyValueContainerListener_7 jarg9, IIntKeyValueContainerListener.SwigDelegateIIntKeyValueContainerListener_8 jarg10, IIntKeyValueContainerListener.SwigDelegateIIntKeyValueContainerListener_9 jarg11, IIntKeyValueContainerListener.SwigDelegateIIntKeyValueContainerListener_10 jarg12, IIntKeyValueContainerListener.SwigDelegateIIntKeyValueContainerListener_11 jarg13, IIntKeyValueContainerListener.SwigDelegateIIntKeyValueContainerListener_12 jarg14, IIntKeyValueContainerListener.SwigDelegateIIntKeyValueContainerListener_13 jarg15);
@@ -2814,9 +2559,6 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_ILogMsg_saveToStream")]
   public static extern void ILogMsg_saveToStream(HandleRef jarg1, HandleRef jarg2);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ILogOutput_director_connect")]
-  public static extern void ILogOutput_director_connect(HandleRef jarg1, ILogOutput.SwigDelegateILogOutput_0 jarg2, ILogOutput.SwigDelegateILogOutput_1 jarg3);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_ILogOutput_print__SWIG_0")]
   public static extern void ILogOutput_print__SWIG_0(HandleRef jarg1, HandleRef jarg2, int jarg3);
 
@@ -2853,17 +2595,11 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_ILogger_logEvent__SWIG_5")]
   public static extern void ILogger_logEvent__SWIG_5(HandleRef jarg1, string jarg2);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ILogger_registerLogOutput")]
-  public static extern void ILogger_registerLogOutput(HandleRef jarg1, int jarg2, HandleRef jarg3);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_ILogger_run")]
   public static extern void ILogger_run(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_ILogger_setEnable")]
   public static extern void ILogger_setEnable(HandleRef jarg1, bool jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ILogger_unregisterLogOutput")]
-  public static extern void ILogger_unregisterLogOutput(HandleRef jarg1, int jarg2);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IMailManagerListener_SWIGUpcast")]
   public static extern IntPtr IMailManagerListener_SWIGUpcast(IntPtr jarg1);
@@ -2885,9 +2621,6 @@ partial class EvdeRoCorePINVOKE {
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IMailManager_getSystemMail")]
   public static extern IntPtr IMailManager_getSystemMail(HandleRef jarg1, int jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IMailManager_loadFromBuffer")]
-  public static extern void IMailManager_loadFromBuffer(HandleRef jarg1, IntPtr jarg2, int jarg3);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IMailManager_loadFromFile")]
   public static extern void IMailManager_loadFromFile(HandleRef jarg1, string jarg2);
@@ -2936,9 +2669,6 @@ partial class EvdeRoCorePINVOKE {
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IMsgParser_getNotify")]
   public static extern bool IMsgParser_getNotify(HandleRef jarg1, int jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IMsgParser_loadMsgDefineFromBuffer")]
-  public static extern void IMsgParser_loadMsgDefineFromBuffer(HandleRef jarg1, IntPtr jarg2, int jarg3);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IMsgParser_loadMsgDefineFromFile")]
   public static extern void IMsgParser_loadMsgDefineFromFile(HandleRef jarg1, string jarg2);
@@ -3447,9 +3177,6 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IPVE_clear")]
   public static extern void IPVE_clear(HandleRef jarg1);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IPVE_getActivityPVECategory")]
-  public static extern IntPtr IPVE_getActivityPVECategory(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IPVE_getCurActivityInfo")]
   public static extern IntPtr IPVE_getCurActivityInfo(HandleRef jarg1);
 
@@ -3509,15 +3236,6 @@ partial class EvdeRoCorePINVOKE {
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IPVE_getGoldForCleaningSweepCooling")]
   public static extern int IPVE_getGoldForCleaningSweepCooling(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IPVE_getMapCategory")]
-  public static extern IntPtr IPVE_getMapCategory(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IPVE_getMapLibrary")]
-  public static extern IntPtr IPVE_getMapLibrary(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IPVE_getMapList")]
-  public static extern IntPtr IPVE_getMapList(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IPVE_getMaxSweepTimes")]
   public static extern int IPVE_getMaxSweepTimes(HandleRef jarg1);
@@ -3684,18 +3402,6 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IPlayerKnighthoodTable_getKnighthood")]
   public static extern ushort IPlayerKnighthoodTable_getKnighthood(HandleRef jarg1, uint jarg2);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IPlayerKnighthoodTable_getMaxKnighthood")]
-  public static extern ushort IPlayerKnighthoodTable_getMaxKnighthood(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IPlayerKnighthoodTable_getMaxPrestige")]
-  public static extern uint IPlayerKnighthoodTable_getMaxPrestige(HandleRef jarg1, ushort jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IPlayerKnighthoodTable_getName")]
-  public static extern string IPlayerKnighthoodTable_getName(HandleRef jarg1, ushort jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IPlayerKnighthoodTable_loadConfigFromBuffer")]
-  public static extern void IPlayerKnighthoodTable_loadConfigFromBuffer(HandleRef jarg1, IntPtr jarg2, int jarg3);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IPlayerKnighthoodTable_loadConfigFromFile")]
   public static extern void IPlayerKnighthoodTable_loadConfigFromFile(HandleRef jarg1, string jarg2);
 
@@ -3704,9 +3410,6 @@ partial class EvdeRoCorePINVOKE {
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IPlayerLevelTable_getCostByLevel")]
   public static extern uint IPlayerLevelTable_getCostByLevel(HandleRef jarg1, ushort jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IPlayerLevelTable_getExpByLevel")]
-  public static extern uint IPlayerLevelTable_getExpByLevel(HandleRef jarg1, ushort jarg2);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IPlayerLevelTable_getIncCardBagCapacity")]
   public static extern int IPlayerLevelTable_getIncCardBagCapacity(HandleRef jarg1, ushort jarg2);
@@ -3717,17 +3420,11 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IPlayerLevelTable_getLevelByExp")]
   public static extern ushort IPlayerLevelTable_getLevelByExp(HandleRef jarg1, uint jarg2);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IPlayerLevelTable_getMaxLevel")]
-  public static extern ushort IPlayerLevelTable_getMaxLevel(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IPlayerLevelTable_getMoraleUpperLimit")]
   public static extern int IPlayerLevelTable_getMoraleUpperLimit(HandleRef jarg1, ushort jarg2);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IPlayerLevelTable_getPresentPower")]
   public static extern int IPlayerLevelTable_getPresentPower(HandleRef jarg1, ushort jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IPlayerLevelTable_loadConfigFromBuffer")]
-  public static extern void IPlayerLevelTable_loadConfigFromBuffer(HandleRef jarg1, IntPtr jarg2, int jarg3);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IPlayerLevelTable_loadConfigFromFile")]
   public static extern void IPlayerLevelTable_loadConfigFromFile(HandleRef jarg1, string jarg2);
@@ -3828,9 +3525,6 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IPrizeManager_getPrize")]
   public static extern IntPtr IPrizeManager_getPrize(HandleRef jarg1, int jarg2, int jarg3);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IPrizeManager_loadFromBuffer")]
-  public static extern void IPrizeManager_loadFromBuffer(HandleRef jarg1, IntPtr jarg2, int jarg3);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IPrizeManager_loadFromFile")]
   public static extern void IPrizeManager_loadFromFile(HandleRef jarg1, string jarg2);
 
@@ -3930,9 +3624,6 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IRobSystem_getAwardCoin")]
   public static extern int IRobSystem_getAwardCoin(HandleRef jarg1);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IRobSystem_getAwardCoinRate")]
-  public static extern float IRobSystem_getAwardCoinRate(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IRobSystem_getAwardExp")]
   public static extern int IRobSystem_getAwardExp(HandleRef jarg1);
 
@@ -3965,9 +3656,6 @@ partial class EvdeRoCorePINVOKE {
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IRobSystem_go")]
   public static extern int IRobSystem_go(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IRobSystem_loadFromBuffer")]
-  public static extern void IRobSystem_loadFromBuffer(HandleRef jarg1, IntPtr jarg2, int jarg3);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IRobSystem_loadFromFile")]
   public static extern void IRobSystem_loadFromFile(HandleRef jarg1, string jarg2);
@@ -4035,12 +3723,6 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IShop_buy")]
   public static extern int IShop_buy(HandleRef jarg1, int jarg2);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IShop_getGoodsList")]
-  public static extern IntPtr IShop_getGoodsList(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IShop_loadConfigFromBuffer")]
-  public static extern void IShop_loadConfigFromBuffer(HandleRef jarg1, IntPtr jarg2, int jarg3);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IShop_loadConfigFromFile")]
   public static extern void IShop_loadConfigFromFile(HandleRef jarg1, string jarg2);
 
@@ -4058,15 +3740,6 @@ partial class EvdeRoCorePINVOKE {
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_ISkillConfigManager_clear")]
   public static extern void ISkillConfigManager_clear(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ISkillConfigManager_getAutoSkillLibrary")]
-  public static extern IntPtr ISkillConfigManager_getAutoSkillLibrary(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ISkillConfigManager_getComponentSkillLibrary")]
-  public static extern IntPtr ISkillConfigManager_getComponentSkillLibrary(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ISkillConfigManager_getManualSkillLibrary")]
-  public static extern IntPtr ISkillConfigManager_getManualSkillLibrary(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_ISkillConfigManager_init")]
   public static extern void ISkillConfigManager_init(HandleRef jarg1);
@@ -4157,9 +3830,6 @@ partial class EvdeRoCorePINVOKE {
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IStrKeyValueContainerListener_onChangeUShortSwigExplicitIStrKeyValueContainerListener")]
   public static extern void IStrKeyValueContainerListener_onChangeUShortSwigExplicitIStrKeyValueContainerListener(HandleRef jarg1, HandleRef jarg2, HandleRef jarg3);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IStrKeyValueContainerPersist_loadFromValues")]
-  public static extern void IStrKeyValueContainerPersist_loadFromValues(HandleRef jarg1, HandleRef jarg2);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IStrKeyValueContainerPersist_saveToValues")]
   public static extern void IStrKeyValueContainerPersist_saveToValues(HandleRef jarg1, HandleRef jarg2);
@@ -4287,14 +3957,8 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_ITest_freeIntKeyContainer")]
   public static extern void ITest_freeIntKeyContainer(HandleRef jarg1, HandleRef jarg2);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ITest_freeStrKeyContainer")]
-  public static extern void ITest_freeStrKeyContainer(HandleRef jarg1, HandleRef jarg2);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_ITest_newIntKeyContainer")]
   public static extern IntPtr ITest_newIntKeyContainer(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ITest_newStrKeyContainer")]
-  public static extern IntPtr ITest_newStrKeyContainer(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_ITimeCalibraterListener_SWIGUpcast")]
   public static extern IntPtr ITimeCalibraterListener_SWIGUpcast(IntPtr jarg1);
@@ -4485,12 +4149,6 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IVIPLevelTable_getBecomeVIPMinScore")]
   public static extern int IVIPLevelTable_getBecomeVIPMinScore(HandleRef jarg1);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IVIPLevelTable_getItem")]
-  public static extern IntPtr IVIPLevelTable_getItem(HandleRef jarg1, int jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IVIPLevelTable_getMaxVIPLevel")]
-  public static extern int IVIPLevelTable_getMaxVIPLevel(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IVIPLevelTable_getMinVIPLevel")]
   public static extern int IVIPLevelTable_getMinVIPLevel(HandleRef jarg1);
 
@@ -4509,14 +4167,8 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IVIPSystem_getSigninVIPScore")]
   public static extern int IVIPSystem_getSigninVIPScore(HandleRef jarg1);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IVIPSystem_getVIPLevelTable")]
-  public static extern IntPtr IVIPSystem_getVIPLevelTable(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IVIPSystem_getVIPScoreDecayFactor")]
   public static extern int IVIPSystem_getVIPScoreDecayFactor(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IVIPSystem_loadFromBuffer")]
-  public static extern void IVIPSystem_loadFromBuffer(HandleRef jarg1, IntPtr jarg2, int jarg3);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IVIPSystem_loadFromFile")]
   public static extern void IVIPSystem_loadFromFile(HandleRef jarg1, string jarg2);
@@ -5157,20 +4809,11 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_VIPLevelItem_Ability_set")]
   public static extern void VIPLevelItem_Ability_set(HandleRef jarg1, HandleRef jarg2);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_VIPLevelItem_Description_get")]
-  public static extern string VIPLevelItem_Description_get(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_VIPLevelItem_Description_set")]
   public static extern void VIPLevelItem_Description_set(HandleRef jarg1, string jarg2);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_VIPLevelItem_MinScore_get")]
-  public static extern int VIPLevelItem_MinScore_get(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_VIPLevelItem_MinScore_set")]
   public static extern void VIPLevelItem_MinScore_set(HandleRef jarg1, int jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_VIPLevelItem_Name_get")]
-  public static extern string VIPLevelItem_Name_get(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_VIPLevelItem_Name_set")]
   public static extern void VIPLevelItem_Name_set(HandleRef jarg1, string jarg2);
@@ -5180,12 +4823,6 @@ partial class EvdeRoCorePINVOKE {
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_BaseListener")]
   public static extern void delete_BaseListener(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_BuildingItem")]
-  public static extern void delete_BuildingItem(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_BuildingLevelItem")]
-  public static extern void delete_BuildingLevelItem(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_CCtrlerCardBag")]
   public static extern void delete_CCtrlerCardBag(HandleRef jarg1);
@@ -5303,9 +4940,6 @@ partial class EvdeRoCorePINVOKE {
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_IAccount")]
   public static extern void delete_IAccount(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_IAccountListener")]
-  public static extern void delete_IAccountListener(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_IAutoSkillRefresher")]
   public static extern void delete_IAutoSkillRefresher(HandleRef jarg1);
@@ -5507,9 +5141,6 @@ partial class EvdeRoCorePINVOKE {
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_ILogMsg")]
   public static extern void delete_ILogMsg(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_ILogOutput")]
-  public static extern void delete_ILogOutput(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_ILogger")]
   public static extern void delete_ILogger(HandleRef jarg1);
@@ -5811,9 +5442,6 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_getCardUniqueId")]
   public static extern IntPtr getCardUniqueId(HandleRef jarg1);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_getElementSystem")]
-  public static extern IntPtr getElementSystem();
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_getMyEquipBagCtrler")]
   public static extern IntPtr getMyEquipBagCtrler();
 
@@ -5928,9 +5556,6 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_new_EquipEnhancingPreviewInfo")]
   public static extern IntPtr new_EquipEnhancingPreviewInfo();
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_new_IAccountListener")]
-  public static extern IntPtr new_IAccountListener();
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_new_IAutoSkillRefresherListener")]
   public static extern IntPtr new_IAutoSkillRefresherListener();
 
@@ -6002,9 +5627,6 @@ partial class EvdeRoCorePINVOKE {
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_new_IIntKeyValueContainerListener")]
   public static extern IntPtr new_IIntKeyValueContainerListener();
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_new_ILogOutput")]
-  public static extern IntPtr new_ILogOutput();
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_new_IMailManagerListener")]
   public static extern IntPtr new_IMailManagerListener();
