@@ -12,6 +12,7 @@ static class Game
     public static Core Start()
     {
         Host.Reset();
+        Core.Market = 0;
         Directory.CreateDirectory(DataPath);
         Application.persistentDataPath = DataPath;
         Host.LoadLevel("Login");

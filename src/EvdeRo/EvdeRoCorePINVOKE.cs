@@ -621,9 +621,6 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_CVector3_z_set")]
   public static extern void CVector3_z_set(HandleRef jarg1, float jarg2);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CVersion_toString")]
-  public static extern string CVersion_toString(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_CardEvolvePreviewInfo_EvolvedAttack_get")]
   public static extern float CardEvolvePreviewInfo_EvolvedAttack_get(HandleRef jarg1);
 
@@ -875,30 +872,6 @@ partial class EvdeRoCorePINVOKE {
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IAccountListener_onQueryPlatformAccountCompleted")]
   public static extern void IAccountListener_onQueryPlatformAccountCompleted(HandleRef jarg1, HandleRef jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IAccount_getAccount")]
-  public static extern string IAccount_getAccount(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IAccount_getPassword")]
-  public static extern string IAccount_getPassword(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IAccount_getServerName")]
-  public static extern string IAccount_getServerName(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IAccount_getUserId")]
-  public static extern int IAccount_getUserId(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IAccount_login")]
-  public static extern void IAccount_login(HandleRef jarg1, string jarg2, string jarg3, string jarg4, string jarg5);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IAccount_logout")]
-  public static extern void IAccount_logout(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IAccount_queryPlatformAccount")]
-  public static extern void IAccount_queryPlatformAccount(HandleRef jarg1, string jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IAccount_regist")]
-  public static extern void IAccount_regist(HandleRef jarg1, string jarg2, string jarg3, string jarg4, string jarg5);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IAutoSkillRefresherListener_SWIGUpcast")]
   public static extern IntPtr IAutoSkillRefresherListener_SWIGUpcast(IntPtr jarg1);
@@ -1284,29 +1257,14 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_ICore_getGoldSlot")]
   public static extern IntPtr ICore_getGoldSlot(HandleRef jarg1);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ICore_getMacAddress")]
-  public static extern string ICore_getMacAddress(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_ICore_getNetCenter")]
   public static extern IntPtr ICore_getNetCenter(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_ICore_getNoticeManager")]
   public static extern IntPtr ICore_getNoticeManager(HandleRef jarg1);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ICore_getPVPTopList")]
-  public static extern IntPtr ICore_getPVPTopList(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_ICore_getPlatformId")]
   public static extern int ICore_getPlatformId(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ICore_getPlayerManager")]
-  public static extern IntPtr ICore_getPlayerManager(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ICore_getRedirect")]
-  public static extern IntPtr ICore_getRedirect(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ICore_getServerList")]
-  public static extern IntPtr ICore_getServerList(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_ICore_getTimeCalibrater")]
   public static extern IntPtr ICore_getTimeCalibrater(HandleRef jarg1);
@@ -1329,17 +1287,8 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_ICtrler_clear")]
   public static extern void ICtrler_clear(HandleRef jarg1);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ICtrler_getDefine")]
-  public static extern IntPtr ICtrler_getDefine(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_ICtrler_getEntity")]
   public static extern IntPtr ICtrler_getEntity(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ICtrler_getName")]
-  public static extern string ICtrler_getName(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ICtrler_getProperty")]
-  public static extern IntPtr ICtrler_getProperty(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_ICtrler_init")]
   public static extern bool ICtrler_init(HandleRef jarg1);
@@ -1683,17 +1632,11 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IEntityVisitor_onAccept")]
   public static extern bool IEntityVisitor_onAccept(HandleRef jarg1, HandleRef jarg2);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IEntity_SWIGUpcast")]
-  public static extern IntPtr IEntity_SWIGUpcast(IntPtr jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IEntity_clear")]
   public static extern void IEntity_clear(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IEntity_existDefine")]
   public static extern bool IEntity_existDefine(HandleRef jarg1, string jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IEntity_findCtrler")]
-  public static extern IntPtr IEntity_findCtrler(HandleRef jarg1, string jarg2);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IEntity_genCtrlerAndProperty")]
   public static extern void IEntity_genCtrlerAndProperty(HandleRef jarg1);
@@ -1707,23 +1650,11 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IEntity_getCtrlerCount")]
   public static extern int IEntity_getCtrlerCount(HandleRef jarg1);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IEntity_getDefine__SWIG_0")]
-  public static extern IntPtr IEntity_getDefine__SWIG_0(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IEntity_getDefine__SWIG_1")]
   public static extern IntPtr IEntity_getDefine__SWIG_1(HandleRef jarg1, string jarg2);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IEntity_getName")]
-  public static extern string IEntity_getName(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IEntity_getRootProperty")]
-  public static extern IntPtr IEntity_getRootProperty(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IEntity_getSyncProperties")]
   public static extern IntPtr IEntity_getSyncProperties(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IEntity_hasInited")]
-  public static extern bool IEntity_hasInited(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IEntity_init")]
   public static extern void IEntity_init(HandleRef jarg1, string jarg2, HandleRef jarg3);
@@ -2216,12 +2147,6 @@ partial class EvdeRoCorePINVOKE {
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IGankSystem_loadFromFile")]
   public static extern void IGankSystem_loadFromFile(HandleRef jarg1, string jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IGankSystem_queryBaseInfo")]
-  public static extern int IGankSystem_queryBaseInfo(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IGankSystem_queryTopList")]
-  public static extern int IGankSystem_queryTopList(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IGankSystem_quit")]
   public static extern int IGankSystem_quit(HandleRef jarg1);
@@ -3252,12 +3177,6 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IPVE_go")]
   public static extern bool IPVE_go(HandleRef jarg1);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IPVE_queryActivityInfo")]
-  public static extern bool IPVE_queryActivityInfo(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IPVE_queryEvaluation")]
-  public static extern bool IPVE_queryEvaluation(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IPVE_quit")]
   public static extern bool IPVE_quit(HandleRef jarg1);
 
@@ -3366,9 +3285,6 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IPVPTopList_goPK")]
   public static extern bool IPVPTopList_goPK(HandleRef jarg1);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IPVPTopList_queryTopList")]
-  public static extern void IPVPTopList_queryTopList(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IPVPTopList_quit")]
   public static extern void IPVPTopList_quit(HandleRef jarg1);
 
@@ -3432,12 +3348,6 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IPlayerLevelTable_loadConfigFromStr")]
   public static extern void IPlayerLevelTable_loadConfigFromStr(HandleRef jarg1, string jarg2);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IPlayerManagerListener_SWIGUpcast")]
-  public static extern IntPtr IPlayerManagerListener_SWIGUpcast(IntPtr jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IPlayerManagerListener_director_connect")]
-  public static extern void IPlayerManagerListener_director_connect(HandleRef jarg1, IPlayerManagerListener.SwigDelegateIPlayerManagerListener_0 jarg2, IPlayerManagerListener.SwigDelegateIPlayerManagerListener_1 jarg3, IPlayerManagerListener.SwigDelegateIPlayerManagerListener_2 jarg4);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IPlayerManagerListener_onAfterPlayerCreate")]
   public static extern void IPlayerManagerListener_onAfterPlayerCreate(HandleRef jarg1, HandleRef jarg2, HandleRef jarg3);
 
@@ -3471,9 +3381,6 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IPlayerManager_getMailbox")]
   public static extern IntPtr IPlayerManager_getMailbox(HandleRef jarg1);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IPlayerManager_getMyPlayerEntity")]
-  public static extern IntPtr IPlayerManager_getMyPlayerEntity(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IPlayerManager_getMyPrizeBag")]
   public static extern IntPtr IPlayerManager_getMyPrizeBag(HandleRef jarg1);
 
@@ -3498,17 +3405,11 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IPlayerManager_isPlayerCreated")]
   public static extern bool IPlayerManager_isPlayerCreated(HandleRef jarg1);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IPlayerManager_registerListener")]
-  public static extern void IPlayerManager_registerListener(HandleRef jarg1, HandleRef jarg2);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IPlayerManager_reset")]
   public static extern void IPlayerManager_reset(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IPlayerManager_saleCard")]
   public static extern bool IPlayerManager_saleCard(HandleRef jarg1, HandleRef jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IPlayerManager_unregisterListener")]
-  public static extern void IPlayerManager_unregisterListener(HandleRef jarg1, HandleRef jarg2);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IPrizeManagerListener_SWIGUpcast")]
   public static extern IntPtr IPrizeManagerListener_SWIGUpcast(IntPtr jarg1);
@@ -3543,12 +3444,6 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IPrizeManager_unregisterListener")]
   public static extern void IPrizeManager_unregisterListener(HandleRef jarg1, HandleRef jarg2);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IRedirectListener_SWIGUpcast")]
-  public static extern IntPtr IRedirectListener_SWIGUpcast(IntPtr jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IRedirectListener_director_connect")]
-  public static extern void IRedirectListener_director_connect(HandleRef jarg1, IRedirectListener.SwigDelegateIRedirectListener_0 jarg2, IRedirectListener.SwigDelegateIRedirectListener_1 jarg3, IRedirectListener.SwigDelegateIRedirectListener_2 jarg4);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IRedirectListener_onRedirectFail")]
   public static extern void IRedirectListener_onRedirectFail(HandleRef jarg1, HandleRef jarg2, HandleRef jarg3);
 
@@ -3564,41 +3459,14 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IRedirect_getAgentAddress")]
   public static extern IntPtr IRedirect_getAgentAddress(HandleRef jarg1);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IRedirect_getDownloadURL")]
-  public static extern string IRedirect_getDownloadURL(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IRedirect_getExtension")]
   public static extern IntPtr IRedirect_getExtension(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IRedirect_getRecommendServerCategory")]
-  public static extern string IRedirect_getRecommendServerCategory(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IRedirect_getRecommendServerZone")]
-  public static extern string IRedirect_getRecommendServerZone(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IRedirect_getSelfVersion")]
-  public static extern IntPtr IRedirect_getSelfVersion(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IRedirect_getServerList")]
-  public static extern IntPtr IRedirect_getServerList(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IRedirect_getServerVersion")]
-  public static extern IntPtr IRedirect_getServerVersion(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IRedirect_init")]
   public static extern void IRedirect_init(HandleRef jarg1, HandleRef jarg2, HandleRef jarg3);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IRedirect_isSucessed")]
   public static extern bool IRedirect_isSucessed(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IRedirect_redirect")]
-  public static extern void IRedirect_redirect(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IRedirect_registerListener")]
-  public static extern void IRedirect_registerListener(HandleRef jarg1, HandleRef jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IRedirect_unregisterListener")]
-  public static extern void IRedirect_unregisterListener(HandleRef jarg1, HandleRef jarg2);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IRobSystemListener_SWIGUpcast")]
   public static extern IntPtr IRobSystemListener_SWIGUpcast(IntPtr jarg1);
@@ -3743,9 +3611,6 @@ partial class EvdeRoCorePINVOKE {
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_ISkillConfigManager_init")]
   public static extern void ISkillConfigManager_init(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IStrKeyValueContainerListener_director_connect")]
-  public static extern void IStrKeyValueContainerListener_director_connect(HandleRef jarg1, IStrKeyValueContainerListener.SwigDelegateIStrKeyValueContainerListener_0 jarg2, IStrKeyValueContainerListener.SwigDelegateIStrKeyValueContainerListener_1 jarg3, IStrKeyValueContainerListener.SwigDelegateIStrKeyValueContainerListener_2 jarg4, IStrKeyValueContainerListener.SwigDelegateIStrKeyValueContainerListener_3 jarg5, IStrKeyValueContainerListener.SwigDelegateIStrKeyValueContainerListener_4 jarg6, IStrKeyValueContainerListener.SwigDelegateIStrKeyValueContainerListener_5 jarg7, IStrKeyValueContainerListener.SwigDelegateIStrKeyValueContainerListener_6 jarg8, IStrKeyValueContainerListener.SwigDelegateIStrKeyValueContainerListener_7 jarg9, IStrKeyValueContainerListener.SwigDelegateIStrKeyValueContainerListener_8 jarg10, IStrKeyValueContainerListener.SwigDelegateIStrKeyValueContainerListener_9 jarg11, IStrKeyValueContainerListener.SwigDelegateIStrKeyValueContainerListener_10 jarg12, IStrKeyValueContainerListener.SwigDelegateIStrKeyValueContainerListener_11 jarg13, IStrKeyValueContainerListener.SwigDelegateIStrKeyValueContainerListener_12 jarg14, IStrKeyValueContainerListener.SwigDelegateIStrKeyValueContainerListener_13 jarg15);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IStrKeyValueContainerListener_onBeforeRemove")]
   public static extern void IStrKeyValueContainerListener_onBeforeRemove(HandleRef jarg1, HandleRef jarg2, string jarg3);
@@ -3933,9 +3798,6 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IStrKeyValueContainer_merge")]
   public static extern void IStrKeyValueContainer_merge(HandleRef jarg1, HandleRef jarg2);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IStrKeyValueContainer_registerListener")]
-  public static extern void IStrKeyValueContainer_registerListener(HandleRef jarg1, string jarg2, HandleRef jarg3);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IStrKeyValueContainer_saveToFile")]
   public static extern void IStrKeyValueContainer_saveToFile(HandleRef jarg1, string jarg2);
 
@@ -3947,9 +3809,6 @@ partial class EvdeRoCorePINVOKE {
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IStrKeyValueContainer_setVector4")]
   public static extern void IStrKeyValueContainer_setVector4(HandleRef jarg1, string jarg2, HandleRef jarg3);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IStrKeyValueContainer_unregisterListener")]
-  public static extern void IStrKeyValueContainer_unregisterListener(HandleRef jarg1, string jarg2, HandleRef jarg3);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_ITest_addCard")]
   public static extern IntPtr ITest_addCard(HandleRef jarg1, string jarg2);
@@ -4455,98 +4314,50 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_SPVPTopListItem_UserId_set")]
   public static extern void SPVPTopListItem_UserId_set(HandleRef jarg1, int jarg2);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_SStrKeyValuePairBool_Key_get")]
-  public static extern string SStrKeyValuePairBool_Key_get(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_SStrKeyValuePairBool_Key_set")]
   public static extern void SStrKeyValuePairBool_Key_set(HandleRef jarg1, string jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_SStrKeyValuePairBool_Value_get")]
-  public static extern bool SStrKeyValuePairBool_Value_get(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_SStrKeyValuePairBool_Value_set")]
   public static extern void SStrKeyValuePairBool_Value_set(HandleRef jarg1, bool jarg2);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_SStrKeyValuePairDouble_Key_get")]
-  public static extern string SStrKeyValuePairDouble_Key_get(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_SStrKeyValuePairDouble_Key_set")]
   public static extern void SStrKeyValuePairDouble_Key_set(HandleRef jarg1, string jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_SStrKeyValuePairDouble_Value_get")]
-  public static extern double SStrKeyValuePairDouble_Value_get(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_SStrKeyValuePairDouble_Value_set")]
   public static extern void SStrKeyValuePairDouble_Value_set(HandleRef jarg1, double jarg2);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_SStrKeyValuePairFloat_Key_get")]
-  public static extern string SStrKeyValuePairFloat_Key_get(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_SStrKeyValuePairFloat_Key_set")]
   public static extern void SStrKeyValuePairFloat_Key_set(HandleRef jarg1, string jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_SStrKeyValuePairFloat_Value_get")]
-  public static extern float SStrKeyValuePairFloat_Value_get(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_SStrKeyValuePairFloat_Value_set")]
   public static extern void SStrKeyValuePairFloat_Value_set(HandleRef jarg1, float jarg2);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_SStrKeyValuePairInt_Key_get")]
-  public static extern string SStrKeyValuePairInt_Key_get(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_SStrKeyValuePairInt_Key_set")]
   public static extern void SStrKeyValuePairInt_Key_set(HandleRef jarg1, string jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_SStrKeyValuePairInt_Value_get")]
-  public static extern int SStrKeyValuePairInt_Value_get(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_SStrKeyValuePairInt_Value_set")]
   public static extern void SStrKeyValuePairInt_Value_set(HandleRef jarg1, int jarg2);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_SStrKeyValuePairShort_Key_get")]
-  public static extern string SStrKeyValuePairShort_Key_get(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_SStrKeyValuePairShort_Key_set")]
   public static extern void SStrKeyValuePairShort_Key_set(HandleRef jarg1, string jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_SStrKeyValuePairShort_Value_get")]
-  public static extern short SStrKeyValuePairShort_Value_get(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_SStrKeyValuePairShort_Value_set")]
   public static extern void SStrKeyValuePairShort_Value_set(HandleRef jarg1, short jarg2);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_SStrKeyValuePairString_Key_get")]
-  public static extern string SStrKeyValuePairString_Key_get(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_SStrKeyValuePairString_Key_set")]
   public static extern void SStrKeyValuePairString_Key_set(HandleRef jarg1, string jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_SStrKeyValuePairString_Value_get")]
-  public static extern string SStrKeyValuePairString_Value_get(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_SStrKeyValuePairString_Value_set")]
   public static extern void SStrKeyValuePairString_Value_set(HandleRef jarg1, string jarg2);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_SStrKeyValuePairUInt_Key_get")]
-  public static extern string SStrKeyValuePairUInt_Key_get(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_SStrKeyValuePairUInt_Key_set")]
   public static extern void SStrKeyValuePairUInt_Key_set(HandleRef jarg1, string jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_SStrKeyValuePairUInt_Value_get")]
-  public static extern uint SStrKeyValuePairUInt_Value_get(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_SStrKeyValuePairUInt_Value_set")]
   public static extern void SStrKeyValuePairUInt_Value_set(HandleRef jarg1, uint jarg2);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_SStrKeyValuePairUShort_Key_get")]
-  public static extern string SStrKeyValuePairUShort_Key_get(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_SStrKeyValuePairUShort_Key_set")]
   public static extern void SStrKeyValuePairUShort_Key_set(HandleRef jarg1, string jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_SStrKeyValuePairUShort_Value_get")]
-  public static extern ushort SStrKeyValuePairUShort_Value_get(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_SStrKeyValuePairUShort_Value_set")]
   public static extern void SStrKeyValuePairUShort_Value_set(HandleRef jarg1, ushort jarg2);
@@ -5241,9 +5052,6 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_IPlayerManager")]
   public static extern void delete_IPlayerManager(HandleRef jarg1);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_IPlayerManagerListener")]
-  public static extern void delete_IPlayerManagerListener(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_IPrizeManager")]
   public static extern void delete_IPrizeManager(HandleRef jarg1);
 
@@ -5252,9 +5060,6 @@ partial class EvdeRoCorePINVOKE {
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_IRedirect")]
   public static extern void delete_IRedirect(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_IRedirectListener")]
-  public static extern void delete_IRedirectListener(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_IRobSystem")]
   public static extern void delete_IRobSystem(HandleRef jarg1);
@@ -5279,9 +5084,6 @@ partial class EvdeRoCorePINVOKE {
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_IStrKeyValueContainer")]
   public static extern void delete_IStrKeyValueContainer(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_IStrKeyValueContainerListener")]
-  public static extern void delete_IStrKeyValueContainerListener(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_IStrKeyValueContainerPersist")]
   public static extern void delete_IStrKeyValueContainerPersist(HandleRef jarg1);
@@ -5466,12 +5268,6 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_getMyNoticeBaseInfoCtrler")]
   public static extern IntPtr getMyNoticeBaseInfoCtrler(HandleRef jarg1);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_getMyPlayerActivityCtrler")]
-  public static extern IntPtr getMyPlayerActivityCtrler();
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_getMyPlayerBaseInfoCtrler")]
-  public static extern IntPtr getMyPlayerBaseInfoCtrler();
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_getMyRobTargetBagCtrler")]
   public static extern IntPtr getMyRobTargetBagCtrler();
 
@@ -5646,14 +5442,8 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_new_IPVPTopListListener")]
   public static extern IntPtr new_IPVPTopListListener();
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_new_IPlayerManagerListener")]
-  public static extern IntPtr new_IPlayerManagerListener();
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_new_IPrizeManagerListener")]
   public static extern IntPtr new_IPrizeManagerListener();
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_new_IRedirectListener")]
-  public static extern IntPtr new_IRedirectListener();
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_new_IRobSystemListener")]
   public static extern IntPtr new_IRobSystemListener();
@@ -5663,9 +5453,6 @@ partial class EvdeRoCorePINVOKE {
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_new_IShopListener")]
   public static extern IntPtr new_IShopListener();
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_new_IStrKeyValueContainerListener")]
-  public static extern IntPtr new_IStrKeyValueContainerListener();
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_new_ITimeCalibraterListener")]
   public static extern IntPtr new_ITimeCalibraterListener();

@@ -2,8 +2,12 @@
 namespace EvdeRo.Native {
 
 using System;
+using System.Collections.Generic;
+using System.Net.NetworkInformation;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
+using System.Security.Cryptography;
+using System.Text;
 using System.Runtime.InteropServices;
 
 /// <summary>
@@ -29,23 +33,45 @@ public class Core {
   public readonly Account Account = new Account();
   public readonly Test Test = new Test();
   public readonly object ValueContainerManager = new object();
+  public readonly Redirect Redirect = new Redirect();
+  public readonly Values ServerList = new Values();
+  public readonly PlayerManager Players = new PlayerManager();
+  public readonly PVPTopList PVPTopList = new PVPTopList();
+  public readonly Server Server = new Server();
 
+  /// <summary>Takes the Config table; the in-process game server starts with it.</summary>
   public void Init(IntPtr data, int size) {
     Config.Load(data, size);
+    Server.Start(Config.Data);
   }
 
-  /// <summary>Core.Update calls this every 11th frame. Nothing is queued yet.</summary>
+  /// <summary>Core.Update calls this every 11th frame: a lost connection is noticed, then the server's answers land.</summary>
   public void Run() {
+    if (Account.UserId != 0 && !Server.Online) Account.Disconnected();
+    Server.Run();
   }
 
-  /// <summary>Back at Login: the tables stay; no session state is held yet.</summary>
+  /// <summary>Back at Login: the session ends (no player, no user); tables, listeners and the server list stay.</summary>
   public void Reset() {
+    Account.Drop();
   }
 
   /// <summary>Core.OnDestroy: drops every table and define, so a later Awake loads them afresh.</summary>
   public void Clear() {
     foreach (Table t in Table.All) t.Clear();
     Elements.Library.Clear();
+    Account.Drop();
+    Account.PreAccount = Account.PrePassword = Account.PreServer = "";
+    Server.Stop();
+  }
+
+  /// <summary>A stable id of this machine: its first network card's address as 12 hex digits, else one made from its name.</summary>
+  public static string MacAddress() {
+    foreach (NetworkInterface n in NetworkInterface.GetAllNetworkInterfaces()) {
+      string a = n.NetworkInterfaceType == NetworkInterfaceType.Loopback ? "" : n.GetPhysicalAddress().ToString();
+      if (a.Length == 12 && a != "000000000000") return a;
+    }
+    return Convert.ToHexString(SHA1.HashData(Encoding.UTF8.GetBytes(Environment.MachineName))).Substring(0, 12);
   }
 
   public static byte[] Bytes(IntPtr data, int size) {
@@ -69,6 +95,11 @@ public class Director {
     } catch (TargetInvocationException e) {
       ExceptionDispatchInfo.Capture(e.InnerException).Throw();
     }
+  }
+
+  /// <summary>Raises the slot on each listener registered now (a callback may register or unregister).</summary>
+  public static void RaiseAll(List<Director> listeners, int slot, params object[] args) {
+    foreach (Director d in listeners.ToArray()) d.Raise(slot, args);
   }
 }
 
@@ -133,6 +164,11 @@ partial class EvdeRoCorePINVOKE {
   public static IntPtr ICore_getLogger(HandleRef self) { return Ptr.Of(Co(self).Logger); }
   public static IntPtr ICore_getAccount(HandleRef self) { return Ptr.Of(Co(self).Account); }
   public static IntPtr ICore_getTest(HandleRef self) { return Ptr.Of(Co(self).Test); }
+  public static IntPtr ICore_getRedirect(HandleRef self) { return Ptr.Of(Co(self).Redirect); }
+  public static IntPtr ICore_getServerList(HandleRef self) { return Ptr.Of(Co(self).ServerList); }
+  public static IntPtr ICore_getPlayerManager(HandleRef self) { return Ptr.Of(Co(self).Players); }
+  public static IntPtr ICore_getPVPTopList(HandleRef self) { return Ptr.Of(Co(self).PVPTopList); }
+  public static string ICore_getMacAddress(HandleRef self) { return Core.MacAddress(); }
 
   public static IntPtr new_CByteBuffer(int size) { return Ptr.Of(new ByteBuffer(size)); }
   public static void CByteBuffer_setByte(HandleRef self, int index, byte value) { Marshal.WriteByte(Ptr.To<ByteBuffer>(self).Memory, index, value); }

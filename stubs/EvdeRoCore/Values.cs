@@ -5,6 +5,9 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
+using System.Reflection;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
 using System.Text;
 using System.Text.Json;
 
@@ -106,6 +109,17 @@ public class Values {
     }
   }
 
+  /// <summary>Takes the other container's values, deep, setting only those that differ, so listeners hear of changes only.</summary>
+  public void Update(Values from) {
+    foreach (string k in from.keys) {
+      object v = from.map[k];
+      Values src = v as Values, dst = Sub(k);
+      if (src != null && dst != null) dst.Update(src);
+      else if (src != null) Add(k).CopyFrom(src, false);
+      else if (!Equals(Get(k), v)) Set(k, v);
+    }
+  }
+
   //---- the config format: JSON, one object; nested objects are nested containers.
 
   public static void Load(Values target, byte[] bytes, int size) {
@@ -197,7 +211,14 @@ public class ContainerListener {
     int slot = value is int ? 1 : value is uint ? 2 : value is short ? 3 : value is ushort ? 4 : value is float ? 5
       : value is double ? 6 : value is bool ? 7 : value is string ? 8 : value is Values ? 12 : 0;
     if (Delegates == null || slot == 0 || Delegates[slot] == null) return;
-    Delegates[slot].DynamicInvoke(Ptr.Of(container), Ptr.Of(new KeyValue(key, value)));
+    IntPtr pair = Ptr.Of(new KeyValue(key, value));
+    try {
+      Delegates[slot].DynamicInvoke(Ptr.Of(container), pair);
+    } catch (TargetInvocationException e) {
+      ExceptionDispatchInfo.Capture(e.InnerException).Throw();
+    } finally {
+      Ptr.Free(new HandleRef(null, pair));
+    }
   }
 }
 

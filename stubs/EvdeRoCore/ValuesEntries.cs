@@ -2,6 +2,7 @@
 namespace EvdeRo {
 
 using System;
+using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using EvdeRo.Native;
 
@@ -78,6 +79,41 @@ partial class EvdeRoCorePINVOKE {
   public static IntPtr IValueContainerManager_createIntKeyContainer(HandleRef self) { return Ptr.Of(new Values()); }
   public static void IValueContainerManager_destroyStrKeyContainer(HandleRef self, HandleRef container) { Ptr.Free(container); }
   public static void IValueContainerManager_destroyIntKeyContainer(HandleRef self, HandleRef container) { Ptr.Free(container); }
+
+  public static void IStrKeyValueContainer_registerListener(HandleRef self, string key, HandleRef listener) {
+    List<ContainerListener> ls;
+    if (!V(self).Listeners.TryGetValue(key, out ls)) V(self).Listeners[key] = ls = new List<ContainerListener>();
+    ContainerListener l = Ptr.To<ContainerListener>(listener);
+    if (l != null && !ls.Contains(l)) ls.Add(l);
+  }
+
+  public static void IStrKeyValueContainer_unregisterListener(HandleRef self, string key, HandleRef listener) {
+    List<ContainerListener> ls;
+    if (V(self).Listeners.TryGetValue(key, out ls)) ls.Remove(Ptr.To<ContainerListener>(listener));
+  }
+
+  public static IntPtr new_IStrKeyValueContainerListener() { return Ptr.Of(new ContainerListener()); }
+  public static void IStrKeyValueContainerListener_director_connect(HandleRef self, params Delegate[] delegates) { Ptr.To<ContainerListener>(self).Delegates = delegates; }
+  public static void delete_IStrKeyValueContainerListener(HandleRef self) { Ptr.Free(self); }
+
+  // The pair a container listener gets: its key and the new value.
+  static KeyValue KV(HandleRef h) { return Ptr.To<KeyValue>(h); }
+  public static string SStrKeyValuePairInt_Key_get(HandleRef self) { return KV(self).Key; }
+  public static string SStrKeyValuePairUInt_Key_get(HandleRef self) { return KV(self).Key; }
+  public static string SStrKeyValuePairShort_Key_get(HandleRef self) { return KV(self).Key; }
+  public static string SStrKeyValuePairUShort_Key_get(HandleRef self) { return KV(self).Key; }
+  public static string SStrKeyValuePairFloat_Key_get(HandleRef self) { return KV(self).Key; }
+  public static string SStrKeyValuePairDouble_Key_get(HandleRef self) { return KV(self).Key; }
+  public static string SStrKeyValuePairBool_Key_get(HandleRef self) { return KV(self).Key; }
+  public static string SStrKeyValuePairString_Key_get(HandleRef self) { return KV(self).Key; }
+  public static int SStrKeyValuePairInt_Value_get(HandleRef self) { return (int)KV(self).Value; }
+  public static uint SStrKeyValuePairUInt_Value_get(HandleRef self) { return (uint)KV(self).Value; }
+  public static short SStrKeyValuePairShort_Value_get(HandleRef self) { return (short)KV(self).Value; }
+  public static ushort SStrKeyValuePairUShort_Value_get(HandleRef self) { return (ushort)KV(self).Value; }
+  public static float SStrKeyValuePairFloat_Value_get(HandleRef self) { return (float)KV(self).Value; }
+  public static double SStrKeyValuePairDouble_Value_get(HandleRef self) { return (double)KV(self).Value; }
+  public static bool SStrKeyValuePairBool_Value_get(HandleRef self) { return (bool)KV(self).Value; }
+  public static string SStrKeyValuePairString_Value_get(HandleRef self) { return (string)KV(self).Value; }
 
   public static void IStrKeyValueContainerVisitor_director_connect(HandleRef self, params Delegate[] delegates) { Ptr.To<ContainerVisitor>(self).Delegates = delegates; }
   public static void IIntKeyValueContainerVisitor_director_connect(HandleRef self, params Delegate[] delegates) { Ptr.To<ContainerVisitor>(self).Delegates = delegates; }
