@@ -3,9 +3,9 @@
 /// </summary>
 public enum EReplayItemType
 {
-    ritNone = 0,
-    ritAction = 1,
-    ritRoundWin = 2,
-    ritWin = 3,
-    ritLose = 4,
+    ritNone = -1,
+    ritAction = 0,
+    ritRoundWin = 1,
+    ritWin = 2,
+    ritLose = 3,
 }

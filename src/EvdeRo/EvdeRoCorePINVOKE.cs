@@ -96,14 +96,8 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_CCtrlerCardBaseInfo_getCurMis")]
   public static extern float CCtrlerCardBaseInfo_getCurMis(HandleRef jarg1);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CCtrlerCardBaseInfo_getEquipAbilities")]
-  public static extern IntPtr CCtrlerCardBaseInfo_getEquipAbilities(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_CCtrlerCardBaseInfo_getFightingCapacity")]
   public static extern float CCtrlerCardBaseInfo_getFightingCapacity(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CCtrlerCardBaseInfo_getHP")]
-  public static extern float CCtrlerCardBaseInfo_getHP(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_CCtrlerCardBaseInfo_getOfferedExp")]
   public static extern uint CCtrlerCardBaseInfo_getOfferedExp(HandleRef jarg1);
@@ -116,9 +110,6 @@ partial class EvdeRoCorePINVOKE {
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_CCtrlerCardBaseInfo_isLeader")]
   public static extern bool CCtrlerCardBaseInfo_isLeader(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CCtrlerCardBaseInfo_updateFightProperty")]
-  public static extern void CCtrlerCardBaseInfo_updateFightProperty(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_CCtrlerEquipBag_getCapacity")]
   public static extern int CCtrlerEquipBag_getCapacity(HandleRef jarg1);
@@ -603,20 +594,11 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_CVector3_swap")]
   public static extern void CVector3_swap(HandleRef jarg1, HandleRef jarg2);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CVector3_x_get")]
-  public static extern float CVector3_x_get(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_CVector3_x_set")]
   public static extern void CVector3_x_set(HandleRef jarg1, float jarg2);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CVector3_y_get")]
-  public static extern float CVector3_y_get(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_CVector3_y_set")]
   public static extern void CVector3_y_set(HandleRef jarg1, float jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CVector3_z_get")]
-  public static extern float CVector3_z_get(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_CVector3_z_set")]
   public static extern void CVector3_z_set(HandleRef jarg1, float jarg2);
@@ -692,9 +674,6 @@ partial class EvdeRoCorePINVOKE {
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_CardUpgradePreviewInfo_UpgradedLevel_set")]
   public static extern void CardUpgradePreviewInfo_UpgradedLevel_set(HandleRef jarg1, ushort jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_EquipAbilities_HP_get")]
-  public static extern float EquipAbilities_HP_get(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_EquipAbilities_HP_set")]
   public static extern void EquipAbilities_HP_set(HandleRef jarg1, float jarg2);
@@ -3783,9 +3762,6 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IStrKeyValueContainer_getVector2")]
   public static extern IntPtr IStrKeyValueContainer_getVector2(HandleRef jarg1, string jarg2);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IStrKeyValueContainer_getVector3")]
-  public static extern IntPtr IStrKeyValueContainer_getVector3(HandleRef jarg1, string jarg2);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IStrKeyValueContainer_getVector4")]
   public static extern IntPtr IStrKeyValueContainer_getVector4(HandleRef jarg1, string jarg2);
 
@@ -3810,14 +3786,8 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IStrKeyValueContainer_setVector4")]
   public static extern void IStrKeyValueContainer_setVector4(HandleRef jarg1, string jarg2, HandleRef jarg3);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ITest_addCard")]
-  public static extern IntPtr ITest_addCard(HandleRef jarg1, string jarg2);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_ITest_freeIntKeyContainer")]
   public static extern void ITest_freeIntKeyContainer(HandleRef jarg1, HandleRef jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ITest_newIntKeyContainer")]
-  public static extern IntPtr ITest_newIntKeyContainer(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_ITimeCalibraterListener_SWIGUpcast")]
   public static extern IntPtr ITimeCalibraterListener_SWIGUpcast(IntPtr jarg1);
@@ -4704,9 +4674,6 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_CVector2")]
   public static extern void delete_CVector2(HandleRef jarg1);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_CVector3")]
-  public static extern void delete_CVector3(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_CVector4")]
   public static extern void delete_CVector4(HandleRef jarg1);
 
@@ -5237,9 +5204,6 @@ partial class EvdeRoCorePINVOKE {
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_VIPLevelItem")]
   public static extern void delete_VIPLevelItem(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_getCardBaseInfoCtrler")]
-  public static extern IntPtr getCardBaseInfoCtrler(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_getCardUniqueId")]
   public static extern IntPtr getCardUniqueId(HandleRef jarg1);

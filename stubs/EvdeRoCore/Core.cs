@@ -13,7 +13,7 @@ using System.Runtime.InteropServices;
 /// <summary>
 /// The one core. init takes the Config table; the other parts hang off it and load their tables in Core.Awake.
 /// </summary>
-public class Core {
+public partial class Core {
   public static readonly Core Instance = new Core();
 
   public readonly Table Config = new Table(), MsgParser = new Table(), Misc = new Table(), Guide = new Table(), GuideImage = new Table(),

@@ -5,7 +5,7 @@ using System;
 using System.Collections.Generic;
 
 /// <summary>An account on the server. A platform account (UC, 91) is found by its platform id and has no password.</summary>
-public class ServerAccount {
+public partial class ServerAccount {
   public string Name, Password, PlatformId;
   public int UserId;
   /// <summary>The starting values of a player made from the config ({ctrler name: {property: value}}), or null.</summary>
