@@ -301,6 +301,7 @@ public class GankSystemListenerForUI2 : IGankSystemListener
         Waiting.Hide();
         if (ErrorCode == EvdeRoCore.GankSystem_ErrorCode_Success)
         {
+            PVPFight.m_PVPType = PVPFight.EPVPType.pptGank;
             LevelLoading.LoadLevel("FightPosConfigGank", string.Empty);
             return;
         }

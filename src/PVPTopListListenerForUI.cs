@@ -40,6 +40,7 @@ public class PVPTopListListenerForUI : EvdeRo.IPVPTopListListener
 		Waiting.Hide();
 		if (Result == 0)
 		{
+			PVPFight.m_PVPType = PVPFight.EPVPType.pptLadder;
 			LevelLoading.LoadLevel("FightPosConfigLadder", "FightPosConfigLadder");
 		}
 		else

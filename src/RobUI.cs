@@ -20,6 +20,7 @@ internal class RoblistenerForUI : IRobSystemListener
         Waiting.Hide();
         if (ErrorCode == 0)
         {
+            PVPFight.m_PVPType = PVPFight.EPVPType.pptRob;
             LevelLoading.LoadLevel("FightPosConfigRob","Rob");
         }
         else

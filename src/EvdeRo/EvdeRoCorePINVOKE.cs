@@ -75,276 +75,6 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_BuildingLevelItem_UpgradeConsumedCoin_set")]
   public static extern void BuildingLevelItem_UpgradeConsumedCoin_set(HandleRef jarg1, int jarg2);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CCtrlerCardBaseInfo_getAttack")]
-  public static extern float CCtrlerCardBaseInfo_getAttack(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CCtrlerCardBaseInfo_getBaseAttack")]
-  public static extern float CCtrlerCardBaseInfo_getBaseAttack(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CCtrlerCardBaseInfo_getBaseHP")]
-  public static extern float CCtrlerCardBaseInfo_getBaseHP(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CCtrlerCardBaseInfo_getCurBreakOut")]
-  public static extern float CCtrlerCardBaseInfo_getCurBreakOut(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CCtrlerCardBaseInfo_getCurFastness")]
-  public static extern float CCtrlerCardBaseInfo_getCurFastness(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CCtrlerCardBaseInfo_getCurLuck")]
-  public static extern float CCtrlerCardBaseInfo_getCurLuck(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CCtrlerCardBaseInfo_getCurMis")]
-  public static extern float CCtrlerCardBaseInfo_getCurMis(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CCtrlerCardBaseInfo_getFightingCapacity")]
-  public static extern float CCtrlerCardBaseInfo_getFightingCapacity(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CCtrlerCardBaseInfo_getOfferedExp")]
-  public static extern uint CCtrlerCardBaseInfo_getOfferedExp(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CCtrlerCardBaseInfo_isFighting")]
-  public static extern bool CCtrlerCardBaseInfo_isFighting(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CCtrlerCardBaseInfo_isFullLevel")]
-  public static extern bool CCtrlerCardBaseInfo_isFullLevel(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CCtrlerCardBaseInfo_isLeader")]
-  public static extern bool CCtrlerCardBaseInfo_isLeader(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CCtrlerEquipBag_getCapacity")]
-  public static extern int CCtrlerEquipBag_getCapacity(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CCtrlerEquipBag_getContainer")]
-  public static extern IntPtr CCtrlerEquipBag_getContainer(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CCtrlerEquipBag_getEquipCount")]
-  public static extern int CCtrlerEquipBag_getEquipCount(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CCtrlerEquipBag_isFull")]
-  public static extern bool CCtrlerEquipBag_isFull(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CCtrlerEquipBaseInfo_getBaseAbility")]
-  public static extern IntPtr CCtrlerEquipBaseInfo_getBaseAbility(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CCtrlerEquipBaseInfo_getRandAbility")]
-  public static extern IntPtr CCtrlerEquipBaseInfo_getRandAbility(HandleRef jarg1, int jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CCtrlerEquipBaseInfo_getRandAbilityCount")]
-  public static extern int CCtrlerEquipBaseInfo_getRandAbilityCount(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CCtrlerFightCardBag_getCostCount")]
-  public static extern int CCtrlerFightCardBag_getCostCount(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CCtrlerFightCardBag_getEmptyPos")]
-  public static extern int CCtrlerFightCardBag_getEmptyPos(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CCtrlerFightCardBag_getFightCount")]
-  public static extern int CCtrlerFightCardBag_getFightCount(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CCtrlerFightCardBag_getFightEntity")]
-  public static extern IntPtr CCtrlerFightCardBag_getFightEntity(HandleRef jarg1, int jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CCtrlerFightCardBag_registListener")]
-  public static extern void CCtrlerFightCardBag_registListener(HandleRef jarg1, HandleRef jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CCtrlerFightCardBag_submit")]
-  public static extern void CCtrlerFightCardBag_submit(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CCtrlerFightCardBag_unregistListener")]
-  public static extern void CCtrlerFightCardBag_unregistListener(HandleRef jarg1, HandleRef jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CCtrlerGankTargetBag_getContainer")]
-  public static extern IntPtr CCtrlerGankTargetBag_getContainer(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CCtrlerMailBaseInfo_getMailCardName")]
-  public static extern string CCtrlerMailBaseInfo_getMailCardName(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CCtrlerMailBaseInfo_getMailCoin")]
-  public static extern int CCtrlerMailBaseInfo_getMailCoin(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CCtrlerMailBaseInfo_getMailContent")]
-  public static extern string CCtrlerMailBaseInfo_getMailContent(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CCtrlerMailBaseInfo_getMailGold")]
-  public static extern int CCtrlerMailBaseInfo_getMailGold(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CCtrlerMailBaseInfo_getMailReceiveTime")]
-  public static extern int CCtrlerMailBaseInfo_getMailReceiveTime(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CCtrlerMailBaseInfo_getMailState")]
-  public static extern int CCtrlerMailBaseInfo_getMailState(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CCtrlerMailBaseInfo_getMailTitle")]
-  public static extern string CCtrlerMailBaseInfo_getMailTitle(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CCtrlerMailBaseInfo_hasMailAttachment")]
-  public static extern bool CCtrlerMailBaseInfo_hasMailAttachment(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CCtrlerMailbox_getContainer")]
-  public static extern IntPtr CCtrlerMailbox_getContainer(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CCtrlerMailbox_getMailCount")]
-  public static extern int CCtrlerMailbox_getMailCount(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CCtrlerNoticeBag_getContainer")]
-  public static extern IntPtr CCtrlerNoticeBag_getContainer(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CCtrlerNoticeBaseInfo_getNoticeContent")]
-  public static extern string CCtrlerNoticeBaseInfo_getNoticeContent(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CCtrlerNoticeBaseInfo_getNoticeReceiveTime")]
-  public static extern int CCtrlerNoticeBaseInfo_getNoticeReceiveTime(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CCtrlerNoticeBaseInfo_getNoticeState")]
-  public static extern int CCtrlerNoticeBaseInfo_getNoticeState(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CCtrlerNoticeBaseInfo_getNoticeTag")]
-  public static extern int CCtrlerNoticeBaseInfo_getNoticeTag(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CCtrlerPlayerActivityRecord_getRemainderAPVEEnterTimers")]
-  public static extern int CCtrlerPlayerActivityRecord_getRemainderAPVEEnterTimers(HandleRef jarg1, int jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CCtrlerPlayerActivityRecord_getRemainderEquipRentTimes")]
-  public static extern int CCtrlerPlayerActivityRecord_getRemainderEquipRentTimes(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CCtrlerPlayerActivityRecord_getRemainderTradeTimes")]
-  public static extern int CCtrlerPlayerActivityRecord_getRemainderTradeTimes(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CCtrlerPlayerBaseInfo_checkBuildingEnabled")]
-  public static extern bool CCtrlerPlayerBaseInfo_checkBuildingEnabled(HandleRef jarg1, int jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CCtrlerPlayerBaseInfo_getBuildQueueCount")]
-  public static extern int CCtrlerPlayerBaseInfo_getBuildQueueCount(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CCtrlerPlayerBaseInfo_getBuildQueueRemainderCoolingTime")]
-  public static extern int CCtrlerPlayerBaseInfo_getBuildQueueRemainderCoolingTime(HandleRef jarg1, int jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CCtrlerPlayerBaseInfo_getBuildingItem")]
-  public static extern IntPtr CCtrlerPlayerBaseInfo_getBuildingItem(HandleRef jarg1, int jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CCtrlerPlayerBaseInfo_getBuildingLevel")]
-  public static extern int CCtrlerPlayerBaseInfo_getBuildingLevel(HandleRef jarg1, int jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CCtrlerPlayerBaseInfo_getBuildingLevelItem")]
-  public static extern IntPtr CCtrlerPlayerBaseInfo_getBuildingLevelItem(HandleRef jarg1, int jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CCtrlerPlayerBaseInfo_getCost")]
-  public static extern uint CCtrlerPlayerBaseInfo_getCost(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CCtrlerPlayerBaseInfo_getFriendlyBeanInPool")]
-  public static extern int CCtrlerPlayerBaseInfo_getFriendlyBeanInPool(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CCtrlerPlayerBaseInfo_getFriendlyBeanPoolCapacity")]
-  public static extern int CCtrlerPlayerBaseInfo_getFriendlyBeanPoolCapacity(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CCtrlerPlayerBaseInfo_getGoldForCleaningBuildQueueCooling")]
-  public static extern int CCtrlerPlayerBaseInfo_getGoldForCleaningBuildQueueCooling(HandleRef jarg1, int jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CCtrlerPlayerBaseInfo_getGoldForCleaningLevyCooling")]
-  public static extern int CCtrlerPlayerBaseInfo_getGoldForCleaningLevyCooling(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CCtrlerPlayerBaseInfo_getKnighthood")]
-  public static extern ushort CCtrlerPlayerBaseInfo_getKnighthood(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CCtrlerPlayerBaseInfo_getLevyRemainderCoolingTime")]
-  public static extern int CCtrlerPlayerBaseInfo_getLevyRemainderCoolingTime(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CCtrlerPlayerBaseInfo_getMorale")]
-  public static extern int CCtrlerPlayerBaseInfo_getMorale(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CCtrlerPlayerBaseInfo_getMoraleUpperLimit")]
-  public static extern int CCtrlerPlayerBaseInfo_getMoraleUpperLimit(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CCtrlerPlayerBaseInfo_getVIPLevel")]
-  public static extern int CCtrlerPlayerBaseInfo_getVIPLevel(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CCtrlerPlayerBaseInfo_getVIPScore")]
-  public static extern int CCtrlerPlayerBaseInfo_getVIPScore(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CCtrlerPlayerBaseInfo_getWillExpireBuildQueue")]
-  public static extern int CCtrlerPlayerBaseInfo_getWillExpireBuildQueue(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CCtrlerPrizeBag_getContainer")]
-  public static extern IntPtr CCtrlerPrizeBag_getContainer(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CCtrlerPrizeBaseInfo_canDisplay")]
-  public static extern bool CCtrlerPrizeBaseInfo_canDisplay(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CCtrlerPrizeBaseInfo_getPrizeCardName")]
-  public static extern string CCtrlerPrizeBaseInfo_getPrizeCardName(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CCtrlerPrizeBaseInfo_getPrizeCoin")]
-  public static extern int CCtrlerPrizeBaseInfo_getPrizeCoin(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CCtrlerPrizeBaseInfo_getPrizeDescription")]
-  public static extern string CCtrlerPrizeBaseInfo_getPrizeDescription(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CCtrlerPrizeBaseInfo_getPrizeGold")]
-  public static extern int CCtrlerPrizeBaseInfo_getPrizeGold(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CCtrlerPrizeBaseInfo_getPrizeName")]
-  public static extern string CCtrlerPrizeBaseInfo_getPrizeName(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CCtrlerPrizeBaseInfo_getPrizeProgressCurrent")]
-  public static extern int CCtrlerPrizeBaseInfo_getPrizeProgressCurrent(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CCtrlerPrizeBaseInfo_getPrizeProgressMax")]
-  public static extern int CCtrlerPrizeBaseInfo_getPrizeProgressMax(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CCtrlerPrizeBaseInfo_getPrizeProgressPercent")]
-  public static extern float CCtrlerPrizeBaseInfo_getPrizeProgressPercent(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CCtrlerPrizeBaseInfo_getPrizeState")]
-  public static extern int CCtrlerPrizeBaseInfo_getPrizeState(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CCtrlerPrizeBaseInfo_getPrizeTag")]
-  public static extern int CCtrlerPrizeBaseInfo_getPrizeTag(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CCtrlerPrizeBaseInfo_getPrizeType")]
-  public static extern int CCtrlerPrizeBaseInfo_getPrizeType(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CCtrlerRobTargetBag_getContainer")]
-  public static extern IntPtr CCtrlerRobTargetBag_getContainer(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CCtrlerRobTargetBaseInfo_getMyAwardCoin")]
-  public static extern int CCtrlerRobTargetBaseInfo_getMyAwardCoin(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CCtrlerRobTargetBaseInfo_getRobTargetId")]
-  public static extern int CCtrlerRobTargetBaseInfo_getRobTargetId(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CCtrlerRobTargetBaseInfo_getRobTargetLevel")]
-  public static extern int CCtrlerRobTargetBaseInfo_getRobTargetLevel(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CCtrlerRobTargetBaseInfo_getRobTargetMainCardName")]
-  public static extern string CCtrlerRobTargetBaseInfo_getRobTargetMainCardName(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CCtrlerRobTargetBaseInfo_getRobTargetNickName")]
-  public static extern string CCtrlerRobTargetBaseInfo_getRobTargetNickName(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CCtrlerSaleBag_getContainer")]
-  public static extern IntPtr CCtrlerSaleBag_getContainer(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CCtrlerSaleBag_registerListener")]
-  public static extern void CCtrlerSaleBag_registerListener(HandleRef jarg1, HandleRef jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CCtrlerSaleBag_sell")]
-  public static extern int CCtrlerSaleBag_sell(HandleRef jarg1, HandleRef jarg2, int jarg3);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CCtrlerSaleBag_unregisterListener")]
-  public static extern void CCtrlerSaleBag_unregisterListener(HandleRef jarg1, HandleRef jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CCtrlerSaleBag_unsell")]
-  public static extern int CCtrlerSaleBag_unsell(HandleRef jarg1, HandleRef jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CCtrlerSaleCard_getCardEntity")]
-  public static extern IntPtr CCtrlerSaleCard_getCardEntity(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CCtrlerSaleCard_getPrice")]
-  public static extern int CCtrlerSaleCard_getPrice(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CCtrlerSaleCard_getUniqueId")]
-  public static extern IntPtr CCtrlerSaleCard_getUniqueId(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_CDegree_valueAngleUnits")]
   public static extern float CDegree_valueAngleUnits(HandleRef jarg1);
 
@@ -363,35 +93,14 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_CRadian_valueRadians")]
   public static extern float CRadian_valueRadians(HandleRef jarg1);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CSaleCardItem_getCardEntity")]
-  public static extern IntPtr CSaleCardItem_getCardEntity(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CSaleCardItem_getCardUniqueId")]
-  public static extern IntPtr CSaleCardItem_getCardUniqueId(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_CSaleCardItem_getComponentName")]
   public static extern string CSaleCardItem_getComponentName(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CSaleCardItem_getIndex")]
-  public static extern int CSaleCardItem_getIndex(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CSaleCardItem_getProice")]
-  public static extern int CSaleCardItem_getProice(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CSaleCardItem_getUserId")]
-  public static extern int CSaleCardItem_getUserId(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_CSaleCardItem_loadData")]
   public static extern void CSaleCardItem_loadData(HandleRef jarg1, int jarg2, HandleRef jarg3);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_CSaleCardItems__addItem")]
   public static extern void CSaleCardItems__addItem(HandleRef jarg1, HandleRef jarg2, int jarg3);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CSaleCardItems_getCount")]
-  public static extern int CSaleCardItems_getCount(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CSaleCardItems_getItem")]
-  public static extern IntPtr CSaleCardItems_getItem(HandleRef jarg1, int jarg2);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_CSaleCardItems_isNeedRefresh")]
   public static extern bool CSaleCardItems_isNeedRefresh(HandleRef jarg1);
@@ -474,14 +183,8 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_CVector2_swap")]
   public static extern void CVector2_swap(HandleRef jarg1, HandleRef jarg2);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CVector2_x_get")]
-  public static extern float CVector2_x_get(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_CVector2_x_set")]
   public static extern void CVector2_x_set(HandleRef jarg1, float jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CVector2_y_get")]
-  public static extern float CVector2_y_get(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_CVector2_y_set")]
   public static extern void CVector2_y_set(HandleRef jarg1, float jarg2);
@@ -603,74 +306,38 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_CVector3_z_set")]
   public static extern void CVector3_z_set(HandleRef jarg1, float jarg2);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CardEvolvePreviewInfo_EvolvedAttack_get")]
-  public static extern float CardEvolvePreviewInfo_EvolvedAttack_get(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_CardEvolvePreviewInfo_EvolvedAttack_set")]
   public static extern void CardEvolvePreviewInfo_EvolvedAttack_set(HandleRef jarg1, float jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CardEvolvePreviewInfo_EvolvedCardName_get")]
-  public static extern string CardEvolvePreviewInfo_EvolvedCardName_get(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_CardEvolvePreviewInfo_EvolvedCardName_set")]
   public static extern void CardEvolvePreviewInfo_EvolvedCardName_set(HandleRef jarg1, string jarg2);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CardEvolvePreviewInfo_EvolvedCost_get")]
-  public static extern uint CardEvolvePreviewInfo_EvolvedCost_get(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_CardEvolvePreviewInfo_EvolvedCost_set")]
   public static extern void CardEvolvePreviewInfo_EvolvedCost_set(HandleRef jarg1, uint jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CardEvolvePreviewInfo_EvolvedExp_get")]
-  public static extern uint CardEvolvePreviewInfo_EvolvedExp_get(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_CardEvolvePreviewInfo_EvolvedExp_set")]
   public static extern void CardEvolvePreviewInfo_EvolvedExp_set(HandleRef jarg1, uint jarg2);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CardEvolvePreviewInfo_EvolvedHP_get")]
-  public static extern float CardEvolvePreviewInfo_EvolvedHP_get(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_CardEvolvePreviewInfo_EvolvedHP_set")]
   public static extern void CardEvolvePreviewInfo_EvolvedHP_set(HandleRef jarg1, float jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CardEvolvePreviewInfo_EvolvedLevel_get")]
-  public static extern ushort CardEvolvePreviewInfo_EvolvedLevel_get(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_CardEvolvePreviewInfo_EvolvedLevel_set")]
   public static extern void CardEvolvePreviewInfo_EvolvedLevel_set(HandleRef jarg1, ushort jarg2);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CardUpgradePreviewInfo_ConsumedCoin_get")]
-  public static extern int CardUpgradePreviewInfo_ConsumedCoin_get(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_CardUpgradePreviewInfo_ConsumedCoin_set")]
   public static extern void CardUpgradePreviewInfo_ConsumedCoin_set(HandleRef jarg1, int jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CardUpgradePreviewInfo_NeedExpForFullLevel_get")]
-  public static extern uint CardUpgradePreviewInfo_NeedExpForFullLevel_get(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_CardUpgradePreviewInfo_NeedExpForFullLevel_set")]
   public static extern void CardUpgradePreviewInfo_NeedExpForFullLevel_set(HandleRef jarg1, uint jarg2);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CardUpgradePreviewInfo_TakenExp_get")]
-  public static extern uint CardUpgradePreviewInfo_TakenExp_get(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_CardUpgradePreviewInfo_TakenExp_set")]
   public static extern void CardUpgradePreviewInfo_TakenExp_set(HandleRef jarg1, uint jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CardUpgradePreviewInfo_UpgradedAttack_get")]
-  public static extern float CardUpgradePreviewInfo_UpgradedAttack_get(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_CardUpgradePreviewInfo_UpgradedAttack_set")]
   public static extern void CardUpgradePreviewInfo_UpgradedAttack_set(HandleRef jarg1, float jarg2);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CardUpgradePreviewInfo_UpgradedHP_get")]
-  public static extern float CardUpgradePreviewInfo_UpgradedHP_get(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_CardUpgradePreviewInfo_UpgradedHP_set")]
   public static extern void CardUpgradePreviewInfo_UpgradedHP_set(HandleRef jarg1, float jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_CardUpgradePreviewInfo_UpgradedLevel_get")]
-  public static extern ushort CardUpgradePreviewInfo_UpgradedLevel_get(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_CardUpgradePreviewInfo_UpgradedLevel_set")]
   public static extern void CardUpgradePreviewInfo_UpgradedLevel_set(HandleRef jarg1, ushort jarg2);
@@ -678,32 +345,17 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_EquipAbilities_HP_set")]
   public static extern void EquipAbilities_HP_set(HandleRef jarg1, float jarg2);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_EquipAbility_Type_get")]
-  public static extern int EquipAbility_Type_get(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_EquipAbility_Type_set")]
   public static extern void EquipAbility_Type_set(HandleRef jarg1, int jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_EquipAbility_Value_get")]
-  public static extern float EquipAbility_Value_get(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_EquipAbility_Value_set")]
   public static extern void EquipAbility_Value_set(HandleRef jarg1, float jarg2);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_EquipBuildingPiece_EquipName_get")]
-  public static extern string EquipBuildingPiece_EquipName_get(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_EquipBuildingPiece_EquipName_set")]
   public static extern void EquipBuildingPiece_EquipName_set(HandleRef jarg1, string jarg2);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_EquipBuildingPiece_IsRent_get")]
-  public static extern bool EquipBuildingPiece_IsRent_get(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_EquipBuildingPiece_IsRent_set")]
   public static extern void EquipBuildingPiece_IsRent_set(HandleRef jarg1, bool jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_EquipBuildingPiece_pEquipEntity_get")]
-  public static extern IntPtr EquipBuildingPiece_pEquipEntity_get(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_EquipBuildingPiece_pEquipEntity_set")]
   public static extern void EquipBuildingPiece_pEquipEntity_set(HandleRef jarg1, HandleRef jarg2);
@@ -711,77 +363,38 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_EquipClothingItem_ArmyPos_get")]
   public static extern short EquipClothingItem_ArmyPos_get(HandleRef jarg1);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_EquipClothingItem_ArmyPos_set")]
-  public static extern void EquipClothingItem_ArmyPos_set(HandleRef jarg1, short jarg2);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_EquipClothingItem_ClothingPos_get")]
   public static extern short EquipClothingItem_ClothingPos_get(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_EquipClothingItem_ClothingPos_set")]
-  public static extern void EquipClothingItem_ClothingPos_set(HandleRef jarg1, short jarg2);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_EquipClothingItem_pEquipId_get")]
   public static extern IntPtr EquipClothingItem_pEquipId_get(HandleRef jarg1);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_EquipClothingItem_pEquipId_set")]
-  public static extern void EquipClothingItem_pEquipId_set(HandleRef jarg1, HandleRef jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_EquipEnhancingPreviewInfo_ConsumedCoin_get")]
-  public static extern int EquipEnhancingPreviewInfo_ConsumedCoin_get(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_EquipEnhancingPreviewInfo_ConsumedCoin_set")]
   public static extern void EquipEnhancingPreviewInfo_ConsumedCoin_set(HandleRef jarg1, int jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_EquipEnhancingPreviewInfo_EnhancedBaseAbilityValue_get")]
-  public static extern float EquipEnhancingPreviewInfo_EnhancedBaseAbilityValue_get(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_EquipEnhancingPreviewInfo_EnhancedBaseAbilityValue_set")]
   public static extern void EquipEnhancingPreviewInfo_EnhancedBaseAbilityValue_set(HandleRef jarg1, float jarg2);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_EquipEnhancingPreviewInfo_EnhancedExp_get")]
-  public static extern uint EquipEnhancingPreviewInfo_EnhancedExp_get(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_EquipEnhancingPreviewInfo_EnhancedExp_set")]
   public static extern void EquipEnhancingPreviewInfo_EnhancedExp_set(HandleRef jarg1, uint jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_EquipEnhancingPreviewInfo_EnhancedLevel_get")]
-  public static extern uint EquipEnhancingPreviewInfo_EnhancedLevel_get(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_EquipEnhancingPreviewInfo_EnhancedLevel_set")]
   public static extern void EquipEnhancingPreviewInfo_EnhancedLevel_set(HandleRef jarg1, uint jarg2);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_EquipRentingTarget_Level_get")]
-  public static extern int EquipRentingTarget_Level_get(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_EquipRentingTarget_Level_set")]
   public static extern void EquipRentingTarget_Level_set(HandleRef jarg1, int jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_EquipRentingTarget_MainCardName_get")]
-  public static extern string EquipRentingTarget_MainCardName_get(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_EquipRentingTarget_MainCardName_set")]
   public static extern void EquipRentingTarget_MainCardName_set(HandleRef jarg1, string jarg2);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_EquipRentingTarget_NickName_get")]
-  public static extern string EquipRentingTarget_NickName_get(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_EquipRentingTarget_NickName_set")]
   public static extern void EquipRentingTarget_NickName_set(HandleRef jarg1, string jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_EquipRentingTarget_Price_get")]
-  public static extern int EquipRentingTarget_Price_get(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_EquipRentingTarget_Price_set")]
   public static extern void EquipRentingTarget_Price_set(HandleRef jarg1, int jarg2);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_EquipRentingTarget_UserId_get")]
-  public static extern int EquipRentingTarget_UserId_get(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_EquipRentingTarget_UserId_set")]
   public static extern void EquipRentingTarget_UserId_set(HandleRef jarg1, int jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_GankTopListItem_HolyShitTimes_get")]
-  public static extern int GankTopListItem_HolyShitTimes_get(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_GankTopListItem_HolyShitTimes_set")]
   public static extern void GankTopListItem_HolyShitTimes_set(HandleRef jarg1, int jarg2);
@@ -792,20 +405,11 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_GankTopListItem_MainCardName_set")]
   public static extern void GankTopListItem_MainCardName_set(HandleRef jarg1, string jarg2);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_GankTopListItem_NickName_get")]
-  public static extern string GankTopListItem_NickName_get(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_GankTopListItem_NickName_set")]
   public static extern void GankTopListItem_NickName_set(HandleRef jarg1, string jarg2);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_GankTopListItem_Place_get")]
-  public static extern int GankTopListItem_Place_get(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_GankTopListItem_Place_set")]
   public static extern void GankTopListItem_Place_set(HandleRef jarg1, int jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_GankTopListItem_Score_get")]
-  public static extern int GankTopListItem_Score_get(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_GankTopListItem_Score_set")]
   public static extern void GankTopListItem_Score_set(HandleRef jarg1, int jarg2);
@@ -852,32 +456,14 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IAccountListener_onQueryPlatformAccountCompleted")]
   public static extern void IAccountListener_onQueryPlatformAccountCompleted(HandleRef jarg1, HandleRef jarg2);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IAutoSkillRefresherListener_SWIGUpcast")]
-  public static extern IntPtr IAutoSkillRefresherListener_SWIGUpcast(IntPtr jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IAutoSkillRefresherListener_director_connect")]
-  public static extern void IAutoSkillRefresherListener_director_connect(HandleRef jarg1, IAutoSkillRefresherListener.SwigDelegateIAutoSkillRefresherListener_0 jarg2, IAutoSkillRefresherListener.SwigDelegateIAutoSkillRefresherListener_1 jarg3);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IAutoSkillRefresherListener_onRefresh")]
   public static extern void IAutoSkillRefresherListener_onRefresh(HandleRef jarg1, HandleRef jarg2, int jarg3);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IAutoSkillRefresherListener_onReplace")]
   public static extern void IAutoSkillRefresherListener_onReplace(HandleRef jarg1, HandleRef jarg2, int jarg3);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IAutoSkillRefresher_getCurrentAutoSkill")]
-  public static extern string IAutoSkillRefresher_getCurrentAutoSkill(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IAutoSkillRefresher_getMinValidCardQuality")]
   public static extern ushort IAutoSkillRefresher_getMinValidCardQuality(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IAutoSkillRefresher_getNewAutoSkill")]
-  public static extern string IAutoSkillRefresher_getNewAutoSkill(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IAutoSkillRefresher_getRemainderRefreshTimes")]
-  public static extern int IAutoSkillRefresher_getRemainderRefreshTimes(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IAutoSkillRefresher_getTargetCardId")]
-  public static extern IntPtr IAutoSkillRefresher_getTargetCardId(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IAutoSkillRefresher_loadFromFile")]
   public static extern void IAutoSkillRefresher_loadFromFile(HandleRef jarg1, string jarg2);
@@ -885,35 +471,11 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IAutoSkillRefresher_loadFromStr")]
   public static extern void IAutoSkillRefresher_loadFromStr(HandleRef jarg1, string jarg2);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IAutoSkillRefresher_refresh")]
-  public static extern int IAutoSkillRefresher_refresh(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IAutoSkillRefresher_registerListener")]
-  public static extern void IAutoSkillRefresher_registerListener(HandleRef jarg1, HandleRef jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IAutoSkillRefresher_replace")]
-  public static extern int IAutoSkillRefresher_replace(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IAutoSkillRefresher_reset")]
-  public static extern void IAutoSkillRefresher_reset(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IAutoSkillRefresher_setTargetCardId")]
-  public static extern void IAutoSkillRefresher_setTargetCardId(HandleRef jarg1, HandleRef jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IAutoSkillRefresher_unregisterListener")]
-  public static extern void IAutoSkillRefresher_unregisterListener(HandleRef jarg1, HandleRef jarg2);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IBuildingLevelTable_getBuildingLevelByRelatedLevel")]
   public static extern int IBuildingLevelTable_getBuildingLevelByRelatedLevel(HandleRef jarg1, int jarg2);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IBuildingLevelTable_getMinBuildingLevel")]
   public static extern int IBuildingLevelTable_getMinBuildingLevel(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IBuildingManagerListener_SWIGUpcast")]
-  public static extern IntPtr IBuildingManagerListener_SWIGUpcast(IntPtr jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IBuildingManagerListener_director_connect")]
-  public static extern void IBuildingManagerListener_director_connect(HandleRef jarg1, IBuildingManagerListener.SwigDelegateIBuildingManagerListener_0 jarg2, IBuildingManagerListener.SwigDelegateIBuildingManagerListener_1 jarg3, IBuildingManagerListener.SwigDelegateIBuildingManagerListener_2 jarg4, IBuildingManagerListener.SwigDelegateIBuildingManagerListener_3 jarg5);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IBuildingManagerListener_onCleanBuildQueueCooling")]
   public static extern void IBuildingManagerListener_onCleanBuildQueueCooling(HandleRef jarg1, HandleRef jarg2, int jarg3, int jarg4);
@@ -927,12 +489,6 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IBuildingManagerListener_onUpgrade")]
   public static extern void IBuildingManagerListener_onUpgrade(HandleRef jarg1, HandleRef jarg2, int jarg3, int jarg4, int jarg5);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IBuildingManager_cleanBuildQueueCooling")]
-  public static extern int IBuildingManager_cleanBuildQueueCooling(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IBuildingManager_cleanLevyCooling")]
-  public static extern int IBuildingManager_cleanLevyCooling(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IBuildingManager_getCastleFormTable")]
   public static extern IntPtr IBuildingManager_getCastleFormTable(HandleRef jarg1);
 
@@ -942,26 +498,11 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IBuildingManager_getMaxLevyTimes")]
   public static extern int IBuildingManager_getMaxLevyTimes(HandleRef jarg1);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IBuildingManager_getRemainderLevyTimes")]
-  public static extern int IBuildingManager_getRemainderLevyTimes(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IBuildingManager_levy")]
-  public static extern int IBuildingManager_levy(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IBuildingManager_loadFromFile")]
   public static extern void IBuildingManager_loadFromFile(HandleRef jarg1, string jarg2);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IBuildingManager_loadFromStr")]
   public static extern void IBuildingManager_loadFromStr(HandleRef jarg1, string jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IBuildingManager_registerListener")]
-  public static extern void IBuildingManager_registerListener(HandleRef jarg1, HandleRef jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IBuildingManager_unregisterListener")]
-  public static extern void IBuildingManager_unregisterListener(HandleRef jarg1, HandleRef jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IBuildingManager_upgrade")]
-  public static extern int IBuildingManager_upgrade(HandleRef jarg1, int jarg2);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_ICardEvolveRelation_getEvolvedCardName")]
   public static extern string ICardEvolveRelation_getEvolvedCardName(HandleRef jarg1);
@@ -984,50 +525,11 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_ICardEvolveTable_loadConfigFromStr")]
   public static extern void ICardEvolveTable_loadConfigFromStr(HandleRef jarg1, string jarg2);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ICardEvolverListener_SWIGUpcast")]
-  public static extern IntPtr ICardEvolverListener_SWIGUpcast(IntPtr jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ICardEvolverListener_director_connect")]
-  public static extern void ICardEvolverListener_director_connect(HandleRef jarg1, ICardEvolverListener.SwigDelegateICardEvolverListener_0 jarg2);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_ICardEvolverListener_onEvolveCompleted")]
   public static extern void ICardEvolverListener_onEvolveCompleted(HandleRef jarg1, HandleRef jarg2, int jarg3);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ICardEvolver_evolve")]
-  public static extern int ICardEvolver_evolve(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ICardEvolver_getStuffCardInfo")]
-  public static extern IntPtr ICardEvolver_getStuffCardInfo(HandleRef jarg1, int jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ICardEvolver_getStuffCardInfoCount")]
-  public static extern int ICardEvolver_getStuffCardInfoCount(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ICardEvolver_getTargetCardId")]
-  public static extern IntPtr ICardEvolver_getTargetCardId(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ICardEvolver_hasEvolveRelation")]
-  public static extern bool ICardEvolver_hasEvolveRelation(HandleRef jarg1, HandleRef jarg2);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_ICardEvolver_isOverCostAndQuitFighting")]
   public static extern bool ICardEvolver_isOverCostAndQuitFighting(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ICardEvolver_isStuffCardComplete")]
-  public static extern bool ICardEvolver_isStuffCardComplete(HandleRef jarg1, HandleRef jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ICardEvolver_preview")]
-  public static extern int ICardEvolver_preview(HandleRef jarg1, HandleRef jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ICardEvolver_registerListener")]
-  public static extern void ICardEvolver_registerListener(HandleRef jarg1, HandleRef jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ICardEvolver_reset")]
-  public static extern void ICardEvolver_reset(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ICardEvolver_setTargetCardId")]
-  public static extern void ICardEvolver_setTargetCardId(HandleRef jarg1, HandleRef jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ICardEvolver_unregisterListener")]
-  public static extern void ICardEvolver_unregisterListener(HandleRef jarg1, HandleRef jarg2);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_ICardLevelTable_getLevelByExp")]
   public static extern ushort ICardLevelTable_getLevelByExp(HandleRef jarg1, uint jarg2);
@@ -1040,12 +542,6 @@ partial class EvdeRoCorePINVOKE {
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_ICardLevelTable_loadConfigFromStr")]
   public static extern void ICardLevelTable_loadConfigFromStr(HandleRef jarg1, string jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ICardShopListener_SWIGUpcast")]
-  public static extern IntPtr ICardShopListener_SWIGUpcast(IntPtr jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ICardShopListener_director_connect")]
-  public static extern void ICardShopListener_director_connect(HandleRef jarg1, ICardShopListener.SwigDelegateICardShopListener_0 jarg2, ICardShopListener.SwigDelegateICardShopListener_1 jarg3, ICardShopListener.SwigDelegateICardShopListener_2 jarg4);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_ICardShopListener_onAfterBuyCardFail")]
   public static extern void ICardShopListener_onAfterBuyCardFail(HandleRef jarg1, HandleRef jarg2, int jarg3);
@@ -1065,14 +561,8 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_ICardShopListener_onQueryResultSwigExplicitICardShopListener")]
   public static extern void ICardShopListener_onQueryResultSwigExplicitICardShopListener(HandleRef jarg1, HandleRef jarg2, int jarg3, string jarg4, int jarg5);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ICardShop_buy")]
-  public static extern int ICardShop_buy(HandleRef jarg1, HandleRef jarg2);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_ICardShop_clear")]
   public static extern void ICardShop_clear(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ICardShop_getLastQuerySaleCards")]
-  public static extern IntPtr ICardShop_getLastQuerySaleCards(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_ICardShop_getSaleCards")]
   public static extern IntPtr ICardShop_getSaleCards(HandleRef jarg1, int jarg2, string jarg3, int jarg4);
@@ -1080,68 +570,11 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_ICardShop_init")]
   public static extern void ICardShop_init(HandleRef jarg1);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ICardShop_querySaleCard")]
-  public static extern void ICardShop_querySaleCard(HandleRef jarg1, int jarg2, string jarg3, int jarg4);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ICardShop_refresh")]
-  public static extern void ICardShop_refresh(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ICardShop_registerListener")]
-  public static extern void ICardShop_registerListener(HandleRef jarg1, HandleRef jarg2);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_ICardShop_reset")]
   public static extern void ICardShop_reset(HandleRef jarg1);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ICardShop_unregisterListener")]
-  public static extern void ICardShop_unregisterListener(HandleRef jarg1, HandleRef jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ICardUpgraderListener_SWIGUpcast")]
-  public static extern IntPtr ICardUpgraderListener_SWIGUpcast(IntPtr jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ICardUpgraderListener_director_connect")]
-  public static extern void ICardUpgraderListener_director_connect(HandleRef jarg1, ICardUpgraderListener.SwigDelegateICardUpgraderListener_0 jarg2);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_ICardUpgraderListener_onUpgradeCompleted")]
   public static extern void ICardUpgraderListener_onUpgradeCompleted(HandleRef jarg1, HandleRef jarg2, int jarg3);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ICardUpgrader_addStuffCardId")]
-  public static extern void ICardUpgrader_addStuffCardId(HandleRef jarg1, HandleRef jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ICardUpgrader_clearStuffCardIds")]
-  public static extern void ICardUpgrader_clearStuffCardIds(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ICardUpgrader_getMaxStuffCardIdCount")]
-  public static extern int ICardUpgrader_getMaxStuffCardIdCount(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ICardUpgrader_getStuffCardId")]
-  public static extern IntPtr ICardUpgrader_getStuffCardId(HandleRef jarg1, int jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ICardUpgrader_getStuffCardIdCount")]
-  public static extern int ICardUpgrader_getStuffCardIdCount(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ICardUpgrader_getTargetCardId")]
-  public static extern IntPtr ICardUpgrader_getTargetCardId(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ICardUpgrader_preview")]
-  public static extern int ICardUpgrader_preview(HandleRef jarg1, HandleRef jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ICardUpgrader_registerListener")]
-  public static extern void ICardUpgrader_registerListener(HandleRef jarg1, HandleRef jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ICardUpgrader_removeStuffCardId")]
-  public static extern void ICardUpgrader_removeStuffCardId(HandleRef jarg1, HandleRef jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ICardUpgrader_reset")]
-  public static extern void ICardUpgrader_reset(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ICardUpgrader_setTargetCardId")]
-  public static extern void ICardUpgrader_setTargetCardId(HandleRef jarg1, HandleRef jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ICardUpgrader_unregisterListener")]
-  public static extern void ICardUpgrader_unregisterListener(HandleRef jarg1, HandleRef jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ICardUpgrader_upgrade")]
-  public static extern int ICardUpgrader_upgrade(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_ICastleFormTable_getCount")]
   public static extern int ICastleFormTable_getCount(HandleRef jarg1);
@@ -1155,101 +588,29 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_ICastleFormTable_getItemIndexByTotalLevel")]
   public static extern int ICastleFormTable_getItemIndexByTotalLevel(HandleRef jarg1, int jarg2);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IChatManagerListener_SWIGUpcast")]
-  public static extern IntPtr IChatManagerListener_SWIGUpcast(IntPtr jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IChatManagerListener_director_connect")]
-  public static extern void IChatManagerListener_director_connect(HandleRef jarg1, IChatManagerListener.SwigDelegateIChatManagerListener_0 jarg2, IChatManagerListener.SwigDelegateIChatManagerListener_1 jarg3);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IChatManagerListener_onReceiveBroadcast")]
   public static extern void IChatManagerListener_onReceiveBroadcast(HandleRef jarg1, HandleRef jarg2, string jarg3, string jarg4);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IChatManagerListener_onReceiveSystemBroadcast")]
   public static extern void IChatManagerListener_onReceiveSystemBroadcast(HandleRef jarg1, HandleRef jarg2);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IChatManager_broadcast")]
-  public static extern bool IChatManager_broadcast(HandleRef jarg1, string jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IChatManager_getChatRecord")]
-  public static extern IntPtr IChatManager_getChatRecord(HandleRef jarg1, int jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IChatManager_getChatRecordCount")]
-  public static extern int IChatManager_getChatRecordCount(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IChatManager_getSystemChatRecord")]
   public static extern IntPtr IChatManager_getSystemChatRecord(HandleRef jarg1, int jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IChatManager_getSystemChatRecordCount")]
-  public static extern int IChatManager_getSystemChatRecordCount(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IChatManager_pickSystemChatRecord")]
-  public static extern IntPtr IChatManager_pickSystemChatRecord(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IChatManager_registerListener")]
-  public static extern void IChatManager_registerListener(HandleRef jarg1, HandleRef jarg2);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IChatManager_reset")]
   public static extern void IChatManager_reset(HandleRef jarg1);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IChatManager_unregisterListener")]
-  public static extern void IChatManager_unregisterListener(HandleRef jarg1, HandleRef jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ICore_CalcNowToAfterTime")]
-  public static extern IntPtr ICore_CalcNowToAfterTime(HandleRef jarg1, HandleRef jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ICore_getCardEvolver")]
-  public static extern IntPtr ICore_getCardEvolver(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ICore_getCardShop")]
-  public static extern IntPtr ICore_getCardShop(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ICore_getCardUpgrader")]
-  public static extern IntPtr ICore_getCardUpgrader(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ICore_getChatManager")]
-  public static extern IntPtr ICore_getChatManager(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ICore_getEquipBuilding")]
-  public static extern IntPtr ICore_getEquipBuilding(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ICore_getEquipClothing")]
-  public static extern IntPtr ICore_getEquipClothing(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ICore_getEquipEnhancing")]
-  public static extern IntPtr ICore_getEquipEnhancing(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ICore_getEquipRenting")]
-  public static extern IntPtr ICore_getEquipRenting(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_ICore_getErrorChecker")]
   public static extern IntPtr ICore_getErrorChecker(HandleRef jarg1);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ICore_getFriendSystem")]
-  public static extern IntPtr ICore_getFriendSystem(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ICore_getFriendlySlot")]
-  public static extern IntPtr ICore_getFriendlySlot(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ICore_getGiftSystem")]
-  public static extern IntPtr ICore_getGiftSystem(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ICore_getGoldSlot")]
-  public static extern IntPtr ICore_getGoldSlot(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_ICore_getNetCenter")]
   public static extern IntPtr ICore_getNetCenter(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ICore_getNoticeManager")]
-  public static extern IntPtr ICore_getNoticeManager(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_ICore_getPlatformId")]
   public static extern int ICore_getPlatformId(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_ICore_getTimeCalibrater")]
   public static extern IntPtr ICore_getTimeCalibrater(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ICore_getTimedSlot")]
-  public static extern IntPtr ICore_getTimedSlot(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_ICore_getUniqueFactory")]
   public static extern IntPtr ICore_getUniqueFactory(HandleRef jarg1);
@@ -1503,12 +864,6 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IElementSystem_isEditorMode")]
   public static extern bool IElementSystem_isEditorMode(HandleRef jarg1);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IEntityContainerListener_SWIGUpcast")]
-  public static extern IntPtr IEntityContainerListener_SWIGUpcast(IntPtr jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IEntityContainerListener_director_connect")]
-  public static extern void IEntityContainerListener_director_connect(HandleRef jarg1, IEntityContainerListener.SwigDelegateIEntityContainerListener_0 jarg2, IEntityContainerListener.SwigDelegateIEntityContainerListener_1 jarg3, IEntityContainerListener.SwigDelegateIEntityContainerListener_2 jarg4);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IEntityContainerListener_onAfterAddEntity")]
   public static extern void IEntityContainerListener_onAfterAddEntity(HandleRef jarg1, HandleRef jarg2, HandleRef jarg3);
 
@@ -1526,9 +881,6 @@ partial class EvdeRoCorePINVOKE {
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IEntityContainerListener_onBeforeRemoveEntitySwigExplicitIEntityContainerListener")]
   public static extern void IEntityContainerListener_onBeforeRemoveEntitySwigExplicitIEntityContainerListener(HandleRef jarg1, HandleRef jarg2, HandleRef jarg3);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IEntityContainer_SWIGUpcast")]
-  public static extern IntPtr IEntityContainer_SWIGUpcast(IntPtr jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IEntityContainer__notifyEntityInited")]
   public static extern void IEntityContainer__notifyEntityInited(HandleRef jarg1, HandleRef jarg2);
@@ -1563,20 +915,8 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IEntityContainer_findEntityIncludeDefine")]
   public static extern IntPtr IEntityContainer_findEntityIncludeDefine(HandleRef jarg1, string jarg2);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IEntityContainer_getCount")]
-  public static extern int IEntityContainer_getCount(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IEntityContainer_getEntity")]
-  public static extern IntPtr IEntityContainer_getEntity(HandleRef jarg1, string jarg2);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IEntityContainer_getScene")]
   public static extern IntPtr IEntityContainer_getScene(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IEntityContainer_iterator")]
-  public static extern bool IEntityContainer_iterator(HandleRef jarg1, HandleRef jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IEntityContainer_registerListener")]
-  public static extern void IEntityContainer_registerListener(HandleRef jarg1, HandleRef jarg2);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IEntityContainer_removeEntity")]
   public static extern IntPtr IEntityContainer_removeEntity(HandleRef jarg1, string jarg2);
@@ -1586,9 +926,6 @@ partial class EvdeRoCorePINVOKE {
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IEntityContainer_setScene")]
   public static extern void IEntityContainer_setScene(HandleRef jarg1, HandleRef jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IEntityContainer_unregisterListener")]
-  public static extern void IEntityContainer_unregisterListener(HandleRef jarg1, HandleRef jarg2);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IEntityContainer_update")]
   public static extern void IEntityContainer_update(HandleRef jarg1, int jarg2);
@@ -1604,9 +941,6 @@ partial class EvdeRoCorePINVOKE {
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IEntityListener_onBeforeClearEntity")]
   public static extern void IEntityListener_onBeforeClearEntity(HandleRef jarg1, HandleRef jarg2, HandleRef jarg3);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IEntityVisitor_director_connect")]
-  public static extern void IEntityVisitor_director_connect(HandleRef jarg1, IEntityVisitor.SwigDelegateIEntityVisitor_0 jarg2);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IEntityVisitor_onAccept")]
   public static extern bool IEntityVisitor_onAccept(HandleRef jarg1, HandleRef jarg2);
@@ -1674,119 +1008,14 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IEquipBuildTable_loadConfigFromFile")]
   public static extern void IEquipBuildTable_loadConfigFromFile(HandleRef jarg1, string jarg2);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IEquipBuildingListener_SWIGUpcast")]
-  public static extern IntPtr IEquipBuildingListener_SWIGUpcast(IntPtr jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IEquipBuildingListener_director_connect")]
-  public static extern void IEquipBuildingListener_director_connect(HandleRef jarg1, IEquipBuildingListener.SwigDelegateIEquipBuildingListener_0 jarg2);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IEquipBuildingListener_onBuildCompleted")]
   public static extern void IEquipBuildingListener_onBuildCompleted(HandleRef jarg1, HandleRef jarg2, int jarg3);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IEquipBuildingTarget_getBuildableCount")]
-  public static extern int IEquipBuildingTarget_getBuildableCount(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IEquipBuildingTarget_getEquipEntity")]
-  public static extern IntPtr IEquipBuildingTarget_getEquipEntity(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IEquipBuildingTarget_getPiece")]
-  public static extern IntPtr IEquipBuildingTarget_getPiece(HandleRef jarg1, int jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IEquipBuildingTarget_getPieceCount")]
-  public static extern int IEquipBuildingTarget_getPieceCount(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IEquipBuildingTarget_isPieceCompleted")]
-  public static extern bool IEquipBuildingTarget_isPieceCompleted(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IEquipBuilding_build")]
-  public static extern int IEquipBuilding_build(HandleRef jarg1, string jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IEquipBuilding_getTarget")]
-  public static extern IntPtr IEquipBuilding_getTarget(HandleRef jarg1, int jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IEquipBuilding_getTargetCount")]
-  public static extern int IEquipBuilding_getTargetCount(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IEquipBuilding_registerListener")]
-  public static extern void IEquipBuilding_registerListener(HandleRef jarg1, HandleRef jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IEquipBuilding_reset")]
-  public static extern void IEquipBuilding_reset(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IEquipBuilding_unregisterListener")]
-  public static extern void IEquipBuilding_unregisterListener(HandleRef jarg1, HandleRef jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IEquipBuilding_updateTargets")]
-  public static extern void IEquipBuilding_updateTargets(HandleRef jarg1, bool jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IEquipClothingListener_SWIGUpcast")]
-  public static extern IntPtr IEquipClothingListener_SWIGUpcast(IntPtr jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IEquipClothingListener_director_connect")]
-  public static extern void IEquipClothingListener_director_connect(HandleRef jarg1, IEquipClothingListener.SwigDelegateIEquipClothingListener_0 jarg2);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IEquipClothingListener_onClothe")]
   public static extern void IEquipClothingListener_onClothe(HandleRef jarg1, HandleRef jarg2, int jarg3);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IEquipClothing_addItem")]
-  public static extern void IEquipClothing_addItem(HandleRef jarg1, HandleRef jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IEquipClothing_clearItems")]
-  public static extern void IEquipClothing_clearItems(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IEquipClothing_clothe")]
-  public static extern int IEquipClothing_clothe(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IEquipClothing_registerListener")]
-  public static extern void IEquipClothing_registerListener(HandleRef jarg1, HandleRef jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IEquipClothing_unregisterListener")]
-  public static extern void IEquipClothing_unregisterListener(HandleRef jarg1, HandleRef jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IEquipEnhancingListener_SWIGUpcast")]
-  public static extern IntPtr IEquipEnhancingListener_SWIGUpcast(IntPtr jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IEquipEnhancingListener_director_connect")]
-  public static extern void IEquipEnhancingListener_director_connect(HandleRef jarg1, IEquipEnhancingListener.SwigDelegateIEquipEnhancingListener_0 jarg2);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IEquipEnhancingListener_onEnhanceCompleted")]
   public static extern void IEquipEnhancingListener_onEnhanceCompleted(HandleRef jarg1, HandleRef jarg2, int jarg3);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IEquipEnhancing_addStuffEquip")]
-  public static extern void IEquipEnhancing_addStuffEquip(HandleRef jarg1, HandleRef jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IEquipEnhancing_autoBatchAddStuffEquips")]
-  public static extern void IEquipEnhancing_autoBatchAddStuffEquips(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IEquipEnhancing_clearStuffEquip")]
-  public static extern void IEquipEnhancing_clearStuffEquip(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IEquipEnhancing_enhance")]
-  public static extern int IEquipEnhancing_enhance(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IEquipEnhancing_getStuffEquip")]
-  public static extern IntPtr IEquipEnhancing_getStuffEquip(HandleRef jarg1, int jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IEquipEnhancing_getStuffEquipCount")]
-  public static extern int IEquipEnhancing_getStuffEquipCount(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IEquipEnhancing_preview")]
-  public static extern int IEquipEnhancing_preview(HandleRef jarg1, HandleRef jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IEquipEnhancing_registerListener")]
-  public static extern void IEquipEnhancing_registerListener(HandleRef jarg1, HandleRef jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IEquipEnhancing_setTargetEquip")]
-  public static extern void IEquipEnhancing_setTargetEquip(HandleRef jarg1, HandleRef jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IEquipEnhancing_unregisterListener")]
-  public static extern void IEquipEnhancing_unregisterListener(HandleRef jarg1, HandleRef jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IEquipRentingListener_SWIGUpcast")]
-  public static extern IntPtr IEquipRentingListener_SWIGUpcast(IntPtr jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IEquipRentingListener_director_connect")]
-  public static extern void IEquipRentingListener_director_connect(HandleRef jarg1, IEquipRentingListener.SwigDelegateIEquipRentingListener_0 jarg2, IEquipRentingListener.SwigDelegateIEquipRentingListener_1 jarg3, IEquipRentingListener.SwigDelegateIEquipRentingListener_2 jarg4);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IEquipRentingListener_onNotifyRent")]
   public static extern void IEquipRentingListener_onNotifyRent(HandleRef jarg1, HandleRef jarg2, string jarg3, int jarg4);
@@ -1796,24 +1025,6 @@ partial class EvdeRoCorePINVOKE {
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IEquipRentingListener_onUpdateTargetsCompleted")]
   public static extern void IEquipRentingListener_onUpdateTargetsCompleted(HandleRef jarg1, HandleRef jarg2, int jarg3);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IEquipRenting_getTarget")]
-  public static extern IntPtr IEquipRenting_getTarget(HandleRef jarg1, int jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IEquipRenting_getTargetCount")]
-  public static extern int IEquipRenting_getTargetCount(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IEquipRenting_registerListener")]
-  public static extern void IEquipRenting_registerListener(HandleRef jarg1, HandleRef jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IEquipRenting_rent")]
-  public static extern int IEquipRenting_rent(HandleRef jarg1, int jarg2, string jarg3);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IEquipRenting_unregisterListener")]
-  public static extern void IEquipRenting_unregisterListener(HandleRef jarg1, HandleRef jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IEquipRenting_updateTargets")]
-  public static extern int IEquipRenting_updateTargets(HandleRef jarg1, string jarg2);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IErrorChecker_parse")]
   public static extern IntPtr IErrorChecker_parse(HandleRef jarg1, int jarg2);
@@ -1826,12 +1037,6 @@ partial class EvdeRoCorePINVOKE {
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IErrorChecker_unregisterErrorId")]
   public static extern void IErrorChecker_unregisterErrorId(HandleRef jarg1, int jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IFightCardBagListener_SWIGUpcast")]
-  public static extern IntPtr IFightCardBagListener_SWIGUpcast(IntPtr jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IFightCardBagListener_director_connect")]
-  public static extern void IFightCardBagListener_director_connect(HandleRef jarg1, IFightCardBagListener.SwigDelegateIFightCardBagListener_0 jarg2, IFightCardBagListener.SwigDelegateIFightCardBagListener_1 jarg3, IFightCardBagListener.SwigDelegateIFightCardBagListener_2 jarg4, IFightCardBagListener.SwigDelegateIFightCardBagListener_3 jarg5);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IFightCardBagListener_onAfterAddFightCard")]
   public static extern void IFightCardBagListener_onAfterAddFightCard(HandleRef jarg1, HandleRef jarg2, HandleRef jarg3);
@@ -1856,12 +1061,6 @@ partial class EvdeRoCorePINVOKE {
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IFightCardBagListener_onSubmitResultSwigExplicitIFightCardBagListener")]
   public static extern void IFightCardBagListener_onSubmitResultSwigExplicitIFightCardBagListener(HandleRef jarg1, HandleRef jarg2, int jarg3);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IFriendSystemListener_SWIGUpcast")]
-  public static extern IntPtr IFriendSystemListener_SWIGUpcast(IntPtr jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IFriendSystemListener_director_connect")]
-  public static extern void IFriendSystemListener_director_connect(HandleRef jarg1, IFriendSystemListener.SwigDelegateIFriendSystemListener_0 jarg2, IFriendSystemListener.SwigDelegateIFriendSystemListener_1 jarg3, IFriendSystemListener.SwigDelegateIFriendSystemListener_2 jarg4, IFriendSystemListener.SwigDelegateIFriendSystemListener_3 jarg5, IFriendSystemListener.SwigDelegateIFriendSystemListener_4 jarg6, IFriendSystemListener.SwigDelegateIFriendSystemListener_5 jarg7, IFriendSystemListener.SwigDelegateIFriendSystemListener_6 jarg8, IFriendSystemListener.SwigDelegateIFriendSystemListener_7 jarg9, IFriendSystemListener.SwigDelegateIFriendSystemListener_8 jarg10, IFriendSystemListener.SwigDelegateIFriendSystemListener_9 jarg11);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IFriendSystemListener_onAcceptApply")]
   public static extern void IFriendSystemListener_onAcceptApply(HandleRef jarg1, HandleRef jarg2, int jarg3, int jarg4);
@@ -1893,59 +1092,8 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IFriendSystemListener_onTakeFriendlyBean")]
   public static extern void IFriendSystemListener_onTakeFriendlyBean(HandleRef jarg1, HandleRef jarg2, int jarg3, int jarg4);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IFriendSystem_acceptApply")]
-  public static extern int IFriendSystem_acceptApply(HandleRef jarg1, int jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IFriendSystem_getMyApplyFriends")]
-  public static extern IntPtr IFriendSystem_getMyApplyFriends(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IFriendSystem_getMyFriends")]
-  public static extern IntPtr IFriendSystem_getMyFriends(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IFriendSystem_getRecommendedPlayers")]
-  public static extern IntPtr IFriendSystem_getRecommendedPlayers(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IFriendSystem_getSearchPlayers")]
-  public static extern IntPtr IFriendSystem_getSearchPlayers(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IFriendSystem_queryMyApplyFriends")]
-  public static extern int IFriendSystem_queryMyApplyFriends(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IFriendSystem_queryMyFriends")]
-  public static extern int IFriendSystem_queryMyFriends(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IFriendSystem_queryRecommendedPlayers")]
-  public static extern int IFriendSystem_queryRecommendedPlayers(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IFriendSystem_registerListener")]
-  public static extern void IFriendSystem_registerListener(HandleRef jarg1, HandleRef jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IFriendSystem_rejectApply")]
-  public static extern int IFriendSystem_rejectApply(HandleRef jarg1, int jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IFriendSystem_removeMyFriend")]
-  public static extern int IFriendSystem_removeMyFriend(HandleRef jarg1, int jarg2);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IFriendSystem_reset")]
   public static extern void IFriendSystem_reset(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IFriendSystem_searchPlayers")]
-  public static extern int IFriendSystem_searchPlayers(HandleRef jarg1, string jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IFriendSystem_sendApply")]
-  public static extern int IFriendSystem_sendApply(HandleRef jarg1, int jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IFriendSystem_takeFriendlyBean")]
-  public static extern int IFriendSystem_takeFriendlyBean(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IFriendSystem_unregisterListener")]
-  public static extern void IFriendSystem_unregisterListener(HandleRef jarg1, HandleRef jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IFriendlySlotListener_SWIGUpcast")]
-  public static extern IntPtr IFriendlySlotListener_SWIGUpcast(IntPtr jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IFriendlySlotListener_director_connect")]
-  public static extern void IFriendlySlotListener_director_connect(HandleRef jarg1, IFriendlySlotListener.SwigDelegateIFriendlySlotListener_0 jarg2, IFriendlySlotListener.SwigDelegateIFriendlySlotListener_1 jarg3);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IFriendlySlotListener_onExtractCardResult")]
   public static extern void IFriendlySlotListener_onExtractCardResult(HandleRef jarg1, HandleRef jarg2, int jarg3);
@@ -1962,56 +1110,14 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IFriendlySlot_clear")]
   public static extern void IFriendlySlot_clear(HandleRef jarg1);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IFriendlySlot_extractCard")]
-  public static extern int IFriendlySlot_extractCard(HandleRef jarg1, bool jarg2);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IFriendlySlot_getDeductedBean")]
   public static extern int IFriendlySlot_getDeductedBean(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IFriendlySlot_getNewCardCount")]
-  public static extern int IFriendlySlot_getNewCardCount(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IFriendlySlot_getNewCardName")]
-  public static extern string IFriendlySlot_getNewCardName(HandleRef jarg1, int jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IFriendlySlot_getOnceBean")]
-  public static extern int IFriendlySlot_getOnceBean(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IFriendlySlot_getSeriesBean")]
-  public static extern int IFriendlySlot_getSeriesBean(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IFriendlySlot_init")]
   public static extern void IFriendlySlot_init(HandleRef jarg1);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IFriendlySlot_queryBaseInfo")]
-  public static extern int IFriendlySlot_queryBaseInfo(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IFriendlySlot_registerListner")]
-  public static extern void IFriendlySlot_registerListner(HandleRef jarg1, HandleRef jarg2);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IFriendlySlot_reset")]
   public static extern void IFriendlySlot_reset(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IFriendlySlot_unregisterListner")]
-  public static extern void IFriendlySlot_unregisterListner(HandleRef jarg1, HandleRef jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IGankBaseInfo_getCloseTime")]
-  public static extern int IGankBaseInfo_getCloseTime(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IGankBaseInfo_getDailyCloseTime")]
-  public static extern IntPtr IGankBaseInfo_getDailyCloseTime(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IGankBaseInfo_getDailyOpenTime")]
-  public static extern IntPtr IGankBaseInfo_getDailyOpenTime(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IGankBaseInfo_getNextOpenTime")]
-  public static extern int IGankBaseInfo_getNextOpenTime(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IGankSystemListener_SWIGUpcast")]
-  public static extern IntPtr IGankSystemListener_SWIGUpcast(IntPtr jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IGankSystemListener_director_connect")]
-  public static extern void IGankSystemListener_director_connect(HandleRef jarg1, IGankSystemListener.SwigDelegateIGankSystemListener_0 jarg2, IGankSystemListener.SwigDelegateIGankSystemListener_1 jarg3, IGankSystemListener.SwigDelegateIGankSystemListener_2 jarg4, IGankSystemListener.SwigDelegateIGankSystemListener_3 jarg5, IGankSystemListener.SwigDelegateIGankSystemListener_4 jarg6, IGankSystemListener.SwigDelegateIGankSystemListener_5 jarg7, IGankSystemListener.SwigDelegateIGankSystemListener_6 jarg8, IGankSystemListener.SwigDelegateIGankSystemListener_7 jarg9);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IGankSystemListener_onBribe")]
   public static extern void IGankSystemListener_onBribe(HandleRef jarg1, HandleRef jarg2, int jarg3);
@@ -2037,23 +1143,8 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IGankSystemListener_onStart")]
   public static extern void IGankSystemListener_onStart(HandleRef jarg1, HandleRef jarg2, int jarg3);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IGankSystem_bribe")]
-  public static extern int IGankSystem_bribe(HandleRef jarg1, int jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IGankSystem_getAccumulatedHolyShitTimes")]
-  public static extern int IGankSystem_getAccumulatedHolyShitTimes(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IGankSystem_getAccumulatedScore")]
   public static extern int IGankSystem_getAccumulatedScore(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IGankSystem_getAwardCoin")]
-  public static extern int IGankSystem_getAwardCoin(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IGankSystem_getAwardExp")]
-  public static extern int IGankSystem_getAwardExp(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IGankSystem_getAwardGold")]
-  public static extern int IGankSystem_getAwardGold(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IGankSystem_getAwardPower")]
   public static extern int IGankSystem_getAwardPower(HandleRef jarg1);
@@ -2064,23 +1155,8 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IGankSystem_getAwardScore")]
   public static extern int IGankSystem_getAwardScore(HandleRef jarg1);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IGankSystem_getBaseInfo")]
-  public static extern IntPtr IGankSystem_getBaseInfo(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IGankSystem_getBestPlace")]
-  public static extern int IGankSystem_getBestPlace(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IGankSystem_getBribeTimes")]
   public static extern int IGankSystem_getBribeTimes(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IGankSystem_getFightResult")]
-  public static extern int IGankSystem_getFightResult(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IGankSystem_getHolyShitTimes")]
-  public static extern int IGankSystem_getHolyShitTimes(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IGankSystem_getKillTimes")]
-  public static extern int IGankSystem_getKillTimes(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IGankSystem_getKillTimesDescription")]
   public static extern string IGankSystem_getKillTimesDescription(HandleRef jarg1);
@@ -2088,41 +1164,11 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IGankSystem_getMaxBribeTimes")]
   public static extern int IGankSystem_getMaxBribeTimes(HandleRef jarg1);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IGankSystem_getPlace")]
-  public static extern int IGankSystem_getPlace(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IGankSystem_getRemainderBribeTimes")]
   public static extern int IGankSystem_getRemainderBribeTimes(HandleRef jarg1);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IGankSystem_getReplay")]
-  public static extern IntPtr IGankSystem_getReplay(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IGankSystem_getRoundDescription")]
-  public static extern string IGankSystem_getRoundDescription(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IGankSystem_getRoundIndex")]
-  public static extern int IGankSystem_getRoundIndex(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IGankSystem_getRoundName")]
-  public static extern string IGankSystem_getRoundName(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IGankSystem_getScore")]
-  public static extern int IGankSystem_getScore(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IGankSystem_getTargetCard")]
-  public static extern IntPtr IGankSystem_getTargetCard(HandleRef jarg1, int jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IGankSystem_getTargetCardCount")]
-  public static extern int IGankSystem_getTargetCardCount(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IGankSystem_getTopList")]
-  public static extern IntPtr IGankSystem_getTopList(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IGankSystem_getTopPlayerCount")]
   public static extern int IGankSystem_getTopPlayerCount(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IGankSystem_go")]
-  public static extern int IGankSystem_go(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IGankSystem_loadFromFile")]
   public static extern void IGankSystem_loadFromFile(HandleRef jarg1, string jarg2);
@@ -2130,32 +1176,8 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IGankSystem_quit")]
   public static extern int IGankSystem_quit(HandleRef jarg1);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IGankSystem_refreshTargets")]
-  public static extern int IGankSystem_refreshTargets(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IGankSystem_registerListener")]
-  public static extern void IGankSystem_registerListener(HandleRef jarg1, HandleRef jarg2);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IGankSystem_reset")]
   public static extern void IGankSystem_reset(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IGankSystem_start")]
-  public static extern int IGankSystem_start(HandleRef jarg1, int jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IGankSystem_unregisterListener")]
-  public static extern void IGankSystem_unregisterListener(HandleRef jarg1, HandleRef jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IGankTopList_getCount")]
-  public static extern int IGankTopList_getCount(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IGankTopList_getItem")]
-  public static extern IntPtr IGankTopList_getItem(HandleRef jarg1, int jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IGiftSystemListener_SWIGUpcast")]
-  public static extern IntPtr IGiftSystemListener_SWIGUpcast(IntPtr jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IGiftSystemListener_director_connect")]
-  public static extern void IGiftSystemListener_director_connect(HandleRef jarg1, IGiftSystemListener.SwigDelegateIGiftSystemListener_0 jarg2, IGiftSystemListener.SwigDelegateIGiftSystemListener_1 jarg3);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IGiftSystemListener_onQueryCompleted")]
   public static extern void IGiftSystemListener_onQueryCompleted(HandleRef jarg1, HandleRef jarg2, int jarg3);
@@ -2178,23 +1200,8 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IGiftSystem_query")]
   public static extern int IGiftSystem_query(HandleRef jarg1, string jarg2);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IGiftSystem_registerListener")]
-  public static extern void IGiftSystem_registerListener(HandleRef jarg1, HandleRef jarg2);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IGiftSystem_reset")]
   public static extern void IGiftSystem_reset(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IGiftSystem_take")]
-  public static extern int IGiftSystem_take(HandleRef jarg1, string jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IGiftSystem_unregisterListener")]
-  public static extern void IGiftSystem_unregisterListener(HandleRef jarg1, HandleRef jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IGoldSlotListener_SWIGUpcast")]
-  public static extern IntPtr IGoldSlotListener_SWIGUpcast(IntPtr jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IGoldSlotListener_director_connect")]
-  public static extern void IGoldSlotListener_director_connect(HandleRef jarg1, IGoldSlotListener.SwigDelegateIGoldSlotListener_0 jarg2, IGoldSlotListener.SwigDelegateIGoldSlotListener_1 jarg3);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IGoldSlotListener_onExtractCardResult")]
   public static extern void IGoldSlotListener_onExtractCardResult(HandleRef jarg1, HandleRef jarg2, int jarg3);
@@ -2211,38 +1218,14 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IGoldSlot_clear")]
   public static extern void IGoldSlot_clear(HandleRef jarg1);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IGoldSlot_extractCard")]
-  public static extern int IGoldSlot_extractCard(HandleRef jarg1, bool jarg2);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IGoldSlot_getDeductedBean")]
   public static extern int IGoldSlot_getDeductedBean(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IGoldSlot_getNewCardCount")]
-  public static extern int IGoldSlot_getNewCardCount(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IGoldSlot_getNewCardName")]
-  public static extern string IGoldSlot_getNewCardName(HandleRef jarg1, int jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IGoldSlot_getOnceBean")]
-  public static extern int IGoldSlot_getOnceBean(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IGoldSlot_getSeriesBean")]
-  public static extern int IGoldSlot_getSeriesBean(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IGoldSlot_init")]
   public static extern void IGoldSlot_init(HandleRef jarg1);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IGoldSlot_queryBaseInfo")]
-  public static extern int IGoldSlot_queryBaseInfo(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IGoldSlot_registerListner")]
-  public static extern void IGoldSlot_registerListner(HandleRef jarg1, HandleRef jarg2);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IGoldSlot_reset")]
   public static extern void IGoldSlot_reset(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IGoldSlot_unregisterListner")]
-  public static extern void IGoldSlot_unregisterListner(HandleRef jarg1, HandleRef jarg2);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IIntKeyValueContainerListener_director_connect")]
   public static extern void IIntKeyValueContainerListener_director_connect(HandleRef jarg1, IIntKeyValueContainerListener.SwigDelegateIIntKeyValueContainerListener_0 jarg2, IIntKeyValueContainerListener.SwigDelegateIIntKeyValueContainerListener_1 jarg3, IIntKeyValueContainerListener.SwigDelegateIIntKeyValueContainerListener_2 jarg4, IIntKeyValueContainerListener.SwigDelegateIIntKeyValueContainerListener_3 jarg5, IIntKeyValueContainerListener.SwigDelegateIIntKeyValueContainerListener_4 jarg6, IIntKeyValueContainerListener.SwigDelegateIIntKeyValueContainerListener_5 jarg7, IIntKeyValueContainerListener.SwigDelegateIIntKeyValueContainerListener_6 jarg8, IIntKeyValueContainerListener.SwigDelegateIIntKeyValueContainerListener_7 jarg9, IIntKeyValueContainerListener.SwigDelegateIIntKeyValueContainerListener_8 jarg10, IIntKeyValueContainerListener.SwigDelegateIIntKeyValueContainerListener_9 jarg11, IIntKeyValueContainerListener.SwigDelegateIIntKeyValueContainerListener_10 jarg12, IIntKeyValueContainerListener.SwigDelegateIIntKeyValueContainerListener_11 jarg13, IIntKeyValueContainerListener.SwigDelegateIIntKeyValueContainerListener_12 jarg14, IIntKeyValueContainerListener.SwigDelegateIIntKeyValueContainerListener_13 jarg15);
@@ -2505,12 +1488,6 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_ILogger_setEnable")]
   public static extern void ILogger_setEnable(HandleRef jarg1, bool jarg2);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IMailManagerListener_SWIGUpcast")]
-  public static extern IntPtr IMailManagerListener_SWIGUpcast(IntPtr jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IMailManagerListener_director_connect")]
-  public static extern void IMailManagerListener_director_connect(HandleRef jarg1, IMailManagerListener.SwigDelegateIMailManagerListener_0 jarg2, IMailManagerListener.SwigDelegateIMailManagerListener_1 jarg3, IMailManagerListener.SwigDelegateIMailManagerListener_2 jarg4, IMailManagerListener.SwigDelegateIMailManagerListener_3 jarg5);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IMailManagerListener_onReadMail")]
   public static extern void IMailManagerListener_onReadMail(HandleRef jarg1, HandleRef jarg2, int jarg3, HandleRef jarg4);
 
@@ -2531,24 +1508,6 @@ partial class EvdeRoCorePINVOKE {
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IMailManager_loadFromStr")]
   public static extern void IMailManager_loadFromStr(HandleRef jarg1, string jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IMailManager_readMail")]
-  public static extern int IMailManager_readMail(HandleRef jarg1, HandleRef jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IMailManager_registerListener")]
-  public static extern void IMailManager_registerListener(HandleRef jarg1, HandleRef jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IMailManager_removeAllMails")]
-  public static extern int IMailManager_removeAllMails(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IMailManager_removeMail")]
-  public static extern int IMailManager_removeMail(HandleRef jarg1, HandleRef jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IMailManager_takeMailAttachment")]
-  public static extern int IMailManager_takeMailAttachment(HandleRef jarg1, HandleRef jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IMailManager_unregisterListener")]
-  public static extern void IMailManager_unregisterListener(HandleRef jarg1, HandleRef jarg2);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IMsgParserListener_SWIGUpcast")]
   public static extern IntPtr IMsgParserListener_SWIGUpcast(IntPtr jarg1);
@@ -3024,32 +1983,11 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_INetServer_unregisterListener")]
   public static extern void INetServer_unregisterListener(HandleRef jarg1, HandleRef jarg2);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_INoticeManagerListener_SWIGUpcast")]
-  public static extern IntPtr INoticeManagerListener_SWIGUpcast(IntPtr jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_INoticeManagerListener_director_connect")]
-  public static extern void INoticeManagerListener_director_connect(HandleRef jarg1, INoticeManagerListener.SwigDelegateINoticeManagerListener_0 jarg2, INoticeManagerListener.SwigDelegateINoticeManagerListener_1 jarg3);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_INoticeManagerListener_onNoticeIncome")]
   public static extern void INoticeManagerListener_onNoticeIncome(HandleRef jarg1, HandleRef jarg2, HandleRef jarg3);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_INoticeManagerListener_onReadNotice")]
   public static extern void INoticeManagerListener_onReadNotice(HandleRef jarg1, HandleRef jarg2, int jarg3, HandleRef jarg4);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_INoticeManager_readNotice")]
-  public static extern int INoticeManager_readNotice(HandleRef jarg1, HandleRef jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_INoticeManager_registerListener")]
-  public static extern void INoticeManager_registerListener(HandleRef jarg1, HandleRef jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_INoticeManager_unregisterListener")]
-  public static extern void INoticeManager_unregisterListener(HandleRef jarg1, HandleRef jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IPVEListener_SWIGUpcast")]
-  public static extern IntPtr IPVEListener_SWIGUpcast(IntPtr jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IPVEListener_director_connect")]
-  public static extern void IPVEListener_director_connect(HandleRef jarg1, IPVEListener.SwigDelegateIPVEListener_0 jarg2, IPVEListener.SwigDelegateIPVEListener_1 jarg3, IPVEListener.SwigDelegateIPVEListener_2 jarg4, IPVEListener.SwigDelegateIPVEListener_3 jarg5, IPVEListener.SwigDelegateIPVEListener_4 jarg6, IPVEListener.SwigDelegateIPVEListener_5 jarg7, IPVEListener.SwigDelegateIPVEListener_6 jarg8, IPVEListener.SwigDelegateIPVEListener_7 jarg9);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IPVEListener_onAfterEnterMap")]
   public static extern void IPVEListener_onAfterEnterMap(HandleRef jarg1, HandleRef jarg2, string jarg3);
@@ -3078,62 +2016,17 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IPVE_cleanSweepCooling")]
   public static extern int IPVE_cleanSweepCooling(HandleRef jarg1);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IPVE_clear")]
-  public static extern void IPVE_clear(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IPVE_getCurActivityInfo")]
-  public static extern IntPtr IPVE_getCurActivityInfo(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IPVE_getCurAwardCard")]
-  public static extern IntPtr IPVE_getCurAwardCard(HandleRef jarg1, int jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IPVE_getCurAwardCardCount")]
-  public static extern int IPVE_getCurAwardCardCount(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IPVE_getCurAwardCoin")]
-  public static extern int IPVE_getCurAwardCoin(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IPVE_getCurAwardEquip")]
-  public static extern IntPtr IPVE_getCurAwardEquip(HandleRef jarg1, int jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IPVE_getCurAwardEquipCount")]
-  public static extern int IPVE_getCurAwardEquipCount(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IPVE_getCurAwardExp")]
-  public static extern int IPVE_getCurAwardExp(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IPVE_getCurAwardGold")]
-  public static extern int IPVE_getCurAwardGold(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IPVE_getCurAwardPower")]
   public static extern int IPVE_getCurAwardPower(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IPVE_getCurAwardPrestige")]
-  public static extern uint IPVE_getCurAwardPrestige(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IPVE_getCurEvaluation")]
-  public static extern IntPtr IPVE_getCurEvaluation(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IPVE_getCurFinishedType")]
   public static extern int IPVE_getCurFinishedType(HandleRef jarg1);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IPVE_getCurMap")]
-  public static extern string IPVE_getCurMap(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IPVE_getCurMapInfo")]
   public static extern IntPtr IPVE_getCurMapInfo(HandleRef jarg1);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IPVE_getCurPVEType")]
-  public static extern int IPVE_getCurPVEType(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IPVE_getCurReplay")]
   public static extern IntPtr IPVE_getCurReplay(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IPVE_getCurResult")]
-  public static extern int IPVE_getCurResult(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IPVE_getCurStar")]
-  public static extern ushort IPVE_getCurStar(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IPVE_getEntityCount")]
   public static extern int IPVE_getEntityCount(HandleRef jarg1, int jarg2);
@@ -3144,41 +2037,20 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IPVE_getMaxSweepTimes")]
   public static extern int IPVE_getMaxSweepTimes(HandleRef jarg1);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IPVE_getNpcEntity")]
-  public static extern IntPtr IPVE_getNpcEntity(HandleRef jarg1, int jarg2, short jarg3);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IPVE_getRoundCount")]
   public static extern int IPVE_getRoundCount(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IPVE_getSweepCoolingRemainderTime")]
   public static extern int IPVE_getSweepCoolingRemainderTime(HandleRef jarg1);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IPVE_go")]
-  public static extern bool IPVE_go(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IPVE_quit")]
   public static extern bool IPVE_quit(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IPVE_registerListner")]
-  public static extern void IPVE_registerListner(HandleRef jarg1, HandleRef jarg2);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IPVE_reset")]
   public static extern void IPVE_reset(HandleRef jarg1);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IPVE_start")]
-  public static extern int IPVE_start(HandleRef jarg1, string jarg2, int jarg3);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IPVE_startSweep")]
   public static extern int IPVE_startSweep(HandleRef jarg1, int jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IPVE_unregisterListner")]
-  public static extern void IPVE_unregisterListner(HandleRef jarg1, HandleRef jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IPVPTopListListener_SWIGUpcast")]
-  public static extern IntPtr IPVPTopListListener_SWIGUpcast(IntPtr jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IPVPTopListListener_director_connect")]
-  public static extern void IPVPTopListListener_director_connect(HandleRef jarg1, IPVPTopListListener.SwigDelegateIPVPTopListListener_0 jarg2, IPVPTopListListener.SwigDelegateIPVPTopListListener_1 jarg3, IPVPTopListListener.SwigDelegateIPVPTopListListener_2 jarg4, IPVPTopListListener.SwigDelegateIPVPTopListListener_3 jarg5, IPVPTopListListener.SwigDelegateIPVPTopListListener_4 jarg6);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IPVPTopListListener_onAfterUpdatePVPTopList")]
   public static extern void IPVPTopListListener_onAfterUpdatePVPTopList(HandleRef jarg1, HandleRef jarg2, int jarg3);
@@ -3210,80 +2082,17 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IPVPTopListListener_onStartPVPPKSwigExplicitIPVPTopListListener")]
   public static extern void IPVPTopListListener_onStartPVPPKSwigExplicitIPVPTopListListener(HandleRef jarg1, HandleRef jarg2, int jarg3, int jarg4);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IPVPTopList_cleanCooling")]
-  public static extern int IPVPTopList_cleanCooling(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IPVPTopList_clear")]
-  public static extern void IPVPTopList_clear(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IPVPTopList_getCoolingRemainderTime")]
-  public static extern int IPVPTopList_getCoolingRemainderTime(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IPVPTopList_getCurCoin")]
-  public static extern int IPVPTopList_getCurCoin(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IPVPTopList_getCurExp")]
-  public static extern int IPVPTopList_getCurExp(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IPVPTopList_getCurPKIndex")]
   public static extern int IPVPTopList_getCurPKIndex(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IPVPTopList_getCurPrestige")]
-  public static extern uint IPVPTopList_getCurPrestige(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IPVPTopList_getCurReplay")]
   public static extern IntPtr IPVPTopList_getCurReplay(HandleRef jarg1);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IPVPTopList_getCurResult")]
-  public static extern int IPVPTopList_getCurResult(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IPVPTopList_getGoldForCleaningCooling")]
-  public static extern int IPVPTopList_getGoldForCleaningCooling(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IPVPTopList_getMyIndex")]
-  public static extern int IPVPTopList_getMyIndex(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IPVPTopList_getNearestCount")]
-  public static extern int IPVPTopList_getNearestCount(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IPVPTopList_getNearestItem")]
-  public static extern IntPtr IPVPTopList_getNearestItem(HandleRef jarg1, int jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IPVPTopList_getTargetCard")]
-  public static extern IntPtr IPVPTopList_getTargetCard(HandleRef jarg1, int jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IPVPTopList_getTargetCardCount")]
-  public static extern int IPVPTopList_getTargetCardCount(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IPVPTopList_getTopTenCount")]
-  public static extern int IPVPTopList_getTopTenCount(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IPVPTopList_getTopTenItem")]
-  public static extern IntPtr IPVPTopList_getTopTenItem(HandleRef jarg1, int jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IPVPTopList_goPK")]
-  public static extern bool IPVPTopList_goPK(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IPVPTopList_quit")]
   public static extern void IPVPTopList_quit(HandleRef jarg1);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IPVPTopList_registerListener")]
-  public static extern void IPVPTopList_registerListener(HandleRef jarg1, HandleRef jarg2);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IPVPTopList_reset")]
   public static extern void IPVPTopList_reset(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IPVPTopList_startPK")]
-  public static extern int IPVPTopList_startPK(HandleRef jarg1, int jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IPVPTopList_unregisterListener")]
-  public static extern void IPVPTopList_unregisterListener(HandleRef jarg1, HandleRef jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IPlayerInfoList_getCount")]
-  public static extern int IPlayerInfoList_getCount(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IPlayerInfoList_getItem")]
-  public static extern IntPtr IPlayerInfoList_getItem(HandleRef jarg1, int jarg2);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IPlayerKnighthoodTable_getDailyConsumedPrestige")]
   public static extern uint IPlayerKnighthoodTable_getDailyConsumedPrestige(HandleRef jarg1, ushort jarg2);
@@ -3339,29 +2148,17 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IPlayerManager_clear")]
   public static extern void IPlayerManager_clear(HandleRef jarg1);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IPlayerManager_createRole")]
-  public static extern bool IPlayerManager_createRole(HandleRef jarg1, string jarg2, string jarg3);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IPlayerManager_getCardBag")]
   public static extern IntPtr IPlayerManager_getCardBag(HandleRef jarg1);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IPlayerManager_getCardBagContainer")]
-  public static extern IntPtr IPlayerManager_getCardBagContainer(HandleRef jarg1, HandleRef jarg2);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IPlayerManager_getEquipBag")]
   public static extern IntPtr IPlayerManager_getEquipBag(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IPlayerManager_getFightCardBag")]
-  public static extern IntPtr IPlayerManager_getFightCardBag(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IPlayerManager_getGankTargetBag")]
   public static extern IntPtr IPlayerManager_getGankTargetBag(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IPlayerManager_getMailbox")]
   public static extern IntPtr IPlayerManager_getMailbox(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IPlayerManager_getMyPrizeBag")]
-  public static extern IntPtr IPlayerManager_getMyPrizeBag(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IPlayerManager_getNoticeBag")]
   public static extern IntPtr IPlayerManager_getNoticeBag(HandleRef jarg1);
@@ -3387,15 +2184,6 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IPlayerManager_reset")]
   public static extern void IPlayerManager_reset(HandleRef jarg1);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IPlayerManager_saleCard")]
-  public static extern bool IPlayerManager_saleCard(HandleRef jarg1, HandleRef jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IPrizeManagerListener_SWIGUpcast")]
-  public static extern IntPtr IPrizeManagerListener_SWIGUpcast(IntPtr jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IPrizeManagerListener_director_connect")]
-  public static extern void IPrizeManagerListener_director_connect(HandleRef jarg1, IPrizeManagerListener.SwigDelegateIPrizeManagerListener_0 jarg2, IPrizeManagerListener.SwigDelegateIPrizeManagerListener_1 jarg3);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IPrizeManagerListener_onTakeAllPrizes")]
   public static extern void IPrizeManagerListener_onTakeAllPrizes(HandleRef jarg1, HandleRef jarg2, int jarg3);
 
@@ -3411,17 +2199,8 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IPrizeManager_loadFromStr")]
   public static extern void IPrizeManager_loadFromStr(HandleRef jarg1, string jarg2);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IPrizeManager_registerListener")]
-  public static extern void IPrizeManager_registerListener(HandleRef jarg1, HandleRef jarg2);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IPrizeManager_takeAllPrizes")]
   public static extern int IPrizeManager_takeAllPrizes(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IPrizeManager_takePrize")]
-  public static extern int IPrizeManager_takePrize(HandleRef jarg1, HandleRef jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IPrizeManager_unregisterListener")]
-  public static extern void IPrizeManager_unregisterListener(HandleRef jarg1, HandleRef jarg2);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IRedirectListener_onRedirectFail")]
   public static extern void IRedirectListener_onRedirectFail(HandleRef jarg1, HandleRef jarg2, HandleRef jarg3);
@@ -3447,12 +2226,6 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IRedirect_isSucessed")]
   public static extern bool IRedirect_isSucessed(HandleRef jarg1);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IRobSystemListener_SWIGUpcast")]
-  public static extern IntPtr IRobSystemListener_SWIGUpcast(IntPtr jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IRobSystemListener_director_connect")]
-  public static extern void IRobSystemListener_director_connect(HandleRef jarg1, IRobSystemListener.SwigDelegateIRobSystemListener_0 jarg2, IRobSystemListener.SwigDelegateIRobSystemListener_1 jarg3, IRobSystemListener.SwigDelegateIRobSystemListener_2 jarg4, IRobSystemListener.SwigDelegateIRobSystemListener_3 jarg5);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IRobSystemListener_onChangeTargets")]
   public static extern void IRobSystemListener_onChangeTargets(HandleRef jarg1, HandleRef jarg2, int jarg3);
 
@@ -3465,44 +2238,11 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IRobSystemListener_onStart")]
   public static extern void IRobSystemListener_onStart(HandleRef jarg1, HandleRef jarg2, int jarg3);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IRobSystem_changeTargets")]
-  public static extern int IRobSystem_changeTargets(HandleRef jarg1, bool jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IRobSystem_getAwardCoin")]
-  public static extern int IRobSystem_getAwardCoin(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IRobSystem_getAwardExp")]
-  public static extern int IRobSystem_getAwardExp(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IRobSystem_getAwardPrestige")]
-  public static extern uint IRobSystem_getAwardPrestige(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IRobSystem_getFightResult")]
-  public static extern int IRobSystem_getFightResult(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IRobSystem_getLossCoin")]
-  public static extern int IRobSystem_getLossCoin(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IRobSystem_getLossMorale")]
   public static extern int IRobSystem_getLossMorale(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IRobSystem_getMaxLossCoin")]
   public static extern int IRobSystem_getMaxLossCoin(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IRobSystem_getReplay")]
-  public static extern IntPtr IRobSystem_getReplay(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IRobSystem_getTargetCard")]
-  public static extern IntPtr IRobSystem_getTargetCard(HandleRef jarg1, int jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IRobSystem_getTargetCardCount")]
-  public static extern int IRobSystem_getTargetCardCount(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IRobSystem_getWillLossCoin")]
-  public static extern int IRobSystem_getWillLossCoin(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IRobSystem_go")]
-  public static extern int IRobSystem_go(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IRobSystem_loadFromFile")]
   public static extern void IRobSystem_loadFromFile(HandleRef jarg1, string jarg2);
@@ -3510,23 +2250,8 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IRobSystem_quit")]
   public static extern int IRobSystem_quit(HandleRef jarg1);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IRobSystem_registerListener")]
-  public static extern void IRobSystem_registerListener(HandleRef jarg1, HandleRef jarg2);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IRobSystem_reset")]
   public static extern void IRobSystem_reset(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IRobSystem_start")]
-  public static extern int IRobSystem_start(HandleRef jarg1, int jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IRobSystem_unregisterListener")]
-  public static extern void IRobSystem_unregisterListener(HandleRef jarg1, HandleRef jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ISaleBagListener_SWIGUpcast")]
-  public static extern IntPtr ISaleBagListener_SWIGUpcast(IntPtr jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ISaleBagListener_director_connect")]
-  public static extern void ISaleBagListener_director_connect(HandleRef jarg1, ISaleBagListener.SwigDelegateISaleBagListener_0 jarg2, ISaleBagListener.SwigDelegateISaleBagListener_1 jarg3);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_ISaleBagListener_onAfterSaleBagSell")]
   public static extern void ISaleBagListener_onAfterSaleBagSell(HandleRef jarg1, HandleRef jarg2, int jarg3, HandleRef jarg4);
@@ -3555,35 +2280,17 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IScene_setName")]
   public static extern void IScene_setName(HandleRef jarg1, string jarg2);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IShopListener_SWIGUpcast")]
-  public static extern IntPtr IShopListener_SWIGUpcast(IntPtr jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IShopListener_director_connect")]
-  public static extern void IShopListener_director_connect(HandleRef jarg1, IShopListener.SwigDelegateIShopListener_0 jarg2, IShopListener.SwigDelegateIShopListener_1 jarg3);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IShopListener_onBuy")]
   public static extern void IShopListener_onBuy(HandleRef jarg1, HandleRef jarg2, int jarg3, int jarg4);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IShopListener_onNotifyBuyByPlatform")]
   public static extern void IShopListener_onNotifyBuyByPlatform(HandleRef jarg1, HandleRef jarg2, int jarg3);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IShop_buy")]
-  public static extern int IShop_buy(HandleRef jarg1, int jarg2);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IShop_loadConfigFromFile")]
   public static extern void IShop_loadConfigFromFile(HandleRef jarg1, string jarg2);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IShop_loadConfigFromStr")]
   public static extern void IShop_loadConfigFromStr(HandleRef jarg1, string jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IShop_registerListener")]
-  public static extern void IShop_registerListener(HandleRef jarg1, HandleRef jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IShop_unregisterListener")]
-  public static extern void IShop_unregisterListener(HandleRef jarg1, HandleRef jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IShop_updateGoodsList")]
-  public static extern int IShop_updateGoodsList(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_ISkillConfigManager_clear")]
   public static extern void ISkillConfigManager_clear(HandleRef jarg1);
@@ -3759,9 +2466,6 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IStrKeyValueContainer_exist")]
   public static extern bool IStrKeyValueContainer_exist(HandleRef jarg1, string jarg2, int jarg3);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IStrKeyValueContainer_getVector2")]
-  public static extern IntPtr IStrKeyValueContainer_getVector2(HandleRef jarg1, string jarg2);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IStrKeyValueContainer_getVector4")]
   public static extern IntPtr IStrKeyValueContainer_getVector4(HandleRef jarg1, string jarg2);
 
@@ -3807,12 +2511,6 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_ITimeCalibrater_unregisterListener")]
   public static extern void ITimeCalibrater_unregisterListener(HandleRef jarg1, HandleRef jarg2);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ITimedSlotListener_SWIGUpcast")]
-  public static extern IntPtr ITimedSlotListener_SWIGUpcast(IntPtr jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ITimedSlotListener_director_connect")]
-  public static extern void ITimedSlotListener_director_connect(HandleRef jarg1, ITimedSlotListener.SwigDelegateITimedSlotListener_0 jarg2, ITimedSlotListener.SwigDelegateITimedSlotListener_1 jarg3);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_ITimedSlotListener_onExtractCardResult")]
   public static extern void ITimedSlotListener_onExtractCardResult(HandleRef jarg1, HandleRef jarg2, int jarg3);
 
@@ -3825,20 +2523,8 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_ITimedSlot_clear")]
   public static extern void ITimedSlot_clear(HandleRef jarg1);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ITimedSlot_extractCard")]
-  public static extern int ITimedSlot_extractCard(HandleRef jarg1, bool jarg2);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_ITimedSlot_getActivityDescription")]
   public static extern string ITimedSlot_getActivityDescription(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ITimedSlot_getActivityId")]
-  public static extern int ITimedSlot_getActivityId(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ITimedSlot_getActivityName")]
-  public static extern string ITimedSlot_getActivityName(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ITimedSlot_getCloseTime")]
-  public static extern IntPtr ITimedSlot_getCloseTime(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_ITimedSlot_getCloseTimeAsStr")]
   public static extern string ITimedSlot_getCloseTimeAsStr(HandleRef jarg1);
@@ -3846,23 +2532,8 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_ITimedSlot_getDeductedBean")]
   public static extern int ITimedSlot_getDeductedBean(HandleRef jarg1);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ITimedSlot_getNewCardCount")]
-  public static extern int ITimedSlot_getNewCardCount(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ITimedSlot_getNewCardName")]
-  public static extern string ITimedSlot_getNewCardName(HandleRef jarg1, int jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ITimedSlot_getNextActivityDescription")]
-  public static extern string ITimedSlot_getNextActivityDescription(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_ITimedSlot_getNextActivityId")]
   public static extern int ITimedSlot_getNextActivityId(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ITimedSlot_getNextActivityName")]
-  public static extern string ITimedSlot_getNextActivityName(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ITimedSlot_getNextOpenTime")]
-  public static extern IntPtr ITimedSlot_getNextOpenTime(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_ITimedSlot_getNextOpenTimeAsStr")]
   public static extern string ITimedSlot_getNextOpenTimeAsStr(HandleRef jarg1);
@@ -3870,35 +2541,11 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_ITimedSlot_getNextPurpleCardProbability")]
   public static extern float ITimedSlot_getNextPurpleCardProbability(HandleRef jarg1);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ITimedSlot_getOnceBean")]
-  public static extern int ITimedSlot_getOnceBean(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ITimedSlot_getPurpleCardInfo")]
-  public static extern IntPtr ITimedSlot_getPurpleCardInfo(HandleRef jarg1, int jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ITimedSlot_getPurpleCardInfoCount")]
-  public static extern int ITimedSlot_getPurpleCardInfoCount(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ITimedSlot_getRemainderCardCount")]
-  public static extern int ITimedSlot_getRemainderCardCount(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ITimedSlot_getSeriesBean")]
-  public static extern int ITimedSlot_getSeriesBean(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_ITimedSlot_init")]
   public static extern void ITimedSlot_init(HandleRef jarg1);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ITimedSlot_queryBaseInfo")]
-  public static extern int ITimedSlot_queryBaseInfo(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ITimedSlot_registerListner")]
-  public static extern void ITimedSlot_registerListner(HandleRef jarg1, HandleRef jarg2);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_ITimedSlot_reset")]
   public static extern void ITimedSlot_reset(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_ITimedSlot_unregisterListner")]
-  public static extern void ITimedSlot_unregisterListner(HandleRef jarg1, HandleRef jarg2);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_ITimerListener_director_connect")]
   public static extern void ITimerListener_director_connect(HandleRef jarg1, ITimerListener.SwigDelegateITimerListener_0 jarg2);
@@ -3957,23 +2604,14 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IUniqueIdFactory_createUniqueId")]
   public static extern IntPtr IUniqueIdFactory_createUniqueId(HandleRef jarg1);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IUniqueId_SWIGUpcast")]
-  public static extern IntPtr IUniqueId_SWIGUpcast(IntPtr jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IUniqueId_copy")]
   public static extern void IUniqueId_copy(HandleRef jarg1, HandleRef jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IUniqueId_equal")]
-  public static extern bool IUniqueId_equal(HandleRef jarg1, HandleRef jarg2);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IUniqueId_fromString")]
   public static extern void IUniqueId_fromString(HandleRef jarg1, string jarg2);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IUniqueId_isEmpty")]
   public static extern bool IUniqueId_isEmpty(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IUniqueId_toString")]
-  public static extern string IUniqueId_toString(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IVIPLevelTable_getBecomeVIPMinScore")]
   public static extern int IVIPLevelTable_getBecomeVIPMinScore(HandleRef jarg1);
@@ -4011,83 +2649,41 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_IValueContainerManager_init")]
   public static extern void IValueContainerManager_init(HandleRef jarg1, int jarg2);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_IntToTime")]
-  public static extern IntPtr IntToTime(int jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_PlayerInfo_Activity_get")]
-  public static extern int PlayerInfo_Activity_get(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_PlayerInfo_Activity_set")]
   public static extern void PlayerInfo_Activity_set(HandleRef jarg1, int jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_PlayerInfo_FriendCount_get")]
-  public static extern int PlayerInfo_FriendCount_get(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_PlayerInfo_FriendCount_set")]
   public static extern void PlayerInfo_FriendCount_set(HandleRef jarg1, int jarg2);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_PlayerInfo_FriendUpperLimit_get")]
-  public static extern int PlayerInfo_FriendUpperLimit_get(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_PlayerInfo_FriendUpperLimit_set")]
   public static extern void PlayerInfo_FriendUpperLimit_set(HandleRef jarg1, int jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_PlayerInfo_IsOnline_get")]
-  public static extern bool PlayerInfo_IsOnline_get(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_PlayerInfo_IsOnline_set")]
   public static extern void PlayerInfo_IsOnline_set(HandleRef jarg1, bool jarg2);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_PlayerInfo_LastSigninTime_get")]
-  public static extern int PlayerInfo_LastSigninTime_get(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_PlayerInfo_LastSigninTime_set")]
   public static extern void PlayerInfo_LastSigninTime_set(HandleRef jarg1, int jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_PlayerInfo_Level_get")]
-  public static extern int PlayerInfo_Level_get(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_PlayerInfo_Level_set")]
   public static extern void PlayerInfo_Level_set(HandleRef jarg1, int jarg2);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_PlayerInfo_MainCardName_get")]
-  public static extern string PlayerInfo_MainCardName_get(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_PlayerInfo_MainCardName_set")]
   public static extern void PlayerInfo_MainCardName_set(HandleRef jarg1, string jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_PlayerInfo_NickName_get")]
-  public static extern string PlayerInfo_NickName_get(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_PlayerInfo_NickName_set")]
   public static extern void PlayerInfo_NickName_set(HandleRef jarg1, string jarg2);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_PlayerInfo_UserId_get")]
-  public static extern int PlayerInfo_UserId_get(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_PlayerInfo_UserId_set")]
   public static extern void PlayerInfo_UserId_set(HandleRef jarg1, int jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_PurpleCardInfo_Card_get")]
-  public static extern string PurpleCardInfo_Card_get(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_PurpleCardInfo_Card_set")]
   public static extern void PurpleCardInfo_Card_set(HandleRef jarg1, string jarg2);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_PurpleCardInfo_Extracted_get")]
-  public static extern bool PurpleCardInfo_Extracted_get(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_PurpleCardInfo_Extracted_set")]
   public static extern void PurpleCardInfo_Extracted_set(HandleRef jarg1, bool jarg2);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_SChatRecord_ChatText_get")]
-  public static extern string SChatRecord_ChatText_get(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_SChatRecord_ChatText_set")]
   public static extern void SChatRecord_ChatText_set(HandleRef jarg1, string jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_SChatRecord_NickName_get")]
-  public static extern string SChatRecord_NickName_get(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_SChatRecord_NickName_set")]
   public static extern void SChatRecord_NickName_set(HandleRef jarg1, string jarg2);
@@ -4254,32 +2850,17 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_SMixElementDefine_pElementDefine_set")]
   public static extern void SMixElementDefine_pElementDefine_set(HandleRef jarg1, HandleRef jarg2);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_SPVPTopListItem_CardName_get")]
-  public static extern string SPVPTopListItem_CardName_get(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_SPVPTopListItem_CardName_set")]
   public static extern void SPVPTopListItem_CardName_set(HandleRef jarg1, string jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_SPVPTopListItem_Index_get")]
-  public static extern int SPVPTopListItem_Index_get(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_SPVPTopListItem_Index_set")]
   public static extern void SPVPTopListItem_Index_set(HandleRef jarg1, int jarg2);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_SPVPTopListItem_Level_get")]
-  public static extern int SPVPTopListItem_Level_get(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_SPVPTopListItem_Level_set")]
   public static extern void SPVPTopListItem_Level_set(HandleRef jarg1, int jarg2);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_SPVPTopListItem_NickName_get")]
-  public static extern string SPVPTopListItem_NickName_get(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_SPVPTopListItem_NickName_set")]
   public static extern void SPVPTopListItem_NickName_set(HandleRef jarg1, string jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_SPVPTopListItem_UserId_get")]
-  public static extern int SPVPTopListItem_UserId_get(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_SPVPTopListItem_UserId_set")]
   public static extern void SPVPTopListItem_UserId_set(HandleRef jarg1, int jarg2);
@@ -4368,12 +2949,6 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_SStrKeyValuePairVector4_Value_set")]
   public static extern void SStrKeyValuePairVector4_Value_set(HandleRef jarg1, HandleRef jarg2);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_SecToHMS")]
-  public static extern IntPtr SecToHMS(int jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_StringVector_Add")]
-  public static extern void StringVector_Add(HandleRef jarg1, string jarg2);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_StringVector_AddRange")]
   public static extern void StringVector_AddRange(HandleRef jarg1, HandleRef jarg2);
 
@@ -4437,20 +3012,11 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_StringVector_size")]
   public static extern uint StringVector_size(HandleRef jarg1);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_StuffCardInfo_CardName_get")]
-  public static extern string StuffCardInfo_CardName_get(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_StuffCardInfo_CardName_set")]
   public static extern void StuffCardInfo_CardName_set(HandleRef jarg1, string jarg2);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_StuffCardInfo_IsValid_get")]
-  public static extern bool StuffCardInfo_IsValid_get(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_StuffCardInfo_IsValid_set")]
   public static extern void StuffCardInfo_IsValid_set(HandleRef jarg1, bool jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_StuffCardInfo_pCardId_get")]
-  public static extern IntPtr StuffCardInfo_pCardId_get(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_StuffCardInfo_pCardId_set")]
   public static extern void StuffCardInfo_pCardId_set(HandleRef jarg1, HandleRef jarg2);
@@ -4491,23 +3057,11 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_SystemMail_Title_set")]
   public static extern void SystemMail_Title_set(HandleRef jarg1, string jarg2);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_TimeDiffToHMS")]
-  public static extern IntPtr TimeDiffToHMS(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_TimeHMS_Hour_get")]
-  public static extern int TimeHMS_Hour_get(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_TimeHMS_Hour_set")]
   public static extern void TimeHMS_Hour_set(HandleRef jarg1, int jarg2);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_TimeHMS_Min_get")]
-  public static extern int TimeHMS_Min_get(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_TimeHMS_Min_set")]
   public static extern void TimeHMS_Min_set(HandleRef jarg1, int jarg2);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_TimeHMS_Sec_get")]
-  public static extern int TimeHMS_Sec_get(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_TimeHMS_Sec_set")]
   public static extern void TimeHMS_Sec_set(HandleRef jarg1, int jarg2);
@@ -4671,20 +3225,11 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_CSaleCardItems")]
   public static extern void delete_CSaleCardItems(HandleRef jarg1);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_CVector2")]
-  public static extern void delete_CVector2(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_CVector4")]
   public static extern void delete_CVector4(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_CVersion")]
   public static extern void delete_CVersion(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_CardEvolvePreviewInfo")]
-  public static extern void delete_CardEvolvePreviewInfo(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_CardUpgradePreviewInfo")]
-  public static extern void delete_CardUpgradePreviewInfo(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_CastleFormItem")]
   public static extern void delete_CastleFormItem(HandleRef jarg1);
@@ -4698,20 +3243,11 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_EquipBuildingPiece")]
   public static extern void delete_EquipBuildingPiece(HandleRef jarg1);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_EquipClothingItem")]
-  public static extern void delete_EquipClothingItem(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_EquipEnhancingPreviewInfo")]
-  public static extern void delete_EquipEnhancingPreviewInfo(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_EquipRentingTarget")]
   public static extern void delete_EquipRentingTarget(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_ErrorInfo")]
   public static extern void delete_ErrorInfo(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_GankTopListItem")]
-  public static extern void delete_GankTopListItem(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_Goods")]
   public static extern void delete_Goods(HandleRef jarg1);
@@ -4722,17 +3258,11 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_IAutoSkillRefresher")]
   public static extern void delete_IAutoSkillRefresher(HandleRef jarg1);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_IAutoSkillRefresherListener")]
-  public static extern void delete_IAutoSkillRefresherListener(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_IBuildingLevelTable")]
   public static extern void delete_IBuildingLevelTable(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_IBuildingManager")]
   public static extern void delete_IBuildingManager(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_IBuildingManagerListener")]
-  public static extern void delete_IBuildingManagerListener(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_IBuildingTable")]
   public static extern void delete_IBuildingTable(HandleRef jarg1);
@@ -4746,32 +3276,20 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_ICardEvolver")]
   public static extern void delete_ICardEvolver(HandleRef jarg1);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_ICardEvolverListener")]
-  public static extern void delete_ICardEvolverListener(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_ICardLevelTable")]
   public static extern void delete_ICardLevelTable(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_ICardShop")]
   public static extern void delete_ICardShop(HandleRef jarg1);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_ICardShopListener")]
-  public static extern void delete_ICardShopListener(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_ICardUpgrader")]
   public static extern void delete_ICardUpgrader(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_ICardUpgraderListener")]
-  public static extern void delete_ICardUpgraderListener(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_ICastleFormTable")]
   public static extern void delete_ICastleFormTable(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_IChatManager")]
   public static extern void delete_IChatManager(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_IChatManagerListener")]
-  public static extern void delete_IChatManagerListener(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_ICore")]
   public static extern void delete_ICore(HandleRef jarg1);
@@ -4815,17 +3333,11 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_IEntityContainer")]
   public static extern void delete_IEntityContainer(HandleRef jarg1);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_IEntityContainerListener")]
-  public static extern void delete_IEntityContainerListener(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_IEntityDefineVisitor")]
   public static extern void delete_IEntityDefineVisitor(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_IEntityListener")]
   public static extern void delete_IEntityListener(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_IEntityVisitor")]
-  public static extern void delete_IEntityVisitor(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_IEquipBuildTable")]
   public static extern void delete_IEquipBuildTable(HandleRef jarg1);
@@ -4836,23 +3348,14 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_IEquipBuilding")]
   public static extern void delete_IEquipBuilding(HandleRef jarg1);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_IEquipBuildingListener")]
-  public static extern void delete_IEquipBuildingListener(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_IEquipBuildingTarget")]
   public static extern void delete_IEquipBuildingTarget(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_IEquipClothing")]
   public static extern void delete_IEquipClothing(HandleRef jarg1);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_IEquipClothingListener")]
-  public static extern void delete_IEquipClothingListener(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_IEquipEnhancing")]
   public static extern void delete_IEquipEnhancing(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_IEquipEnhancingListener")]
-  public static extern void delete_IEquipEnhancingListener(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_IEquipLevelTable")]
   public static extern void delete_IEquipLevelTable(HandleRef jarg1);
@@ -4860,26 +3363,14 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_IEquipRenting")]
   public static extern void delete_IEquipRenting(HandleRef jarg1);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_IEquipRentingListener")]
-  public static extern void delete_IEquipRentingListener(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_IErrorChecker")]
   public static extern void delete_IErrorChecker(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_IFightCardBagListener")]
-  public static extern void delete_IFightCardBagListener(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_IFriendSystem")]
   public static extern void delete_IFriendSystem(HandleRef jarg1);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_IFriendSystemListener")]
-  public static extern void delete_IFriendSystemListener(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_IFriendlySlot")]
   public static extern void delete_IFriendlySlot(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_IFriendlySlotListener")]
-  public static extern void delete_IFriendlySlotListener(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_IGankBaseInfo")]
   public static extern void delete_IGankBaseInfo(HandleRef jarg1);
@@ -4887,23 +3378,14 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_IGankSystem")]
   public static extern void delete_IGankSystem(HandleRef jarg1);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_IGankSystemListener")]
-  public static extern void delete_IGankSystemListener(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_IGankTopList")]
   public static extern void delete_IGankTopList(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_IGiftSystem")]
   public static extern void delete_IGiftSystem(HandleRef jarg1);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_IGiftSystemListener")]
-  public static extern void delete_IGiftSystemListener(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_IGoldSlot")]
   public static extern void delete_IGoldSlot(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_IGoldSlotListener")]
-  public static extern void delete_IGoldSlotListener(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_IGoodsList")]
   public static extern void delete_IGoodsList(HandleRef jarg1);
@@ -4925,9 +3407,6 @@ partial class EvdeRoCorePINVOKE {
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_IMailManager")]
   public static extern void delete_IMailManager(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_IMailManagerListener")]
-  public static extern void delete_IMailManagerListener(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_IMsgParser")]
   public static extern void delete_IMsgParser(HandleRef jarg1);
@@ -4992,20 +3471,11 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_INoticeManager")]
   public static extern void delete_INoticeManager(HandleRef jarg1);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_INoticeManagerListener")]
-  public static extern void delete_INoticeManagerListener(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_IPVE")]
   public static extern void delete_IPVE(HandleRef jarg1);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_IPVEListener")]
-  public static extern void delete_IPVEListener(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_IPVPTopList")]
   public static extern void delete_IPVPTopList(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_IPVPTopListListener")]
-  public static extern void delete_IPVPTopListListener(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_IPlayerInfoList")]
   public static extern void delete_IPlayerInfoList(HandleRef jarg1);
@@ -5022,29 +3492,17 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_IPrizeManager")]
   public static extern void delete_IPrizeManager(HandleRef jarg1);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_IPrizeManagerListener")]
-  public static extern void delete_IPrizeManagerListener(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_IRedirect")]
   public static extern void delete_IRedirect(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_IRobSystem")]
   public static extern void delete_IRobSystem(HandleRef jarg1);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_IRobSystemListener")]
-  public static extern void delete_IRobSystemListener(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_ISaleBagListener")]
-  public static extern void delete_ISaleBagListener(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_IScene")]
   public static extern void delete_IScene(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_IShop")]
   public static extern void delete_IShop(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_IShopListener")]
-  public static extern void delete_IShopListener(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_ISkillConfigManager")]
   public static extern void delete_ISkillConfigManager(HandleRef jarg1);
@@ -5066,9 +3524,6 @@ partial class EvdeRoCorePINVOKE {
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_ITimedSlot")]
   public static extern void delete_ITimedSlot(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_ITimedSlotListener")]
-  public static extern void delete_ITimedSlotListener(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_ITimer")]
   public static extern void delete_ITimer(HandleRef jarg1);
@@ -5105,9 +3560,6 @@ partial class EvdeRoCorePINVOKE {
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_SAddress")]
   public static extern void delete_SAddress(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_SChatRecord")]
-  public static extern void delete_SChatRecord(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_SElementSyncItem")]
   public static extern void delete_SElementSyncItem(HandleRef jarg1);
@@ -5187,68 +3639,17 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_SStrKeyValuePairVector4")]
   public static extern void delete_SStrKeyValuePairVector4(HandleRef jarg1);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_StringVector")]
-  public static extern void delete_StringVector(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_StuffCardInfo")]
   public static extern void delete_StuffCardInfo(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_SystemMail")]
   public static extern void delete_SystemMail(HandleRef jarg1);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_TimeHMS")]
-  public static extern void delete_TimeHMS(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_VIPAbility")]
   public static extern void delete_VIPAbility(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_delete_VIPLevelItem")]
   public static extern void delete_VIPLevelItem(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_getCardUniqueId")]
-  public static extern IntPtr getCardUniqueId(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_getMyEquipBagCtrler")]
-  public static extern IntPtr getMyEquipBagCtrler();
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_getMyEquipBaseInfoCtrler")]
-  public static extern IntPtr getMyEquipBaseInfoCtrler(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_getMyFightCardBag")]
-  public static extern IntPtr getMyFightCardBag();
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_getMyGankTargetBagCtrler")]
-  public static extern IntPtr getMyGankTargetBagCtrler();
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_getMyMailBaseInfoCtrler")]
-  public static extern IntPtr getMyMailBaseInfoCtrler(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_getMyMailBoxCtrler")]
-  public static extern IntPtr getMyMailBoxCtrler();
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_getMyNoticeBagCtrler")]
-  public static extern IntPtr getMyNoticeBagCtrler();
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_getMyNoticeBaseInfoCtrler")]
-  public static extern IntPtr getMyNoticeBaseInfoCtrler(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_getMyRobTargetBagCtrler")]
-  public static extern IntPtr getMyRobTargetBagCtrler();
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_getMyRobTargetBaseInfoCtrler")]
-  public static extern IntPtr getMyRobTargetBaseInfoCtrler(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_getMySaleBagCtrler")]
-  public static extern IntPtr getMySaleBagCtrler();
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_getPrizeBaseInfoCtrler")]
-  public static extern IntPtr getPrizeBaseInfoCtrler(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_getSaleCardCtrler")]
-  public static extern IntPtr getSaleCardCtrler(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_getUniqueId")]
-  public static extern IntPtr getUniqueId(HandleRef jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_new_CDegree__SWIG_0")]
   public static extern IntPtr new_CDegree__SWIG_0(float jarg1);
@@ -5304,36 +3705,6 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_new_CVector3__SWIG_5")]
   public static extern IntPtr new_CVector3__SWIG_5(float jarg1);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_new_CardEvolvePreviewInfo")]
-  public static extern IntPtr new_CardEvolvePreviewInfo();
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_new_CardUpgradePreviewInfo")]
-  public static extern IntPtr new_CardUpgradePreviewInfo();
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_new_EquipClothingItem")]
-  public static extern IntPtr new_EquipClothingItem();
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_new_EquipEnhancingPreviewInfo")]
-  public static extern IntPtr new_EquipEnhancingPreviewInfo();
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_new_IAutoSkillRefresherListener")]
-  public static extern IntPtr new_IAutoSkillRefresherListener();
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_new_IBuildingManagerListener")]
-  public static extern IntPtr new_IBuildingManagerListener();
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_new_ICardEvolverListener")]
-  public static extern IntPtr new_ICardEvolverListener();
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_new_ICardShopListener")]
-  public static extern IntPtr new_ICardShopListener();
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_new_ICardUpgraderListener")]
-  public static extern IntPtr new_ICardUpgraderListener();
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_new_IChatManagerListener")]
-  public static extern IntPtr new_IChatManagerListener();
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_new_ICtrlerVisitor")]
   public static extern IntPtr new_ICtrlerVisitor();
 
@@ -5346,50 +3717,11 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_new_IElementPropertyDefineListener")]
   public static extern IntPtr new_IElementPropertyDefineListener();
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_new_IEntityContainerListener")]
-  public static extern IntPtr new_IEntityContainerListener();
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_new_IEntityListener")]
   public static extern IntPtr new_IEntityListener();
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_new_IEntityVisitor")]
-  public static extern IntPtr new_IEntityVisitor();
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_new_IEquipBuildingListener")]
-  public static extern IntPtr new_IEquipBuildingListener();
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_new_IEquipClothingListener")]
-  public static extern IntPtr new_IEquipClothingListener();
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_new_IEquipEnhancingListener")]
-  public static extern IntPtr new_IEquipEnhancingListener();
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_new_IEquipRentingListener")]
-  public static extern IntPtr new_IEquipRentingListener();
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_new_IFightCardBagListener")]
-  public static extern IntPtr new_IFightCardBagListener();
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_new_IFriendSystemListener")]
-  public static extern IntPtr new_IFriendSystemListener();
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_new_IFriendlySlotListener")]
-  public static extern IntPtr new_IFriendlySlotListener();
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_new_IGankSystemListener")]
-  public static extern IntPtr new_IGankSystemListener();
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_new_IGiftSystemListener")]
-  public static extern IntPtr new_IGiftSystemListener();
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_new_IGoldSlotListener")]
-  public static extern IntPtr new_IGoldSlotListener();
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_new_IIntKeyValueContainerListener")]
   public static extern IntPtr new_IIntKeyValueContainerListener();
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_new_IMailManagerListener")]
-  public static extern IntPtr new_IMailManagerListener();
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_new_INetClientListener")]
   public static extern IntPtr new_INetClientListener();
@@ -5397,32 +3729,8 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_new_INetServerListener")]
   public static extern IntPtr new_INetServerListener();
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_new_INoticeManagerListener")]
-  public static extern IntPtr new_INoticeManagerListener();
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_new_IPVEListener")]
-  public static extern IntPtr new_IPVEListener();
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_new_IPVPTopListListener")]
-  public static extern IntPtr new_IPVPTopListListener();
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_new_IPrizeManagerListener")]
-  public static extern IntPtr new_IPrizeManagerListener();
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_new_IRobSystemListener")]
-  public static extern IntPtr new_IRobSystemListener();
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_new_ISaleBagListener")]
-  public static extern IntPtr new_ISaleBagListener();
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_new_IShopListener")]
-  public static extern IntPtr new_IShopListener();
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_new_ITimeCalibraterListener")]
   public static extern IntPtr new_ITimeCalibraterListener();
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_new_ITimedSlotListener")]
-  public static extern IntPtr new_ITimedSlotListener();
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_new_ITimerListener")]
   public static extern IntPtr new_ITimerListener();
@@ -5474,9 +3782,6 @@ partial class EvdeRoCorePINVOKE {
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_new_StringVector__SWIG_1")]
   public static extern IntPtr new_StringVector__SWIG_1(HandleRef jarg1);
-
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_new_StringVector__SWIG_2")]
-  public static extern IntPtr new_StringVector__SWIG_2(int jarg1);
 
   [DllImport("EvdeRoCore", EntryPoint="CSharp_new_StuffCardInfo")]
   public static extern IntPtr new_StuffCardInfo();

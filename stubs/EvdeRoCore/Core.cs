@@ -63,6 +63,7 @@ public partial class Core {
     Account.Drop();
     Account.PreAccount = Account.PrePassword = Account.PreServer = "";
     Server.Stop();
+    ClearCards();
   }
 
   /// <summary>A stable id of this machine: its first network card's address as 12 hex digits, else one made from its name.</summary>

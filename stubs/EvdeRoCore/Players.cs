@@ -72,7 +72,11 @@ public partial class PlayerManager {
   }
 
   public void Sync() {
+    TypeRecord();
     if (Mine != null) Mine.Root.Update(Record.Root);
+    SyncCards();
+    SyncEquips();
+    SyncCity();
   }
 
   public void Reset() {
@@ -125,14 +129,6 @@ partial class EvdeRoCorePINVOKE {
   public static IntPtr IPlayerManagerListener_SWIGUpcast(IntPtr p) { return p; }
   public static void IPlayerManagerListener_director_connect(HandleRef self, params Delegate[] delegates) { Ptr.To<Director>(self).Delegates = delegates; }
   public static void delete_IPlayerManagerListener(HandleRef self) { Ptr.Free(self); }
-
-  // What onAfterPlayerCreate asks for at login. The PVE, ladder and gank answers are their own jobs' work: for now
-  // the queries are taken (success) and nothing is answered.
-  public static bool IPVE_queryActivityInfo(HandleRef self) { return true; }
-  public static bool IPVE_queryEvaluation(HandleRef self) { return true; }
-  public static void IPVPTopList_queryTopList(HandleRef self) {}
-  public static int IGankSystem_queryTopList(HandleRef self) { return 0; }
-  public static int IGankSystem_queryBaseInfo(HandleRef self) { return 0; }
 }
 
 }

@@ -110,7 +110,7 @@ namespace UnityEngine
                 }
                 if (!ended || wrap == WrapMode.ClampForever) s.time = now;
                 else if (wrap == WrapMode.Loop || wrap == WrapMode.PingPong) s.time = len > 0f ? Mathf.Repeat(now, len) : 0f;
-                else { s.enabled = false; s.time = 0f; }
+                else if (s.time == old) { s.enabled = false; s.time = 0f; } // an event that played it again keeps it
             }
         }
 

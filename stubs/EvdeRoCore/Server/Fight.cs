@@ -208,7 +208,7 @@ partial class EvdeRoCorePINVOKE {
   public static IntPtr getCardBaseInfoCtrler(HandleRef entity) { return Ptr.Of(Ptr.To<Entity>(entity).Find("CardBaseInfo")); }
   public static void CCtrlerCardBaseInfo_updateFightProperty(HandleRef self) {}
   public static float CCtrlerCardBaseInfo_getHP(HandleRef self) { return FC(self).HP; }
-  public static IntPtr CCtrlerCardBaseInfo_getEquipAbilities(HandleRef self) { return Ptr.Of(noEquipAbilities); }
+  public static IntPtr CCtrlerCardBaseInfo_getEquipAbilities(HandleRef self) { return Ptr.Of(Equip.Worn(Ptr.To<Ctrler>(self))); }
   public static float EquipAbilities_HP_get(HandleRef self) { return (float)V(self).Num("HP"); }
 }
 

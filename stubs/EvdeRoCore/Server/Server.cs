@@ -43,6 +43,7 @@ public partial class Server {
     Online = true;
     Accounts.Clear();
     requests.Clear();
+    StopCards();
   }
 
   public void Request<T>(Func<T> serve, Action<T> answer) {
@@ -111,6 +112,8 @@ public partial class Server {
       a.Player = new Entity(a.UserId.ToString(), Core.Instance.Elements.Library.Get("Player"));
       foreach (Ctrler c in a.Player.Ctrlers)
         if (a.Start != null && a.Start.Sub(c.Name) != null) c.Property.Update(a.Start.Sub(c.Name));
+      GiveStartCards(a);
+      GiveStartCity(a);
     }
     return a.Player;
   }
