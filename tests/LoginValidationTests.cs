@@ -15,6 +15,7 @@ public class LoginValidationTests
     public void ShortAccountOrEmptyPassword_ShowsItsHint_AndSendsNothing()
     {
         Host.Reset();
+        Core.Market = 0;
         UIRoot root = new GameObject("UI Root").AddComponent<UIRoot>();
         GameObject tip = new GameObject("Tip");
         tip.AddComponent<Animation>();
