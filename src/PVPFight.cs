@@ -248,6 +248,12 @@ public class PVPFight : MonoBehaviour
             m_GankListener = null;
         }
 
+        if (m_RobListener != null)
+        {
+            EvdeRoCore.getCore().getRobSystem().unregisterListener(m_RobListener);
+            m_RobListener = null;
+        }
+
         if (_assetBundle != null)
         {
             // Unload(true) also destroys every object already loaded from the bundle.

@@ -11,7 +11,7 @@ using System.Collections.Generic;
 /// </summary>
 public class Battle {
   public const int PVE = 0, Ladder = 1, Gank = 2, Rob = 3;
-  public int Kind, Code, Type, Target = -1, Index = -1, NewIndex = -1, Result = -1, Star, Coin, Exp, Gold, Score, LossCoin, LossMorale;
+  public int Kind, Code, Type, Target = -1, Index = -1, NewIndex = -1, Result = -1, Star, Coin, Exp, Gold, Score, LossCoin;
   public uint Prestige;
   public string Map = "";
   public readonly List<List<Entity>> Waves = new List<List<Entity>>();
@@ -32,7 +32,7 @@ public class Battle {
 /// RobUI).
 /// </summary>
 public static class BattleRules {
-  public const int Normal = 0, Elite = 1, Activity = 2;
+  public const int Elite = 1, Activity = 2;
 
   public static int Now { get { return (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds(); } }
   static Values P(Entity player) { return CardRules.Player(player); }
@@ -94,7 +94,7 @@ public static class BattleRules {
 
   public static int CanEnter(Entity player, string map, int type) {
     Values row = MapRow(map), list = Core.Instance.PVE.MapList.Data.Sub(map), p = P(player), r = CardRules.Record(player);
-    if (player == null || row == null || list == null) return 2;
+    if (row == null || list == null) return 2;
     if (type == Activity) {
       Values cat = ActivityOf(map);
       if (cat == null) return 13;
@@ -204,8 +204,10 @@ public partial class PVE {
     Director.RaiseAll(Listeners, slot, all.ToArray());
   }
 
+  /// <summary>Entering a map gives up the map entered before.</summary>
   public int Start(string map, int type) {
     int code = Battles.Me == null ? 2 : BattleRules.CanEnter(Battles.Me, map, type);
+    if (code == 0) Cur = new Battle();
     if (code == 0) Battles.Ask((s, r) => s.EnterMap(r, map, type), b => {
       if (b.Code == 0) Cur = b;
       if (b.Code == 0) Raise(0, map); else Raise(1, map, b.Code);
@@ -257,6 +259,7 @@ public partial class PVPTopList {
 
   public int StartPK(int index) {
     int code = BattleRules.CanPK(Battles.Me);
+    if (code == 0) Cur = new Battle { Kind = Battle.Ladder };
     if (code == 0) Battles.Ask((s, r) => s.StartPK(r, index), b => {
       if (b.Code == 0) Cur = b;
       Raise(1, index, b.Code);
@@ -311,6 +314,7 @@ public partial class GankSystem {
 
   public int Start(int id) {
     int code = BattleRules.CanGank(Targets, id);
+    if (code == 0) Cur = new Battle { Kind = Battle.Gank };
     if (code == 0) Battles.Ask((s, r) => s.StartGank(r, id), b => {
       if (b.Code == 0) Cur = b;
       Take(b, 3);
@@ -349,6 +353,7 @@ public partial class RobSystem {
 
   public int Start(int id) {
     int code = BattleRules.CanRob(Battles.Me, Targets, id);
+    if (code == 0) Cur = new Battle { Kind = Battle.Rob };
     if (code == 0) Battles.Ask((s, r) => s.StartRob(r, id), b => {
       if (b.Code == 0) Cur = b;
       Director.RaiseAll(Listeners, 1, Ptr.Of(this), b.Code);

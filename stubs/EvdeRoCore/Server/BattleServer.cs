@@ -426,8 +426,7 @@ public partial class Server {
     Values cfg = BattleRules.RobConfig;
     Entity target = RolePlayer(b.Target), robbed = RobBag(player).Entities.Find(e => e.Find("RobTargetBaseInfo").Property.Int("TargetId") == b.Target);
     Fought(player, b);
-    b.LossMorale = cfg.Int("LossMorale");
-    Plus(P(player), "Morale", -b.LossMorale);
+    Plus(P(player), "Morale", -cfg.Int("LossMorale"));
     if (b.Result == 1) {
       b.Coin = target == null ? 0 : BattleRules.LossOf(target);
       b.Exp = cfg.Int("AwardExp");
