@@ -28,6 +28,7 @@ public partial class Account {
     s.Request(() => 0, connected => {
       Raise(0, IntPtr.Zero);
       s.Request(() => string.IsNullOrEmpty(session) ? s.Login(account, password) : s.PlatformLogin(session, account), a => {
+        Core.Instance.Logger.Log(a == null ? "Login of " + account + " failed." : "Login of " + account + ": user " + a.UserId + ".", a == null ? 1 : 0);
         if (a == null) {
           Raise(2, IntPtr.Zero);
           return;

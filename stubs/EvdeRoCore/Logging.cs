@@ -10,8 +10,9 @@ using System.Linq;
 public class Logger {
   public readonly Dictionary<int, Director> Outputs = new Dictionary<int, Director>();
 
-  /// <summary>Sends a line to print(string, ELoggerLevel) of each output.</summary>
+  /// <summary>Writes a line to the console and sends it to print(string, ELoggerLevel) of each output.</summary>
   public void Log(string line, int level) {
+    System.Console.WriteLine(line);
     foreach (Director output in Outputs.Values.Distinct().ToList()) output.Raise(1, line, level);
   }
 }

@@ -35,6 +35,7 @@ public partial class Redirect {
     Server s = Core.Instance.Server;
     s.Request(() => s.Redirect(), answer => {
       if (answer == null) {
+        Core.Instance.Logger.Log("Redirect failed: the server does not answer.", 2);
         Director.RaiseAll(Listeners, 1, Ptr.Of(this), IntPtr.Zero);
         return;
       }
@@ -44,6 +45,7 @@ public partial class Redirect {
       DownloadURL = answer.Str("DownloadURL");
       Category = ServerList.Str("DefaultCategory");
       Values servers = ServerList.Sub(Category);
+      Core.Instance.Logger.Log("Redirect: server version " + ServerVersion.Text + ", own version " + SelfVersion.Text + ".", 0);
       Zone = servers == null || servers.Count == 0 ? "" : servers.Sub(servers.Keys[0]).Str("Name");
       if (VersionNumber.Compare(SelfVersion.Text, answer.Str("MinVersion")) < 0) Director.RaiseAll(Listeners, 2, Ptr.Of(this));
       else Director.RaiseAll(Listeners, 0, Ptr.Of(this), Ptr.Of(Core.Instance.Config.Data.Sub("Redirect")));
