@@ -143,9 +143,7 @@ public class BattleTests
 
     static GameObject Child(GameObject parent, string name)
     {
-        GameObject go = new GameObject(name);
-        go.transform.parent = parent.transform;
-        return go;
+        return FightPrefabs.Child(parent, name);
     }
 
     /// <summary>The fight scene as the team scenes' fight button opens it: its grid, unit, score and enter prefabs, the FightUI and T (PVEFight or PVPFight).</summary>
@@ -154,25 +152,7 @@ public class BattleTests
         GameObject root = Root("Fight"), prefabs = Add<Transform>("Prefabs", root, false).gameObject;
         new GameObject("Camera").AddComponent<Camera>();
         new GameObject("Spawner").AddComponent<Spawner>();
-        GameObject slots = Child(prefabs, "Slots");
-        for (int r = 0; r < 2; r++)
-            for (int c = 0; c < 3; c++)
-            {
-                Child(slots, "LeftAnchor" + r + c).transform.position = new Vector3(-10 - 5 * r, 5 * c, 0);
-                Child(slots, "RightAnchor" + r + c).transform.position = new Vector3(10 + 5 * r, 5 * c, 0);
-            }
-        GameObject unit = Child(prefabs, "Unit");
-        unit.AddComponent<FightUnit>();
-        unit.AddComponent<CardFightFSM>();
-        GameObject face = Child(unit, "Face");
-        face.AddComponent<MeshRenderer>();
-        face.AddComponent<Animation>();
-        face.AddComponent<FightCardRender>();
-        GameObject score = Child(prefabs, "Score");
-        FightScoreObject popup = score.AddComponent<FightScoreObject>();
-        popup.Sign = Child(score, "Sign").AddComponent<NGUIQuadObject>();
-        popup.Numbers = new NGUIQuadObject[5];
-        for (int i = 0; i < 5; i++) popup.Numbers[i] = Child(score, "Digit" + i).AddComponent<NGUIQuadObject>();
+        FightPrefabs made = new FightPrefabs(prefabs);
 
         FightScene s = new FightScene();
         GameObject ui = new GameObject("FightUI");
@@ -186,10 +166,10 @@ public class BattleTests
         ui.SetActive(true);
 
         s.Fight = root.AddComponent<Fight>();
-        s.Fight.SlotPrefab = slots;
+        s.Fight.SlotPrefab = made.Slots;
         s.Fight.EnterPrefab = Child(prefabs, "Enter");
-        s.Fight.UnitPrefab = unit;
-        s.Fight.PrefabScore = score;
+        s.Fight.UnitPrefab = made.Unit;
+        s.Fight.PrefabScore = made.Score;
         root.AddComponent<T>().GetType().GetField("m_Fight").SetValue(root.GetComponent<T>(), s.Fight);
         root.SetActive(true);
         return s;

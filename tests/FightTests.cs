@@ -1,18 +1,8 @@
-using System.Collections.Generic;
-using EvdeRo;
-using EvdeRo.Native;
 using UnityEngine;
 using Xunit;
 
 public class FightTests
 {
-    static GameObject Child(GameObject parent, string name)
-    {
-        GameObject go = new GameObject(name);
-        go.transform.parent = parent.transform;
-        return go;
-    }
-
     // J42: the fight sandbox scene, its prefabs kept under an inactive holder as a scene keeps them out of play.
     [Fact]
     public void Sandbox_ArrowsPickTheSkill_AttackPlaysItOnAnEnemy_RecycleEmptiesThePool()
@@ -23,31 +13,14 @@ public class FightTests
         pool.AddComponent<Spawner>();
         GameObject prefabs = new GameObject("Prefabs");
         prefabs.SetActive(false);
-        GameObject slots = Child(prefabs, "Slots");
-        for (int r = 0; r < 2; r++)
-            for (int c = 0; c < 3; c++)
-            {
-                Child(slots, "LeftAnchor" + r + c).transform.position = new Vector3(-10 - 5 * r, 5 * c, 0);
-                Child(slots, "RightAnchor" + r + c).transform.position = new Vector3(10 + 5 * r, 5 * c, 0);
-            }
-        GameObject unit = Child(prefabs, "Unit");
-        unit.AddComponent<FightUnit>();
-        unit.AddComponent<CardFightFSM>();
-        GameObject face = Child(unit, "Face");
-        face.AddComponent<MeshRenderer>();
-        face.AddComponent<FightCardRender>();
-        GameObject score = Child(prefabs, "Score");
-        FightScoreObject popup = score.AddComponent<FightScoreObject>();
-        popup.Sign = Child(score, "Sign").AddComponent<NGUIQuadObject>();
-        popup.Numbers = new NGUIQuadObject[5];
-        for (int i = 0; i < 5; i++) popup.Numbers[i] = Child(score, "Digit" + i).AddComponent<NGUIQuadObject>();
+        FightPrefabs made = new FightPrefabs(prefabs);
 
         GameObject scene = new GameObject("Playground");
         scene.SetActive(false);
         FightDebug fight = scene.AddComponent<FightDebug>();
-        fight.SlotPrefab = slots;
-        fight.UnitPrefab = unit;
-        fight.PrefabScore = score;
+        fight.SlotPrefab = made.Slots;
+        fight.UnitPrefab = made.Unit;
+        fight.PrefabScore = made.Score;
         Playground play = scene.AddComponent<Playground>();
         play.m_Fight = fight;
         scene.SetActive(true);
