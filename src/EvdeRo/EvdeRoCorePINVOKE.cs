@@ -399,9 +399,6 @@ partial class EvdeRoCorePINVOKE {
   [DllImport("EvdeRoCore", EntryPoint="CSharp_GankTopListItem_HolyShitTimes_set")]
   public static extern void GankTopListItem_HolyShitTimes_set(HandleRef jarg1, int jarg2);
 
-  [DllImport("EvdeRoCore", EntryPoint="CSharp_GankTopListItem_MainCardName_get")]
-  public static extern string GankTopListItem_MainCardName_get(HandleRef jarg1);
-
   [DllImport("EvdeRoCore", EntryPoint="CSharp_GankTopListItem_MainCardName_set")]
   public static extern void GankTopListItem_MainCardName_set(HandleRef jarg1, string jarg2);
 

@@ -485,6 +485,7 @@ partial class EvdeRoCorePINVOKE {
   public static string GankTopListItem_NickName_get(HandleRef self) { return V(self).Str("NickName"); }
   public static int GankTopListItem_Score_get(HandleRef self) { return V(self).Int("Score"); }
   public static int GankTopListItem_HolyShitTimes_get(HandleRef self) { return V(self).Int("HolyShitTimes"); }
+  public static string GankTopListItem_MainCardName_get(HandleRef self) { return V(self).Str("MainCardName"); }
   public static IntPtr getMyGankTargetBagCtrler() { return Ptr.Of(Core.Instance.Gank.Targets); }
   public static IntPtr CCtrlerGankTargetBag_getContainer(HandleRef self) { return self.Handle; }
   public static int IGankSystem_getTargetCardCount(HandleRef self) { return Gk(self).Cur.Targets.Count; }

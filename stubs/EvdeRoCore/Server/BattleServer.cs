@@ -300,6 +300,7 @@ public partial class Server {
       item.Set("NickName", P(e).Str("NickName"));
       item.Set("Score", GankOf(e).Int("Score"));
       item.Set("HolyShitTimes", GankOf(e).Int("AccumulatedHolyShitTimes"));
+      item.Set("MainCardName", BattleRules.MainCard(e));
     }
     return b;
   }
