@@ -60,7 +60,14 @@ class LoginScene
         Add<UILabel>("Text", hint.PrefabTip);
         Waiting waiting = Add<Waiting>("Waiting", null);
         s.Waiting = waiting.m_pnlWaiting = Add<Transform>("Panel", waiting.gameObject, false).gameObject;
+        s.Enter();
+        return s;
+    }
 
+    /// <summary>Builds the Login scene's own objects, as each load of the level holds them.</summary>
+    public void Enter()
+    {
+        LoginScene s = this;
         GameObject root = new GameObject("Login");
         root.SetActive(false);
         GameObject prefabs = Add<Transform>("Prefabs", root, false).gameObject;
@@ -134,7 +141,6 @@ class LoginScene
         Add<btnSelectServerEvent>("BtnSelectServer", s.PnlSelectServer.gameObject).List = s.Servers;
 
         root.SetActive(true);
-        return s;
     }
 
     public void Click(string button)

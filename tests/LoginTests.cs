@@ -132,6 +132,16 @@ public class LoginTests
         Assert.Equal(account, File.ReadAllLines(s.AccountFile)[0]);
         // UC's account is queried before the panel opens; 91 signs in with its user id at login.
         Assert.Equal(market == 1001 ? account : "", shown);
+
+        // The connection drops; the same platform user signs in again to the same account.
+        LoginScene.Server.Online = false;
+        LoginScene.Until(() => Application.loadedLevelName == "Login");
+        LoginScene.Server.Online = true;
+        s.Enter();
+        LoginScene.Until(() => s.PnlLogin.gameObject.activeSelf);
+        s.Click("BtnLogin");
+        LoginScene.Until(() => Application.loadedLevelName == "Story");
+        Assert.Equal(account, EvdeRoCore.getCore().getAccount().getAccount());
     }
 
     [Fact]

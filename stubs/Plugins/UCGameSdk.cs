@@ -30,10 +30,10 @@ public class UCGameSdk
         Answer("InitSDK", UC_SUCC, "\"\"");
     }
 
-    /// <summary>The user signs in with a session id made here, then closes the SDK's login UI.</summary>
+    /// <summary>The user signs in with a session id made here at the first sign-in and kept until exitSDK, then closes the SDK's login UI.</summary>
     public static void login(bool enableGameAccount, string gameAccountTitle)
     {
-        _sid = Guid.NewGuid().ToString("N");
+        if (_sid == string.Empty) _sid = Guid.NewGuid().ToString("N");
         Answer("Login", UC_SUCC, "\"\"");
         Answer("Login", UC_ERR_LOGIN_UI_CLOSED, "\"\"");
     }
