@@ -673,12 +673,21 @@ public class CardTests
         Assert.False(t.Sale.m_SaleCardItems[0].m_btnSell.gameObject.activeSelf);
         Assert.Equal(0, Count("Mage"));
         Assert.Equal("4", t.Shop.m_labTrade.text);
+        // A sale made before anyone looked at the market leaves the other players' sales on it.
+        CardShopMarketUI m = MarketPanel();
+        Until(() => Listed(m).Count == 5);
 
         t.Sale.m_SaleCardItems[0].SendMessage("OnClickUnsell");
         Until(() => t.Sale.m_SaleCardItems[0].m_labPrice.text == "0");
         Assert.True(t.Sale.m_SaleCardItems[0].m_btnSell.gameObject.activeSelf);
         Assert.Equal(1, Count("Mage"));
         Assert.Equal("4", t.Shop.m_labTrade.text);
+
+        // A player with sales of its own sees them on the first open.
+        LoginScene.Connected().LogIn("archer01", "secret02", "MainCity");
+        t = SaleScene.Open();
+        Host.Frame();
+        Assert.Equal(new[] { "300", "900", "50", "0" }, Array.ConvertAll(t.Sale.m_SaleCardItems, i => i.m_labPrice.text));
     }
 
     [Fact]

@@ -177,7 +177,7 @@ public partial class Server {
   int cardSerial, saleSerial;
   readonly Random random = new Random();
   readonly Dictionary<Entity, string[]> newSkills = new Dictionary<Entity, string[]>();
-  List<SaleItem> market;
+  List<SaleItem> market = new List<SaleItem>();
   /// <summary>The timed draw: the activity open from TimedOpen to TimedClose, its card pool and the purple cards drawn.</summary>
   public DateTime TimedOpen, TimedClose;
   public int TimedActivity = -1;
@@ -187,7 +187,7 @@ public partial class Server {
 
   /// <summary>Server.Stop: the market, the timed draw and the skills drawn start afresh.</summary>
   void StopCards() {
-    market = null;
+    market.Clear();
     TimedActivity = -1;
     newSkills.Clear();
   }
@@ -217,21 +217,17 @@ public partial class Server {
       Entity card = GiveCard(a.Player, c.Str("Name"), c.Int("Level"));
       foreach (string p in c.Keys) if (p != "Name" && p != "Level" && card != null) CardRules.Info(card).Set(p, c.Get(p));
     }
+    Values sale = a.Start.Sub("Sale") ?? new Values();
+    foreach (string k in sale.Keys) {
+      Entity card = GiveCard(a.Player, sale.Sub(k).Str("Name"), sale.Sub(k).Int("Level"));
+      if (card != null) Sell(a.Player, card.Name, sale.Sub(k).Int("Price"), false);
+    }
   }
 
+  /// <summary>Every configured seller's record is made, so that its sales are on the market.</summary>
   List<SaleItem> Market {
     get {
-      if (market != null) return market;
-      market = new List<SaleItem>();
-      foreach (ServerAccount a in Accounts.ToArray()) {
-        Values sale = a.Start == null ? null : a.Start.Sub("Sale");
-        if (sale == null) continue;
-        Entity p = Player(a);
-        foreach (string k in sale.Keys) {
-          Entity card = GiveCard(p, sale.Sub(k).Str("Name"), sale.Sub(k).Int("Level"));
-          if (card != null) Sell(p, card.Name, sale.Sub(k).Int("Price"), false);
-        }
-      }
+      foreach (ServerAccount a in Accounts.ToArray()) if (a.Start != null && a.Start.Sub("Sale") != null) Player(a);
       return market;
     }
   }
@@ -432,7 +428,6 @@ public partial class Server {
     player.Cards.Remove(c);
     c.Root.Set("SalePrice", price);
     player.SaleCards.Add(c);
-    market = market ?? new List<SaleItem>();
     market.Add(new SaleItem { Index = ++saleSerial, Price = price, Card = c, Seller = player });
     Values r = CardRules.Record(player);
     if (countTrade) r.Set("TradeTimes", r.Int("TradeTimes") + 1);
