@@ -312,6 +312,7 @@ class EquipmentBag
             pEquip = ret.getEquipEntity();
             if (pEquip == null)
             {
+                ret = null;
                 continue;
             }
             if (pEquip.getDefine().getName() == entityName)

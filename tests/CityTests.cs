@@ -628,20 +628,18 @@ public class CityTests
         detail.m_KnighthoodList.KnighthoodItems = Array.ConvertAll(new int[5], i => Add<UILabel>("Rank", detail.m_KnighthoodList.gameObject));
         info.m_labGankChampionName = Add<UILabel>("GankChampion", block);
         info.m_GankChampionCard = Add<MeshRenderer>("GankChampionCard", block).gameObject;
-        System.IO.StringWriter errors = new System.IO.StringWriter();
-        System.IO.TextWriter console = Console.Error;
-        Console.SetError(errors);
-        block.SetActive(true);
-        Host.Frame();
+        string errors = Game.ErrorsOf(() =>
+        {
+            block.SetActive(true);
+            LoginScene.Until(() => info.m_SlotNotify.m_labCount.text == "12");
+        });
 
         // Level 5 opens the ladder (10 fights a day) but not the academy; once the draws' prices come, 50 beans and
         // 300 gold pay 2 + 10 draws. The raid's first player (40 points) and its card head the HUD.
         Assert.Equal("10", info.m_PVPNotify.m_labCount.text);
-        LoginScene.Until(() => info.m_SlotNotify.m_labCount.text == "12");
-        Console.SetError(console);
         Assert.False(info.m_SkillNotify.m_spBG.gameObject.activeSelf);
         Assert.Equal("Wizard", info.m_labGankChampionName.text);
-        Assert.DoesNotContain("Exception", errors.ToString());
+        Assert.DoesNotContain("Exception", errors);
 
         info.SendMessage("OnClick");
         Host.Frame();

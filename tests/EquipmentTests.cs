@@ -263,6 +263,29 @@ public class EquipmentTests
         Assert.Null(Mine("SpearPiece2"));
         Assert.Equal(5000 - 100 - 500, Player(Record).Int("Coin"));
         Assert.Equal(8000 + 100, Player(Other("wizard01")).Int("Coin"));
+
+        // Afresh, the universal piece fills the spear's gap and is used up; then the plate, the last recipe, is
+        // forged from the last of its pieces.
+        LoggedIn("knight01", "secret01");
+        s = new Editor("1");
+        spear = Item(s.Ed.GridSelector, "Spear");
+        spear.SendMessage("OnButtonClick", spear.FuncButton.gameObject);
+        s.Build.SendMessage("OnUseUniversal", s.Build.Checker.gameObject);
+        Assert.False(s.Build.lbMissed[1].gameObject.activeSelf);
+        Assert.True(s.Build.btnOK.collider.enabled);
+        s.Build.SendMessage("OnBuild", s.Build.btnOK.gameObject);
+        LoginScene.Until(() => Mine("Spear") != null);
+        Assert.Equal(0, Count("UniversalPiece"));
+        s.Ed.SendMessage("OnTypeSwitched", s.Ed.TypeTabButtons[1].gameObject);
+        EquipmentItem plate = Item(s.Ed.GridSelector, "Plate");
+        plate.SendMessage("OnButtonClick", plate.FuncButton.gameObject);
+        string errors = Game.ErrorsOf(() =>
+        {
+            s.Build.SendMessage("OnBuild", s.Build.btnOK.gameObject);
+            LoginScene.Until(() => Mine("Plate") != null);
+        });
+        Assert.DoesNotContain("Exception", errors);
+        Assert.Null(Mine("PlatePiece1"));
     }
 
     [Fact]

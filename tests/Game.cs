@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using UnityEngine;
 
@@ -22,5 +23,22 @@ static class Game
         core.m_LogOutputUI = coreObject.AddComponent<LogOutputUI>();
         coreObject.SetActive(true);
         return core;
+    }
+
+    /// <summary>What the engine logs as errors and exceptions while run runs.</summary>
+    public static string ErrorsOf(Action run)
+    {
+        TextWriter console = Console.Error;
+        StringWriter errors = new StringWriter();
+        Console.SetError(errors);
+        try
+        {
+            run();
+        }
+        finally
+        {
+            Console.SetError(console);
+        }
+        return errors.ToString();
     }
 }

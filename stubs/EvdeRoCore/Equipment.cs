@@ -367,10 +367,14 @@ public class BuildPiece {
 public class EquipBuilding : EquipPart {
   public readonly List<BuildTarget> Targets = new List<BuildTarget>();
   readonly Dictionary<string, Entity> shown = new Dictionary<string, Entity>();
+  readonly Dictionary<string, BuildTarget> kept = new Dictionary<string, BuildTarget>();
 
   protected override void Drop() { Update(false); }
 
-  /// <summary>Each recipe with the pieces that fill it (universal pieces for missing ones if asked) and how many times it can be forged.</summary>
+  /// <summary>
+  /// Each recipe with the pieces that fill it (universal pieces for missing ones if asked) and how many times it can be
+  /// forged; a recipe keeps one target, refilled in place, so a target already handed out shows the update.
+  /// </summary>
   public void Update(bool universal) {
     Targets.Clear();
     if (Mine == null) return;
@@ -380,7 +384,11 @@ public class EquipBuilding : EquipPart {
       Values recipe = table.Sub(built).Sub("Pieces");
       if (d == null || recipe == null || recipe.Count == 0) continue;
       if (!shown.ContainsKey(built)) shown[built] = new Entity(built, d);
-      BuildTarget t = new BuildTarget();
+      if (!kept.ContainsKey(built)) kept[built] = new BuildTarget();
+      BuildTarget t = kept[built];
+      t.Pieces.Clear();
+      t.Equip = null;
+      t.Buildable = 0;
       List<Entity> found = Equip.Match(Mine.Equips, built, universal, new List<Entity>());
       for (int i = 0; i < recipe.Count; i++) t.Pieces.Add(new BuildPiece { Name = recipe.Str(recipe.Keys[i]), Equip = found[i] });
       if (Equip.Match(Mine.Equips, built, false, new List<Entity>()).Exists(e => e != null)) t.Equip = shown[built];
