@@ -8,7 +8,7 @@ using Xunit;
 // The fight jobs (PVE and event maps, a fight and its replay, its result, ladder, gank, rob), each from its entry
 // through the game's classes, the core and the server stand-in, back through the listener on a later run() into the
 // widgets. knight01 (Config "Players"): level 5, 1200 exp, 300 gold, team Knight 10 (leader, pos 0) and Footman 10
-// (pos 1); the other players of Config "Players" are the ladder's, gank's and rob's (wizard01, level 8, leads the ladder).
+// (pos 1); the other players of Config "Players" are the ladder's, gank's and rob's (lord01, level 15, leads the ladder).
 public class BattleTests
 {
     static EvdeRo.Native.Server Server { get { return EvdeRo.Native.Core.Instance.Server; } }
@@ -56,7 +56,7 @@ public class BattleTests
 
     // ---- J26: the map list, a map entered, and the map list's errors
 
-    class MapScene
+    internal class MapScene
     {
         public MapCategory Categories;
         public MapView View;
@@ -66,7 +66,7 @@ public class BattleTests
         public MapCategoryItem Category(string key) { return Categories.transform.Find(key).GetComponent<MapCategoryItem>(); }
     }
 
-    static MapScene SelectPVEMap(string param)
+    internal static MapScene SelectPVEMap(string param)
     {
         LevelLoading.m_LoadParam = param;
         GameObject root = Root("SelectPVEMap"), prefabs = Add<Transform>("Prefabs", root, false).gameObject;
@@ -472,7 +472,7 @@ public class BattleTests
         LadderScene s = PVPTopList();
         int place = int.Parse(s.UI.m_labMyIndex.text);
         Assert.Equal("10", s.UI.m_labRestTimes.text);
-        Assert.Equal("Wizard", s.Top.m_labHeros[0].text);
+        Assert.Equal("Lord", s.Top.m_labHeros[0].text);
         Assert.Equal("Knight", s.Top.m_labHeros[place - 1].text);
         Assert.Null(s.Item("Knight"));
         PVPTopListItem above = Array.Find(s.Near.GetComponentsInChildren<PVPTopListItem>(), i => i.lbIndex.text == (place - 1).ToString());
@@ -532,13 +532,13 @@ public class BattleTests
 
     // ---- J32: gank
 
-    class GankScene
+    internal class GankScene
     {
         public GankUI1 Lobby;
         public GankUI2 Rounds;
     }
 
-    static GankScene GankPanels()
+    internal static GankScene GankPanels()
     {
         GameObject root = new GameObject("Gank"), prefabs = Add<Transform>("Prefabs", root, false).gameObject;
         GankScene s = new GankScene();
@@ -647,7 +647,7 @@ public class BattleTests
 
     // ---- J33: rob
 
-    static RobUI RobPanel()
+    internal static RobUI RobPanel()
     {
         GameObject prefabs = Add<Transform>("Prefabs", null, false).gameObject;
         RobUI rob = Add<RobUI>("RobUI", null, false);

@@ -572,11 +572,11 @@ public class CityPanelTests
         FriendScene f = FriendScene.Open();
         FriendListUI list = f.UI.m_FriendListUI;
         FriendApplyUI apply = f.UI.m_FriendApplyUI;
-        LoginScene.Until(() => f.Names<FriendSearchItem>(f.UI.m_FriendSearchUI.m_pnlFriendGrid).Count == 2);
+        LoginScene.Until(() => f.Names<FriendSearchItem>(f.UI.m_FriendSearchUI.m_pnlFriendGrid).Count == 3);
         Assert.Equal(new[] { "Archer", "Wizard" }, f.Names<FriendListItem>(list.m_pnlFriendList));
         Assert.Equal("2/10", list.m_labFriendCount.text);
         Assert.Equal(new[] { "Cleric", "Monk" }, f.Names<FriendApplyItem>(apply.m_pnlFriendGrid));
-        Assert.Equal(new[] { "Knight", "Bard" }, f.Names<FriendSearchItem>(f.UI.m_FriendSearchUI.m_pnlFriendGrid));
+        Assert.Equal(new[] { "Knight", "Bard", "Lord" }, f.Names<FriendSearchItem>(f.UI.m_FriendSearchUI.m_pnlFriendGrid));
         Assert.Equal("You may know", f.UI.m_FriendSearchUI.m_labHint.text);
         FriendInfo monk = f.Row<FriendApplyItem>(apply.m_pnlFriendGrid, "Monk").m_FriendInfo;
         FriendInfo bard = f.Row<FriendSearchItem>(f.UI.m_FriendSearchUI.m_pnlFriendGrid, "Bard").m_FriendInfo;
@@ -599,7 +599,7 @@ public class CityPanelTests
         FriendListUI list = f.UI.m_FriendListUI;
         FriendApplyUI apply = f.UI.m_FriendApplyUI;
         FriendSearchUI search = f.UI.m_FriendSearchUI;
-        LoginScene.Until(() => f.Names<FriendSearchItem>(search.m_pnlFriendGrid).Count == 2);
+        LoginScene.Until(() => f.Names<FriendSearchItem>(search.m_pnlFriendGrid).Count == 3);
 
         f.Row<FriendApplyItem>(apply.m_pnlFriendGrid, "Monk").SendMessage("OnClickReject");
         Answered(s);

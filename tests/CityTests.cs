@@ -261,6 +261,31 @@ public class CityTests
         GameObject.Find("BtnPVP").SendMessage("OnClick");
         Assert.Equal("PVPTopList", Application.loadedLevelName);
         Assert.Equal("PVPTopList", LevelLoading.m_LoadParam);
+
+        // lord01, level 15, reaches every function: the raid and rob panels open, the event maps and the forge
+        // load, and the map list takes elite mode.
+        s = LoggedIn("lord01", "secret08");
+        MainCityUICenter lord = Add<MainCityUICenter>("UICenter", null, false);
+        lord.mMainUIButtons = Array.ConvertAll(new[] { "BtnGank", "BtnRob", "BtnActivity" }, n => Add<UIButton>(n, lord.gameObject));
+        lord.m_GankUI1 = BattleTests.GankPanels().Lobby;
+        lord.m_RobUI = BattleTests.RobPanel();
+        lord.gameObject.SetActive(true);
+        Host.Frame();
+        GameObject.Find("BtnGank").SendMessage("OnClick");
+        GameObject.Find("BtnRob").SendMessage("OnClick");
+        Assert.True(lord.m_GankUI1.gameObject.activeSelf && lord.m_RobUI.gameObject.activeSelf);
+        GameObject.Find("BtnActivity").SendMessage("OnClick");
+        Assert.Equal("SelectActivityPVEMap", Application.loadedLevelName);
+        lord = Add<MainCityUICenter>("UICenter", null, false);
+        lord.mMainUIButtons = new[] { Add<UIButton>("BtnBuild", lord.gameObject) };
+        lord.gameObject.SetActive(true);
+        Host.Frame();
+        GameObject.Find("BtnBuild").SendMessage("OnClick");
+        Assert.Equal("EquipmentEditor", Application.loadedLevelName);
+        BattleTests.MapScene maps = BattleTests.SelectPVEMap("0");
+        maps.Elite.SendMessage("OnClick");
+        Assert.False(maps.Categories.NormalPVE);
+        Assert.Equal("", s.HintText);
     }
 
     [Fact]
