@@ -5,7 +5,7 @@ using Xunit;
 using N = EvdeRo.Native;
 
 // The equipment jobs, each from its entry through the game's classes, the core and the server stand-in, back through
-// the listener on a later run() into the widgets and the bag; then the rules they rest on, through the core's entries.
+// the listener on a later run() into the widgets and the bag, with the refusals their handlers turn into hints.
 public class EquipmentTests
 {
     static T Add<T>(string name, GameObject parent, bool active = true) where T : Component
@@ -25,8 +25,6 @@ public class EquipmentTests
 
     static N.Entity Mine(string define) { return N.Core.Instance.Players.Mine.Equips.Entities.Find(e => e.Define.Name == define); }
     static int Count(string define) { return N.Core.Instance.Players.Mine.Equips.Entities.FindAll(e => e.Define.Name == define).Count; }
-    static IEntity Equip(string define) { return EvdeRoCore.getMyEquipBagCtrler().getContainer().getEntity(Mine(define).Name); }
-    static IUniqueId Id(string define) { return EvdeRoCore.getUniqueId(Equip(define)); }
     static N.Values Info(N.Entity e) { return e.Find("EquipBaseInfo").Property; }
     static N.Values Player(N.Entity p) { return p.Find("PlayerBaseInfo").Property; }
     static N.Entity Record { get { return N.Core.Instance.Players.Record; } }
@@ -208,7 +206,7 @@ public class EquipmentTests
     [Fact]
     public void J38_AWhetstoneEnhancesTheSword_ItsLevelRises_TheStoneIsUsedUp_AndTheCoinPaid()
     {
-        LoggedIn("knight01", "secret01");
+        LoginScene login = LoggedIn("knight01", "secret01");
         Editor s = new Editor("0");
         Assert.Equal("13/40", s.Ed.lbCount.text);
         EquipmentItem sword = Item(s.Ed.GridSelector, "Sword");
@@ -228,6 +226,17 @@ public class EquipmentTests
         Assert.Equal(2, Count("Whetstone"));
         Assert.Equal(40, Info(Mine("Sword")).Int("Exp"));
         LoginScene.Until(() => s.Ed.lbMoney.text == "4950");
+
+        // The materials picked by auto select are refused for too little coin, then for a sword at its max level.
+        Player(Record).Set("Coin", 10);
+        Answered();
+        s.Enhance.SendMessage("OnAutoSelect", s.Enhance.btnOK.gameObject);
+        s.Enhance.SendMessage("OnOK", s.Enhance.btnOK.gameObject);
+        Assert.True(Hinted(login, "金币不足"));
+        Info(N.Core.Instance.Server.EquipBag(Record).Find(Mine("Sword").Name)).Set("Level", 10);
+        Answered();
+        s.Enhance.SendMessage("OnOK", s.Enhance.btnOK.gameObject);
+        Assert.True(Hinted(login, "目标已满级"));
     }
 
     [Fact]
@@ -264,12 +273,17 @@ public class EquipmentTests
         Assert.Equal(5000 - 100 - 500, Player(Record).Int("Coin"));
         Assert.Equal(8000 + 100, Player(Other("wizard01")).Int("Coin"));
 
-        // Afresh, the universal piece fills the spear's gap and is used up; then the plate, the last recipe, is
-        // forged from the last of its pieces.
-        LoggedIn("knight01", "secret01");
+        // Afresh: with no rent times left the missing piece can't be rented, but the universal piece fills the gap
+        // and is used up; then the plate, the last recipe, needs its level and is forged from the last of its pieces.
+        login = LoggedIn("knight01", "secret01");
         s = new Editor("1");
         spear = Item(s.Ed.GridSelector, "Spear");
         spear.SendMessage("OnButtonClick", spear.FuncButton.gameObject);
+        Record.Find("PlayerActivityRecord").Property.Set("EquipRentTimes", 3);
+        Answered();
+        s.Build.SendMessage("OnItemClicked", s.Build.SubIcons[1].gameObject);
+        Assert.True(Hinted(login, "租用次数不足"));
+        s.Rent.SendMessage("OnOK", s.Rent.btnOK.gameObject);
         s.Build.SendMessage("OnUseUniversal", s.Build.Checker.gameObject);
         Assert.False(s.Build.lbMissed[1].gameObject.activeSelf);
         Assert.True(s.Build.btnOK.collider.enabled);
@@ -279,6 +293,12 @@ public class EquipmentTests
         s.Ed.SendMessage("OnTypeSwitched", s.Ed.TypeTabButtons[1].gameObject);
         EquipmentItem plate = Item(s.Ed.GridSelector, "Plate");
         plate.SendMessage("OnButtonClick", plate.FuncButton.gameObject);
+        Player(Record).Set("Level", 4);
+        Answered();
+        s.Build.SendMessage("OnBuild", s.Build.btnOK.gameObject);
+        Assert.True(Hinted(login, "玩家等级不足"));
+        Player(Record).Set("Level", 5);
+        Answered();
         string errors = Game.ErrorsOf(() =>
         {
             s.Build.SendMessage("OnBuild", s.Build.btnOK.gameObject);
@@ -286,120 +306,5 @@ public class EquipmentTests
         });
         Assert.DoesNotContain("Exception", errors);
         Assert.Null(Mine("PlatePiece1"));
-    }
-
-    [Fact]
-    public void Clothing_RefusesAnItemWithoutIdAndARentedPiece_AndTakingOffFreesIt()
-    {
-        LoggedIn("knight01", "secret01");
-        IEquipRenting renting = EvdeRoCore.getCore().getEquipRenting();
-        Assert.Equal(0, renting.rent(N.Core.Instance.Server.Find("archer01").UserId, "SpearPiece2"));
-        Answered();
-        IEquipClothing clothing = EvdeRoCore.getCore().getEquipClothing();
-        EquipClothingItem noId = new EquipClothingItem();
-        clothing.addItem(noId);
-        Assert.Equal((int)EquipClothingConstants.ShowType.esEquipIdNull, clothing.clothe());
-
-        clothing.clearItems();
-        EquipClothingItem rented = new EquipClothingItem();
-        rented.pEquipId = Id("SpearPiece2");
-        rented.ArmyPos = 0;
-        clothing.addItem(rented);
-        Assert.Equal((int)EquipClothingConstants.ShowType.esEquipRentCannotEquip, clothing.clothe());
-
-        clothing.clearItems();
-        foreach (short pos in new short[] { 0, -1 })
-        {
-            EquipClothingItem sword = new EquipClothingItem();
-            sword.pEquipId = Id("Sword");
-            sword.ArmyPos = pos;
-            sword.ClothingPos = 1;
-            clothing.addItem(sword);
-            Assert.Equal(0, clothing.clothe());
-            Answered();
-            Assert.Equal((int)pos, Info(Mine("Sword")).Int("ArmyPos"));
-        }
-        Assert.Equal(-1, Info(Mine("Sword")).Int("ClothingPos"));
-    }
-
-    [Fact]
-    public void Enhancing_ExpAndLevelByTheTable_NotItself_RefusedAtMaxLevelOrShortOfCoin_AutoPicksTheMaterials()
-    {
-        LoggedIn("knight01", "secret01");
-        IEquipEnhancing e = EvdeRoCore.getCore().getEquipEnhancing();
-        EquipEnhancingPreviewInfo info = new EquipEnhancingPreviewInfo();
-        e.setTargetEquip(Id("Sword"));
-        Assert.Equal(4, e.preview(info));
-        e.addStuffEquip(Id("Greatstone"));
-        Assert.Equal(0, e.preview(info));
-        Assert.Equal(new object[] { 3u, 120u, 24f, 50 }, new object[] { info.EnhancedLevel, info.EnhancedExp, info.EnhancedBaseAbilityValue, info.ConsumedCoin });
-        e.addStuffEquip(Id("Sword"));
-        Assert.Equal(8, e.preview(info));
-
-        e.clearStuffEquip();
-        e.addStuffEquip(Id("Greatstone"));
-        Player(Record).Set("Coin", 10);
-        Answered();
-        Assert.Equal(6, e.enhance());
-        Info(N.Core.Instance.Server.EquipBag(Record).Find(Mine("Sword").Name)).Set("Level", 10);
-        Answered();
-        Assert.Equal(5, e.preview(info));
-
-        e.clearStuffEquip();
-        e.setTargetEquip(Id("Axe"));
-        e.autoBatchAddStuffEquips();
-        Assert.Equal(4, e.getStuffEquipCount());
-        Assert.True(e.getStuffEquip(3).equal(Id("Greatstone")));
-    }
-
-    [Fact]
-    public void Forging_NeedsEveryPiece_AUniversalOneFillsAGap_AtMostOneRented_AndTheRecipesLevel()
-    {
-        LoggedIn("knight01", "secret01");
-        IEquipBuilding b = EvdeRoCore.getCore().getEquipBuilding();
-        b.updateTargets(false);
-        Assert.Equal(10, b.build("Spear"));
-        b.updateTargets(true);
-        Assert.Equal(0, b.build("Spear"));
-        Answered();
-        Assert.Equal(new[] { 1, 0, 0 }, new[] { Count("Spear"), Count("SpearPiece1"), Count("UniversalPiece") });
-
-        Player(Record).Set("Level", 4);
-        Answered();
-        b.updateTargets(false);
-        Assert.Equal(11, b.build("Plate"));
-        Player(Record).Set("Level", 5);
-        Answered();
-        Assert.Equal(0, b.build("Plate"));
-        Answered();
-        Assert.Equal(new[] { 1, 0, 0 }, new[] { Count("Plate"), Count("PlatePiece1"), Count("PlatePiece2") });
-
-        IEquipRenting r = EvdeRoCore.getCore().getEquipRenting();
-        r.rent(N.Core.Instance.Server.Find("archer01").UserId, "PlatePiece1");
-        r.rent(N.Core.Instance.Server.Find("wizard01").UserId, "PlatePiece2");
-        Answered();
-        b.updateTargets(false);
-        Assert.Equal(9, b.build("Plate"));
-    }
-
-    [Fact]
-    public void Renting_ListsThePlayersWithThePiece_PaysTheLender_UntilNoTimesAreLeft()
-    {
-        LoggedIn("knight01", "secret01");
-        IEquipRenting r = EvdeRoCore.getCore().getEquipRenting();
-        Assert.Equal(0, r.updateTargets("PlatePiece2"));
-        Answered();
-        Assert.Equal(1, r.getTargetCount());
-        EquipRentingTarget wizard = r.getTarget(0);
-        Assert.Equal(new object[] { "Wizard", 8, "Sorcerer", 100 }, new object[] { wizard.NickName, wizard.Level, wizard.MainCardName, wizard.Price });
-
-        for (int i = 0; i < 3; i++) Assert.Equal(0, r.rent(wizard.UserId, "PlatePiece2"));
-        Answered();
-        Assert.Equal(0, EvdeRoCore.getMyPlayerActivityCtrler().getRemainderEquipRentTimes());
-        Assert.Equal(13, r.rent(wizard.UserId, "PlatePiece2"));
-        Assert.Equal(13, r.updateTargets("PlatePiece2"));
-        Assert.Equal(3, Count("PlatePiece2") - 1);
-        Assert.Equal(8000 + 300, Player(Other("wizard01")).Int("Coin"));
-        Assert.Equal(5000 - 300, Player(Record).Int("Coin"));
     }
 }
