@@ -166,7 +166,12 @@ public class CardBag : MonoBehaviour
 	public bool Ascending = true;
 	public CardSize Size = CardSize.Default;
 	public int TipMode = 0;
-	public const int TIPMODE_DISABLE = -1, TIPMODE_SALE = 0, TIPMODE_SYNTHESIS = 1, TIPMODE_EVOLVE = 2, TIPMODE_TEAM = 3, TIPMODE_QUICK_SETTING_TEAM = 4;
+	public const int TIPMODE_DISABLE = -1;
+	public const int TIPMODE_SALE = 0;
+	public const int TIPMODE_SYNTHESIS = 1;
+	public const int TIPMODE_EVOLVE = 2;
+	public const int TIPMODE_TEAM = 3;
+	public const int TIPMODE_QUICK_SETTING_TEAM = 4;
 	public int MinQuality = 0;
 	
 	[HideInInspector]

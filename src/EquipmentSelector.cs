@@ -12,9 +12,15 @@ public class EquipmentSelector : MonoBehaviour
 		Armor = 1 << 1,
 		Decorate = 1 << 2,
 		Piece = 1 << 3,
-		Custom = 1 << 4, EquipNonSpecial = 1 << 5, NoSold = 1 << 6, NoEquipped = 1 << 7,
+		Custom = 1 << 4,
+		EquipNonSpecial = 1 << 5,
+		NoSold = 1 << 6,
+		NoEquipped = 1 << 7,
 	}
-	public enum UIType { CanBuild = 4 }
+	public enum UIType
+	{
+		CanBuild = 4
+	}
 
 	public delegate void OnClosedNotify();
 	public delegate void OnSelectItemNotify(EquipmentItem item);

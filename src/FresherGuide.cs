@@ -51,8 +51,19 @@ public class FresherGuide : MonoBehaviour
         }
     }
 
-    public class Stage { public const int Defeat = 0, FormationSet = 1, BagSell = 2, CardEvolve = 7; }
-    public class E_GuildType { public const int Guild_MainUI = 0; }
+    public class Stage
+    {
+        public const int Defeat = 0;
+        public const int FormationSet = 1;
+        public const int BagSell = 2;
+        public const int CardEvolve = 7;
+    }
+
+    public class E_GuildType
+    {
+        public const int Guild_MainUI = 0;
+    }
+
     private GuideConfig[] _steps;
 
     public static FresherGuide Instance;
