@@ -11,7 +11,7 @@ public class AutoTargetToCamera : MonoBehaviour {
             // Aligns this object's forward with the camera's forward once, at start. Later camera
             // moves are not followed.
             Quaternion quat = Quaternion.FromToRotation(transform.forward, towardsCamera.transform.forward);
-            gameObject.transform.rotation *= quat;
+            gameObject.transform.rotation = quat * gameObject.transform.rotation;
         }
 	}
 }
