@@ -27,12 +27,20 @@ public class BtnBuilding : MonoBehaviour
     }
     void Update()
     {
-        // Deactivates the button while the building is locked. Unity stops calling Update on an
-        // inactive object, so this script never reactivates it.
+        // Hides the button and turns off its collider while the building is locked, keeping the
+        // object active so Update keeps running and can show it again once unlocked.
         if (m_BM != null && EvdeRoCore.getCore().getPlayerManager().getMyPlayerEntity() != null)//如果建筑管理器不为null且获得的玩家实体不为null，则
         {
             bool l_bEnabled = m_CPBI.checkBuildingEnabled(m_BuildingType);//检查建筑是否已解锁，true为可操作
-            NGUITools.SetActive(this.gameObject, l_bEnabled);//按是否解锁设置当前对象的激活状态
+            foreach (UIWidget l_Widget in GetComponentsInChildren<UIWidget>(true))
+            {
+                l_Widget.enabled = l_bEnabled;//按是否解锁设置控件的显示状态
+            }
+            Collider l_Collider = GetComponent<Collider>();
+            if (l_Collider != null)
+            {
+                l_Collider.enabled = l_bEnabled;//按是否解锁设置是否可点击
+            }
             m_labLevel.text = m_CPBI.getBuildingLevel(m_BuildingType).ToString();//设置等级
         }
     }
