@@ -179,6 +179,7 @@ public class BuildingDialog : MonoBehaviour
             int l_CurLevel = l_CPBI.getBuildingLevel(m_BuildingType);//获得玩家建筑等级
             // Only exact equality with the table's maximum counts as full level.
             bool l_bFullLevel = l_CurLevel == l_maxLevel;//当前等级为最大等级则为true
+            BuildingLevelItem l_BLI = null;//下一级建筑条目
             if (l_bFullLevel)//目前的建筑已经是最大等级时，则
             {
                 m_labNeedLevel.text = m_FullLevelHint;//设置显示满级的信息
@@ -186,7 +187,7 @@ public class BuildingDialog : MonoBehaviour
             else
             {
                 // The next level's row is fetched only below full level.
-                BuildingLevelItem l_BLI = EvdeRoCore.getCore().getBuildingManager().getBuildingLevelTable().getItem(l_CurLevel + 1);//获得下一级建筑条目
+                l_BLI = EvdeRoCore.getCore().getBuildingManager().getBuildingLevelTable().getItem(l_CurLevel + 1);//获得下一级建筑条目
                 // Home needs the player level from the next level's row. Other buildings need home
                 // at least at their own next level, so a level 4 building needs home level 5.
                 if (m_BuildingType == BuildingType.btHome)//如果是市民中心，则
@@ -215,68 +216,68 @@ public class BuildingDialog : MonoBehaviour
                         m_labNeedLevel.color = m_AlarmColor;//改为警示色
                     }
                 }
-                // The upgrade cost comes from the current level's row, while the output text shows
-                // current and next values.
-                BuildingLevelItem l_CurBLI = l_CPBI.getBuildingLevelItem(m_BuildingType);//获得玩家建筑类型所对应的建筑条目
-                m_labCastCoin.text = l_CurBLI.UpgradeConsumedCoin.ToString();//设置升级要消耗的金币
-                // Coin must be strictly above the cost for the normal colour; coin equal to the
-                // cost shows the alarm colour.
-                if (PlayerInfoHelpler.getMyCoin() > l_CurBLI.UpgradeConsumedCoin)//如果拥有的金币大于升级要消耗的金币，则
-                {
-                    m_labCastCoin.color = m_NormalColor;//设置普通色
-                }
-                else//否则
-                {
-                    m_labCastCoin.color = m_AlarmColor;//改为警示色
-                }
-                switch (m_BuildingType)
-                {
-                    case BuildingType.btHome://0总部-市民中心，则
-                        if (l_bFullLevel)//目前的建筑已经是最大等级时，则
-                        {
-                            m_labOut.text = string.Format(m_OutHints[(int)m_BuildingType], l_CurBLI.Coin.ToString(), string.Empty);
-                        }
-                        else
-                        {
-                            // With 100 now and 150 next, {1} becomes "-" followed by m_GreenColor
-                            // and "150".
-                            m_labOut.text = string.Format(m_OutHints[(int)m_BuildingType], l_CurBLI.Coin.ToString(), "-" + m_GreenColor + l_BLI.Coin.ToString());//当前等级产出，再加"-"和下一级产出
-                        }
-                        break;
-                    case BuildingType.btBar://1酒馆-酒馆，则
-                        if (l_bFullLevel)//目前的建筑已经是最大等级时，则
-                        {
-                            m_labOut.text = string.Format(m_OutHints[(int)m_BuildingType], l_CurBLI.IncCardBagCapacity.ToString(), string.Empty);//当前等级产出
-                        }
-                        else
-                        {
-                            m_labOut.text = string.Format(m_OutHints[(int)m_BuildingType], l_CurBLI.IncCardBagCapacity.ToString(), "-" + m_GreenColor + l_BLI.IncCardBagCapacity.ToString());//当前等级产出，再加"-"和下一级产出
-                        }
-                        break;
-                    case BuildingType.btCoffer://2银行-银行，则
-                        if (l_bFullLevel)//目前的建筑已经是最大等级时，则
-                        {
-                            m_labOut.text = string.Format(m_OutHints[(int)m_BuildingType], l_CurBLI.CoinUpperLimit.ToString(), string.Empty);//当前等级产出
-                        }
-                        else
-                        {
-                            m_labOut.text = string.Format(m_OutHints[(int)m_BuildingType], l_CurBLI.CoinUpperLimit.ToString(), "-" + m_GreenColor + l_BLI.CoinUpperLimit.ToString());//当前等级产出，再加"-"和下一级产出
-                        }
-                        break;
-                    case BuildingType.btObelisk://3矩阵-方尖碑
-                        if (l_bFullLevel)//目前的建筑已经是最大等级时，则
-                        {
-                            m_labOut.text = string.Format(m_OutHints[(int)m_BuildingType], l_CurBLI.IncFriendUpperLimit.ToString(), string.Empty);//当前等级产出
-                        }
-                        else
-                        {
-                            m_labOut.text = string.Format(m_OutHints[(int)m_BuildingType], l_CurBLI.IncFriendUpperLimit.ToString(), "-" + m_GreenColor + l_BLI.IncFriendUpperLimit.ToString());//当前等级产出，再加"-"和下一级产出
-                        }
-                        break;
-                    case BuildingType.btSkillCollege://4学院-技能学院
-                        m_labOut.text = m_OutHints[(int)m_BuildingType];//直接使用产出提示
-                        break;
-                }
+            }
+            // The upgrade cost comes from the current level's row, while the output text shows
+            // current and next values.
+            BuildingLevelItem l_CurBLI = l_CPBI.getBuildingLevelItem(m_BuildingType);//获得玩家建筑类型所对应的建筑条目
+            m_labCastCoin.text = l_CurBLI.UpgradeConsumedCoin.ToString();//设置升级要消耗的金币
+            // Coin must be strictly above the cost for the normal colour; coin equal to the
+            // cost shows the alarm colour.
+            if (PlayerInfoHelpler.getMyCoin() > l_CurBLI.UpgradeConsumedCoin)//如果拥有的金币大于升级要消耗的金币，则
+            {
+                m_labCastCoin.color = m_NormalColor;//设置普通色
+            }
+            else//否则
+            {
+                m_labCastCoin.color = m_AlarmColor;//改为警示色
+            }
+            switch (m_BuildingType)
+            {
+                case BuildingType.btHome://0总部-市民中心，则
+                    if (l_bFullLevel)//目前的建筑已经是最大等级时，则
+                    {
+                        m_labOut.text = string.Format(m_OutHints[(int)m_BuildingType], l_CurBLI.Coin.ToString(), string.Empty);
+                    }
+                    else
+                    {
+                        // With 100 now and 150 next, {1} becomes "-" followed by m_GreenColor
+                        // and "150".
+                        m_labOut.text = string.Format(m_OutHints[(int)m_BuildingType], l_CurBLI.Coin.ToString(), "-" + m_GreenColor + l_BLI.Coin.ToString());//当前等级产出，再加"-"和下一级产出
+                    }
+                    break;
+                case BuildingType.btBar://1酒馆-酒馆，则
+                    if (l_bFullLevel)//目前的建筑已经是最大等级时，则
+                    {
+                        m_labOut.text = string.Format(m_OutHints[(int)m_BuildingType], l_CurBLI.IncCardBagCapacity.ToString(), string.Empty);//当前等级产出
+                    }
+                    else
+                    {
+                        m_labOut.text = string.Format(m_OutHints[(int)m_BuildingType], l_CurBLI.IncCardBagCapacity.ToString(), "-" + m_GreenColor + l_BLI.IncCardBagCapacity.ToString());//当前等级产出，再加"-"和下一级产出
+                    }
+                    break;
+                case BuildingType.btCoffer://2银行-银行，则
+                    if (l_bFullLevel)//目前的建筑已经是最大等级时，则
+                    {
+                        m_labOut.text = string.Format(m_OutHints[(int)m_BuildingType], l_CurBLI.CoinUpperLimit.ToString(), string.Empty);//当前等级产出
+                    }
+                    else
+                    {
+                        m_labOut.text = string.Format(m_OutHints[(int)m_BuildingType], l_CurBLI.CoinUpperLimit.ToString(), "-" + m_GreenColor + l_BLI.CoinUpperLimit.ToString());//当前等级产出，再加"-"和下一级产出
+                    }
+                    break;
+                case BuildingType.btObelisk://3矩阵-方尖碑
+                    if (l_bFullLevel)//目前的建筑已经是最大等级时，则
+                    {
+                        m_labOut.text = string.Format(m_OutHints[(int)m_BuildingType], l_CurBLI.IncFriendUpperLimit.ToString(), string.Empty);//当前等级产出
+                    }
+                    else
+                    {
+                        m_labOut.text = string.Format(m_OutHints[(int)m_BuildingType], l_CurBLI.IncFriendUpperLimit.ToString(), "-" + m_GreenColor + l_BLI.IncFriendUpperLimit.ToString());//当前等级产出，再加"-"和下一级产出
+                    }
+                    break;
+                case BuildingType.btSkillCollege://4学院-技能学院
+                    m_labOut.text = m_OutHints[(int)m_BuildingType];//直接使用产出提示
+                    break;
             }
         }
     }
