@@ -438,7 +438,13 @@ public class CardBag : MonoBehaviour
 			names.Add(ci.m_CardEntity.getName());
 		}
 	
-		return EvdeRoCore.getCore().getPlayerManager().saleCard(names);
+		bool sent = EvdeRoCore.getCore().getPlayerManager().saleCard(names);
+		if (!sent) 
+		{
+			_salePending = false;
+			_saleCount = 0;
+		}
+		return sent;
 	}
 	
 	public void MoveToFirst() 
