@@ -341,10 +341,12 @@ public class CardBagItem : CardFaceRender {
             if (leftCost >= 0 && _cost > leftCost)
             {
                 DisableSelect(true);
-                Tip.text = "[FF0000]Cost:" + _cost + "[-]";
+                if (Tip != null)
+                    Tip.text = "[FF0000]Cost:" + _cost + "[-]";
             }
             else {
-                Tip.text = "Cost:" + _cost;
+                if (Tip != null)
+                    Tip.text = "Cost:" + _cost;
                 // Only a ban is lifted here; a normal check mark stays.
                 if (Checker.gameObject.activeInHierarchy && Checker.spriteName == "Ban") {
                     DisableSelect(false);
@@ -450,10 +452,10 @@ public class CardBagItem : CardFaceRender {
             return (true);
         if ((this.GetType()) != (o.GetType()))
             return (false);
-        // The hash is the base one, so this match covers the same object. Distinct cells are still
-        // equal when both lack an entity or their entity names match.
-        if (this.GetHashCode() == o.GetHashCode())
-            return (true);
+        // The hash follows the entity name, so differing hashes mean differing cells. Distinct cells
+        // are still equal when both lack an entity or their entity names match.
+        if (this.GetHashCode() != o.GetHashCode())
+            return (false);
         if (this.m_CardEntity == null && (o as CardBagItem).m_CardEntity == null) {
             return (true);
         }
@@ -466,7 +468,10 @@ public class CardBagItem : CardFaceRender {
     }
 
     public override int GetHashCode() {
-        return base.GetHashCode ();
+        if (m_CardEntity == null)
+            return 0;
+        object name = m_CardEntity.getName();
+        return name == null ? 0 : name.GetHashCode();
     }
 
     public static bool operator == (CardBagItem leftHandSide, CardBagItem rightHandSide) {

@@ -387,7 +387,7 @@ namespace UnityEngine
                 return o;
             }
             if (go == null) go = comp.m_gameObject;
-            Dictionary<object, object> map = new Dictionary<object, object>();
+            Dictionary<object, object> map = new Dictionary<object, object>(ReferenceEqualityComparer.Instance);
             GameObject clone = CloneTree(go, null, map);
             clone.name = go.name + "(Clone)";
             Transform ct = clone.m_transform, ot = go.m_transform;
