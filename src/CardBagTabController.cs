@@ -172,7 +172,7 @@ public class CardBagTabController : MonoBehaviour
         CardBag[] bags = TabPanels[0].GetComponentsInChildren<CardBag>();
         foreach (CardBag bag in bags)
         {
-            if (bag.gameObject.activeSelf)
+            if (!bag.gameObject.activeSelf)
                 continue;
             bag.Dirty = true;
         }
