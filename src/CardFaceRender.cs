@@ -114,6 +114,7 @@ public class CardFaceRender : MonoBehaviour {
         }
 
         // m_CardEntity must be set before CardName, because the setter and UpdateQuality read it.
+        _cardName = null;
         CardName = m_CardEntity.getDefine().getName();
     }
 
@@ -122,8 +123,8 @@ public class CardFaceRender : MonoBehaviour {
         m_CardEntity = null;
         _cardName = null;
 
-        // cardFront must not be null here.
-        UISprite UISprite = cardFront.GetComponent<UISprite>();
+        // cardFront may be null, for example on a Renderer-based face.
+        UISprite UISprite = cardFront != null ? cardFront.GetComponent<UISprite>() : null;
         if (UISprite != null)
         {
             UISprite.atlas = CardInfoHelper.getCardUIAtlas("CardAtlas/Card1");
