@@ -148,7 +148,10 @@ public class CardInfoFloatPanel : MonoBehaviour
 	{
 		if (card == null)
 		{
-			CardRender.CardName = string.Empty;
+			if (CardRender != null)
+			{
+				CardRender.CardName = string.Empty;
+			}
 			Hide ();
 			return;
 		}
