@@ -17,7 +17,7 @@ public class Dialog : MonoBehaviour {
 	void Start () {
 		// A second copy, such as one from reloading the scene that holds the first, destroys
 		// itself.
-		if (Instance)
+		if (Instance && Instance != this)
 		{
 			Destroy(this.gameObject);
 			return;
