@@ -158,7 +158,7 @@ public class EnhancetmenPanel : MonoBehaviour
 		}
 
 		Preview();
-		if (_stuff.Count == 0)
+		if (_stuff.Count == 0 && (_autoSel == null || _autoSel.Count == 0))
 		{
 			btnOK.collider.enabled = false;
             btnOK.UpdateColor(false, true);
