@@ -112,7 +112,9 @@ public class EquipCardSlotSlider : MonoBehaviour
 		// 400 selects slot 2.
 		float slotWidth = screen_world.x - objSceen.x;
 		float screen_x_origin = objSceen.x - slotWidth * 0.5f;
-		int i = (int)((UICamera.currentTouch.pos.x - screen_x_origin) / slotWidth);
+		int i = Mathf.FloorToInt((UICamera.currentTouch.pos.x - screen_x_origin) / slotWidth);
+		if (i < 0 || i > 4)
+			return;
 		CurrentSlot = i;
 		SlideListener.SendMessage("OnSlotSwaped", false, SendMessageOptions.DontRequireReceiver);
 	}
