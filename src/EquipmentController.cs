@@ -472,6 +472,7 @@ public class EquipmentController : MonoBehaviour
         if (code != (int)EquipClothingConstants.ShowType.esRequestSucc)
         {
             Hint.ShowHint("保存装备失败！", false);
+            _waiting = false;
         }
         else
         {
