@@ -75,8 +75,8 @@ public class EquipmentItem : MonoBehaviour
 
 				// Shows level 1 against the define's MaxLevel, not the entity's current level.
 				string lvl = "等级：1/" + kv.getUShort("MaxLevel");
-				// InitializeData sets the name before SwitchMode, so this reads the mode from the
-				// previous call.
+				// InitializeData sets _mode before the name, so this reads the mode of the
+				// current call.
 				if (_mode == 4)
 				{
 					lvl = lvl + " 经验+" + kv.getUInt("EnhanceExp");
@@ -100,6 +100,7 @@ public class EquipmentItem : MonoBehaviour
 			}
 
 			_entity = ee;
+			_mode = mode;
 			EquipmentName = ee.getDefine().getName();
 		}
 		else
@@ -107,7 +108,7 @@ public class EquipmentItem : MonoBehaviour
 			_entity = null;
 			EquipmentName = null;
 		}
-		// FormatProperties also reads _mode before SwitchMode updates it.
+		// FormatProperties also reads _mode, which is already set above whenever there is an entity.
 		lbProps.text = FormatProperties();
 
 		SwitchMode(mode, slot);
