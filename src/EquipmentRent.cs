@@ -149,6 +149,7 @@ public class EquipmentRent : MonoBehaviour
 		if (_waiting) return false;
 
 		IEquipRenting er = EvdeRoCore.getCore().getEquipRenting();
+		if (er == null) return false;
 		int re = er.updateTargets(Icon.EntityName);
 		if (re == 0)
 		{
