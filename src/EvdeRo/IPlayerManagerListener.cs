@@ -93,11 +93,11 @@ namespace EvdeRo {
     }
 
     /// <summary>
-    /// The lookup is limited to the runtime type's own declarations. When that type is this class
-    /// itself, the result is false, because a type is not a subclass of itself.
+    /// The lookup finds the most derived declaration on the runtime type. When that declaration is
+    /// in this class itself, the result is false, because a type is not a subclass of itself.
     /// </summary>
     private bool SwigDerivedClassHasMethod(string methodName, Type[] methodTypes) {
-      System.Reflection.MethodInfo methodInfo = this.GetType().GetMethod(methodName, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.DeclaredOnly, null, methodTypes, null);
+      System.Reflection.MethodInfo methodInfo = this.GetType().GetMethod(methodName, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, methodTypes, null);
       bool hasDerivedMethod = methodInfo.DeclaringType.IsSubclassOf(typeof(IPlayerManagerListener));
       return hasDerivedMethod;
     }
