@@ -74,7 +74,7 @@ namespace EvdeRo {
     }
 
     private bool SwigDerivedClassHasMethod(string methodName, Type[] methodTypes) {
-      System.Reflection.MethodInfo methodInfo = this.GetType().GetMethod(methodName, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.DeclaredOnly, null, methodTypes, null);
+      System.Reflection.MethodInfo methodInfo = this.GetType().GetMethod(methodName, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, methodTypes, null);
       bool hasDerivedMethod = methodInfo.DeclaringType.IsSubclassOf(typeof(IPrizeManagerListener));
       return hasDerivedMethod;
     }
