@@ -229,7 +229,7 @@ public class Fight : MonoBehaviour
                             _ui.UpdateRound(0);
 
                             // Enter animation for round2
-                            if (_cardEnter != null && _cardEnter.gameObject != null)
+                            if (_cardEnter != null && _cardEnter.gameObject != null && _cardEnter.animation != null)
                             {
                                 NGUITools.SetActive(_cardEnter.gameObject, true);
                                 _cardEnter.Play();
