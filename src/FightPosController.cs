@@ -271,7 +271,7 @@ public class FightPosController : MonoBehaviour
 			short pos = ctrlBaseInfo.getProperty().getShort("FightPos");
 			// A demoted leader still sitting in slot 0 with a FightPos moves to the first free
 			// member slot.
-			if (pos != -1 && go == FightCards[0])
+			if (pos != -1 && go == FightCards[0] && FindEmptySlot(false) != null)
 			{
 				// set back to normal position
 				blankCard.ResetDefaultCard();
@@ -610,7 +610,7 @@ public class FightPosController : MonoBehaviour
 		IEntity fightCard = null;
 		CCtrlerCardBaseInfo ccbi = null;
 		int totalCapacity = 0;
-		for (int i = 0, max = m_FightCardBag.getCostCount(); i < max; ++i)
+		for (int i = 0, max = m_FightCardBag.getFightCount(); i < max; ++i)
 		{
 			fightCard = m_FightCardBag.getFightEntity(i);
 			if (fightCard == null)
@@ -631,6 +631,9 @@ public class FightPosController : MonoBehaviour
 		{
 			return;
 		}
+
+		_historyFightPos.Clear();
+		_historyCaptain = -1;
 
 		int count = m_FightCardBag.getFightCount();
 		if (count == 0)
@@ -662,7 +665,7 @@ public class FightPosController : MonoBehaviour
 				{
 					// Packs the slot index into the high 16 bits and FightPos into the low bits.
 					// Example: slot 2, FightPos 3 gives 0x00020003.
-					_historyFightPos[card] = (uint)((j << 16) | fightPos);
+					_historyFightPos[card] = (uint)((j << 16) | (fightPos & 0xffff));
 					flag = true;
 					break;
 				}
@@ -721,7 +724,7 @@ public class FightPosController : MonoBehaviour
 				card = it.Key;
 				// Unpacks FightPos from the low half and the slot from the high half. Example:
 				// 0x00020003 gives pos 3, slot 2.
-				pos = (int)(it.Value & 0xff);
+				pos = (short)(it.Value & 0xffff);
 				i = ((it.Value >> 16) & 0xff);
 
 				if (card == null || pos < 0)
