@@ -308,7 +308,7 @@ public class FightReplayRecord : IDisposable
     /// </summary>
     public bool GetDirection(int i)
     {
-        if (i >= 0 && i < Result.Count)
+        if (Result != null && i >= 0 && i < Result.Count)
         {
             return Result[i].Damage > 0 ? IsPlayer : !IsPlayer;
         }
