@@ -59,7 +59,7 @@ public class FightScoreObject : MonoBehaviour
             this.Destroy();
             return;
         }
-        else if (score >= 99999)
+        if (score >= 99999)
         {
             // Capped at five digits, so a huge hit shows as 99999.
             score = 99999;
