@@ -312,7 +312,7 @@ public class FightUnit : MonoBehaviour
 				fx = skill.InitiateEmitter (null, _camera, attackCenter, Quaternion.LookRotation (towards));
 				// RangeType 5 hands the emitter at most the first two targets. With a single
 				// result the second slot stays null.
-				if (skill.RangeType == 5) {
+				if (skill.RangeType == 5 && fx != null) {
 					SkillEmitter emitter = fx.GetComponent<SkillEmitter> ();
 					emitter.AoETargets = new GameObject[2];
 					for (int i = 0; i < n && i < 2; ++i) {
