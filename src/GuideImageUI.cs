@@ -162,6 +162,8 @@ public class GuideImageUI : MonoBehaviour
         int StartIndex = (m_Swiping.CurPage-1) * m_PrePageCount;
         int EndIndex = StartIndex + CardCount;
 
+        m_LabPage.text = m_Swiping.CurPage + "/" + m_Swiping.PageCount;
+
         // All cells are hidden first so a short last page does not keep cards from the previous
         // page.
         for(int i = 0; i < m_GuideImageItem.Length; i++)
