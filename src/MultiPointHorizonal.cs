@@ -37,8 +37,8 @@ public class MultiPointHorizonal : UniformSpeedMoveHorizonal {
 			distance += Vector3.Distance(WayPoints[i], WayPoints[i + 1]);
 		}
 		_next = 1;
-		// A fixed speed overrides the value given to the constructor.
-		Speed = 400f;
+		// Speed is set so the whole path takes Duration.
+		Speed = distance / Duration;
 		Start = WayPoints[0];
 		End = WayPoints[1];
 		
