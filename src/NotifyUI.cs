@@ -92,6 +92,9 @@ public class NotifyUI : MonoBehaviour
 
             // Asks the grid to lay out the rebuilt children again.
             m_gdNoitify.repositionNow = true;
+
+            // The hint is shown only when there are no notices.
+            NGUITools.SetActive(m_labHint.gameObject, m_NotifyItems.Count == 0);
         }
     }
     void OnClickReturn()
