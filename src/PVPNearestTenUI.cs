@@ -95,6 +95,13 @@ public class PVPNearestTenUI : MonoBehaviour
         IPVPTopList pPVPTopList = EvdeRoCore.getCore().getPVPTopList();
 		int Count = pPVPTopList.getNearestCount();
 		int MyUserId = EvdeRoCore.getCore().getAccount().getUserId();
+		for (int c = this.transform.childCount - 1; c >= 0; --c) {
+			Transform OldRow = this.transform.GetChild(c);
+			if (OldRow.GetComponent<PVPTopListItem>() != null) {
+				OldRow.parent = null;
+				Destroy(OldRow.gameObject);
+			}
+		}
 		for (int i = 0; i < Count; ++i) {
 			SPVPTopListItem Item = pPVPTopList.getNearestItem(i);
 			if (MyUserId == Item.UserId)
