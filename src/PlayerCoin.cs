@@ -41,7 +41,7 @@ public class PlayerCoin : MonoBehaviour
 		if (playerMgr != null)
 		{
 			IEntity playerEntity = playerMgr.getMyPlayerEntity();
-			ICtrler pCtrler = playerEntity.findCtrler(EntityCtrlerNames.PlayerBaseInfo);
+			ICtrler pCtrler = playerEntity != null ? playerEntity.findCtrler(EntityCtrlerNames.PlayerBaseInfo) : null;
 			if (pCtrler != null)
 			{
 				pCtrler.getProperty().registerListener(EntityCtrlerPropertyNames.PlayerBaseInfo.Coin, m_Listener);
@@ -57,7 +57,7 @@ public class PlayerCoin : MonoBehaviour
 			if (playerMgr != null)
 			{
 				IEntity playerEntity = EvdeRoCore.getCore().getPlayerManager().getMyPlayerEntity();
-				ICtrler pCtrler = playerEntity.findCtrler(EntityCtrlerNames.PlayerBaseInfo);
+				ICtrler pCtrler = playerEntity != null ? playerEntity.findCtrler(EntityCtrlerNames.PlayerBaseInfo) : null;
 				if (pCtrler != null)
 				{
 					pCtrler.getProperty().unregisterListener(EntityCtrlerPropertyNames.PlayerBaseInfo.Coin, m_Listener);
