@@ -59,7 +59,7 @@ public class PlayerFriendlyBean : MonoBehaviour
 		if (playerMgr != null)
 		{
 			IEntity playerEntity = playerMgr.getMyPlayerEntity();
-			ICtrler pCtrler = playerEntity.findCtrler(EntityCtrlerNames.PlayerBaseInfo);
+			ICtrler pCtrler = playerEntity != null ? playerEntity.findCtrler(EntityCtrlerNames.PlayerBaseInfo) : null;
 			if (pCtrler != null)
 			{
 				pCtrler.getProperty().registerListener(EntityCtrlerPropertyNames.PlayerBaseInfo.FriendlyBean, m_Listener);
@@ -75,7 +75,7 @@ public class PlayerFriendlyBean : MonoBehaviour
 			if (playerMgr != null)
 			{
 				IEntity playerEntity = EvdeRoCore.getCore().getPlayerManager().getMyPlayerEntity();
-				ICtrler pCtrler = playerEntity.findCtrler(EntityCtrlerNames.PlayerBaseInfo);
+				ICtrler pCtrler = playerEntity != null ? playerEntity.findCtrler(EntityCtrlerNames.PlayerBaseInfo) : null;
 				if (pCtrler != null)
 				{
 					pCtrler.getProperty().unregisterListener(EntityCtrlerPropertyNames.PlayerBaseInfo.FriendlyBean, m_Listener);
