@@ -56,7 +56,7 @@ public class PlayerFriendlyBeanPool : MonoBehaviour {
         if (playerMgr != null)
         {
             IEntity playerEntity = playerMgr.getMyPlayerEntity();
-            ICtrler pCtrler = playerEntity.findCtrler(EntityCtrlerNames.PlayerBaseInfo);
+            ICtrler pCtrler = playerEntity != null ? playerEntity.findCtrler(EntityCtrlerNames.PlayerBaseInfo) : null;
             if (pCtrler != null)
             {
                 // Both keys are registered here and unregistered in ClearListener as a pair.
@@ -75,7 +75,7 @@ public class PlayerFriendlyBeanPool : MonoBehaviour {
             if (playerMgr != null)
             {
                 IEntity playerEntity = EvdeRoCore.getCore().getPlayerManager().getMyPlayerEntity();
-                ICtrler pCtrler = playerEntity.findCtrler(EntityCtrlerNames.PlayerBaseInfo);
+                ICtrler pCtrler = playerEntity != null ? playerEntity.findCtrler(EntityCtrlerNames.PlayerBaseInfo) : null;
                 if (pCtrler != null)
                 {
                     pCtrler.getProperty().unregisterListener(EntityCtrlerPropertyNames.PlayerBaseInfo.FriendlyBeanInPool, this.m_Listener);
