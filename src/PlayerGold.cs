@@ -59,7 +59,7 @@ public class PlayerGold : MonoBehaviour
 		if (playerMgr != null)
 		{
 			IEntity playerEntity = playerMgr.getMyPlayerEntity();
-			ICtrler pCtrler = playerEntity.findCtrler(EntityCtrlerNames.PlayerBaseInfo);
+			ICtrler pCtrler = playerEntity != null ? playerEntity.findCtrler(EntityCtrlerNames.PlayerBaseInfo) : null;
 			if (pCtrler != null)
 			{
 				pCtrler.getProperty().registerListener(EntityCtrlerPropertyNames.PlayerBaseInfo.Gold, m_Listener);
@@ -75,7 +75,7 @@ public class PlayerGold : MonoBehaviour
 			if (playerMgr != null)
 			{
 				IEntity playerEntity = EvdeRoCore.getCore().getPlayerManager().getMyPlayerEntity();
-				ICtrler pCtrler = playerEntity.findCtrler(EntityCtrlerNames.PlayerBaseInfo);
+				ICtrler pCtrler = playerEntity != null ? playerEntity.findCtrler(EntityCtrlerNames.PlayerBaseInfo) : null;
 				if (pCtrler != null)
 				{
 					pCtrler.getProperty().unregisterListener(EntityCtrlerPropertyNames.PlayerBaseInfo.Gold, m_Listener);
