@@ -61,7 +61,7 @@ public class PlayerLevel : MonoBehaviour
 		if (playerMgr != null)
 		{
 			IEntity playerEntity = playerMgr.getMyPlayerEntity();
-			ICtrler pCtrler = playerEntity.findCtrler(EntityCtrlerNames.PlayerBaseInfo);
+			ICtrler pCtrler = playerEntity != null ? playerEntity.findCtrler(EntityCtrlerNames.PlayerBaseInfo) : null;
 			if (pCtrler != null)
 			{
 				pCtrler.getProperty().registerListener(EntityCtrlerPropertyNames.PlayerBaseInfo.Level, m_Listener);
@@ -76,7 +76,7 @@ public class PlayerLevel : MonoBehaviour
 			if (playerMgr != null)
 			{
 				IEntity playerEntity = EvdeRoCore.getCore().getPlayerManager().getMyPlayerEntity();
-				ICtrler pCtrler = playerEntity.findCtrler(EntityCtrlerNames.PlayerBaseInfo);
+				ICtrler pCtrler = playerEntity != null ? playerEntity.findCtrler(EntityCtrlerNames.PlayerBaseInfo) : null;
 				if (pCtrler != null)
 				{
 					pCtrler.getProperty().unregisterListener(EntityCtrlerPropertyNames.PlayerBaseInfo.Level, m_Listener);
