@@ -73,7 +73,7 @@ public class PlayerPowerBar : MonoBehaviour
 		if (playerMgr != null)
 		{
 			IEntity playerEntity = playerMgr.getMyPlayerEntity();
-			ICtrler pCtrler = playerEntity.findCtrler(EntityCtrlerNames.PlayerBaseInfo);
+			ICtrler pCtrler = playerEntity != null ? playerEntity.findCtrler(EntityCtrlerNames.PlayerBaseInfo) : null;
 			if (pCtrler != null)
 			{
 				pCtrler.getProperty().registerListener(EntityCtrlerPropertyNames.PlayerBaseInfo.Power, m_Listener);
@@ -89,7 +89,7 @@ public class PlayerPowerBar : MonoBehaviour
 			if (playerMgr != null)
 			{
 				IEntity playerEntity = EvdeRoCore.getCore().getPlayerManager().getMyPlayerEntity();
-				ICtrler pCtrler = playerEntity.findCtrler(EntityCtrlerNames.PlayerBaseInfo);
+				ICtrler pCtrler = playerEntity != null ? playerEntity.findCtrler(EntityCtrlerNames.PlayerBaseInfo) : null;
 				if (pCtrler != null)
 				{
 					pCtrler.getProperty().unregisterListener(EntityCtrlerPropertyNames.PlayerBaseInfo.Power, m_Listener);
