@@ -38,10 +38,14 @@ public class PlayerPrestigeBar : MonoBehaviour
 		{
 			if (m_Listener == null)
 			{
+				IEntity playerEntity = playerMgr.getMyPlayerEntity();
+				if (playerEntity == null)
+				{
+					return;
+				}
 				m_Listener = new PlayerPropertyListenerForPrestigeBar();
 				m_Listener.m_PPB = this;
 				
-				IEntity playerEntity = playerMgr.getMyPlayerEntity();
 				ICtrler pCtrler = playerEntity.findCtrler(EntityCtrlerNames.PlayerBaseInfo);
 				if (pCtrler != null)
 				{
@@ -59,7 +63,7 @@ public class PlayerPrestigeBar : MonoBehaviour
 			if (playerMgr != null)
 			{
 				IEntity playerEntity = EvdeRoCore.getCore().getPlayerManager().getMyPlayerEntity();
-				ICtrler pCtrler = playerEntity.findCtrler(EntityCtrlerNames.PlayerBaseInfo);
+				ICtrler pCtrler = playerEntity != null ? playerEntity.findCtrler(EntityCtrlerNames.PlayerBaseInfo) : null;
 				if (pCtrler != null)
 				{
 					pCtrler.getProperty().unregisterListener(EntityCtrlerPropertyNames.PlayerBaseInfo.Prestige, m_Listener);
