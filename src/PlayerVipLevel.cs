@@ -34,9 +34,11 @@ public class PlayerVipLevel : MonoBehaviour
         // The m_Listener check stops a second OnEnable from registering the same UI twice.
         if (playerManager != null && m_Listener == null)
         {
+            EvdeRo.IEntity mainEntity = playerManager.getMyPlayerEntity();
+            if (mainEntity == null)
+                return;
             m_Listener = new PlayerPropertyListenerForVIPLevel();
             m_Listener.m_UI = this;
-            EvdeRo.IEntity mainEntity = playerManager.getMyPlayerEntity();
             EvdeRo.ICtrler ctrl = mainEntity.findCtrler("PlayerBaseInfo");
             if (ctrl != null)
             {
@@ -54,7 +56,7 @@ public class PlayerVipLevel : MonoBehaviour
             if (playerManager != null)
             {
                 EvdeRo.IEntity mainEntity = EvdeRo.EvdeRoCore.getCore().getPlayerManager().getMyPlayerEntity();
-                EvdeRo.ICtrler ctrl = mainEntity.findCtrler("PlayerBaseInfo");
+                EvdeRo.ICtrler ctrl = mainEntity != null ? mainEntity.findCtrler("PlayerBaseInfo") : null;
                 if (ctrl != null)
                 {
                     ctrl.getProperty().unregisterListener("BaseVIPScore", m_Listener);
