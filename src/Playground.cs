@@ -101,10 +101,11 @@ public class Playground : MonoBehaviour
         var manuals = ConfigManager.getManualSkillLibrary();
         var count = manuals.getCount();
         // The array is sized before visiting because the visitor writes by index. Slots past the
-        // last container entry stay null.
+        // last container entry are dropped afterwards.
         CardSkills = new CardSkill[count];
         SkillVisitor visitor = new SkillVisitor(this);
         ConfigManager.getManualSkillLibrary().iterator(visitor);
+        CardSkills = Array.FindAll(CardSkills, s => s != null);
 
         m_myPosition = 0;
         FightUnit.DISABLE_HP_WARNING = true;
@@ -191,7 +192,7 @@ public class Playground : MonoBehaviour
             CurrentIndex = Mathf.Clamp(CurrentIndex - 1, 0, CardSkills.Length - 1);
             indexChanged = true;
         }
-        string skillname = CardSkills[CurrentIndex].SkillName;
+        string skillname = CurrentIndex < CardSkills.Length ? CardSkills[CurrentIndex].SkillName : "";
         // The field takes at most 8 characters. Typing an exact skill name selects that skill, and
         // a name with no match leaves the index unchanged.
         skillname = GUI.TextField(new Rect(78, 10, 80, 40), skillname, 8);
@@ -219,7 +220,7 @@ public class Playground : MonoBehaviour
         {
             // Only the current round's record is rewritten, and only while no round is playing.
             // Clearing WaitForNextAttack then lets the fight play it.
-            if (null != m_replay && m_Fight.RoundIndex < 100 && !m_Fight.Playing)
+            if (null != m_replay && m_Fight.RoundIndex < 100 && !m_Fight.Playing && CurrentIndex < CardSkills.Length)
             {
                 IIntKeyValueContainer record = m_replay.getIntContainer(m_Fight.RoundIndex);
                 if (null != record)
