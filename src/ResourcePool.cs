@@ -253,9 +253,9 @@ public class ResourcePool
                 continue;
             }
 
-            // Uses per second between load and last use, times 1000: 4 uses with lastTime 2 s
+            // Uses per second between load and now, times 1000: 4 uses with curtime 2 s
             // after bornTime gives 2000.
-            pair.Value.weight = (int)((1000 * pair.Value.usedCount) / (pair.Value.lastTime - pair.Value.bornTime));
+            pair.Value.weight = (int)((1000 * pair.Value.usedCount) / dtTime);
             
             list.Add(pair.Value);
         }
