@@ -81,12 +81,17 @@ public class SlotUI : MonoBehaviour {
 
             m_SlotCameraAnimationEvent.MoveOut();
         }
-        else
+        else if (err_code != EvdeRo.EvdeRoCore.Slot_ErrorCode_GoldTooLess
+            && err_code != EvdeRo.EvdeRoCore.Slot_ErrorCode_SpaceOfCardBagNotEnough)
         {
-            // The screen swipes closed and Waiting is shown. The GoldTooLess and
-            // SpaceOfCardBagNotEnough codes also reach this branch after their dialogs.
+            // The screen swipes closed and Waiting is shown.
             NGUIHelper.SwipingClose(this.gameObject);
             Waiting.Show();
+        }
+        else
+        {
+            m_ST = ESlotActionType.satNone;
+            m_SlotCameraAnimationEvent.MoveOut();
         }
     }
 
@@ -119,10 +124,16 @@ public class SlotUI : MonoBehaviour {
 
             m_SlotCameraAnimationEvent.MoveOut();
         }
-        else
+        else if (err_code != EvdeRo.EvdeRoCore.Slot_ErrorCode_GoldTooLess
+            && err_code != EvdeRo.EvdeRoCore.Slot_ErrorCode_SpaceOfCardBagNotEnough)
         {
             NGUIHelper.SwipingClose(this.gameObject);
             Waiting.Show();
+        }
+        else
+        {
+            m_ST = ESlotActionType.satNone;
+            m_SlotCameraAnimationEvent.MoveOut();
         }
     }
 
@@ -151,11 +162,17 @@ public class SlotUI : MonoBehaviour {
 
             m_SlotCameraAnimationEvent.MoveOut();
         }
-        else
+        else if (err_code != EvdeRo.EvdeRoCore.Slot_ErrorCode_GoldTooLess
+            && err_code != EvdeRo.EvdeRoCore.Slot_ErrorCode_SpaceOfCardBagNotEnough)
         {
             NGUIHelper.SwipingClose(this.gameObject);
             m_ST = ESlotActionType.satGoldOne;
             Waiting.Show();
+        }
+        else
+        {
+            m_ST = ESlotActionType.satNone;
+            m_SlotCameraAnimationEvent.MoveOut();
         }
     }
 
@@ -184,11 +201,17 @@ public class SlotUI : MonoBehaviour {
 
             m_SlotCameraAnimationEvent.MoveOut();
         }
-        else
+        else if (err_code != EvdeRo.EvdeRoCore.Slot_ErrorCode_GoldTooLess
+            && err_code != EvdeRo.EvdeRoCore.Slot_ErrorCode_SpaceOfCardBagNotEnough)
         {
             NGUIHelper.SwipingClose(this.gameObject);
             m_ST = ESlotActionType.satGoldTen;
             Waiting.Show();
+        }
+        else
+        {
+            m_ST = ESlotActionType.satNone;
+            m_SlotCameraAnimationEvent.MoveOut();
         }
     }
 
@@ -217,11 +240,17 @@ public class SlotUI : MonoBehaviour {
 
             m_SlotCameraAnimationEvent.MoveOut();
         }
-        else
+        else if (err_code != EvdeRo.EvdeRoCore.Slot_ErrorCode_GoldTooLess
+            && err_code != EvdeRo.EvdeRoCore.Slot_ErrorCode_SpaceOfCardBagNotEnough)
         {
             NGUIHelper.SwipingClose(this.gameObject);
             m_ST = ESlotActionType.satTimeOne;
             Waiting.Show();
+        }
+        else
+        {
+            m_ST = ESlotActionType.satNone;
+            m_SlotCameraAnimationEvent.MoveOut();
         }
     }
 
@@ -250,12 +279,18 @@ public class SlotUI : MonoBehaviour {
 
             m_SlotCameraAnimationEvent.MoveOut();
         }
-        else
+        else if (err_code != EvdeRo.EvdeRoCore.Slot_ErrorCode_GoldTooLess
+            && err_code != EvdeRo.EvdeRoCore.Slot_ErrorCode_SpaceOfCardBagNotEnough)
         {
             NGUIHelper.SwipingClose(this.gameObject);
             m_ST = ESlotActionType.satTimeTen;
 
             Waiting.Show();
+        }
+        else
+        {
+            m_ST = ESlotActionType.satNone;
+            m_SlotCameraAnimationEvent.MoveOut();
         }
     }
 
