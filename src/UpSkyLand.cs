@@ -31,6 +31,7 @@ class UpSkyLand : BaseMovement {
 	public override void Prepare () {
 		base.Prepare();
 		_time = 0;
+		_lasty = Start.y;
 		_dir = Reverse ? 1 : -1;
 		_speed = Speed * 1.5f;
 		_acc = _dir * 8f;
