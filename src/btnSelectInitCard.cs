@@ -55,6 +55,7 @@ public class btnSelectInitCard : MonoBehaviour
         }else
         {
             Hint.ShowHint(m_NickNameTooLong);
+            return;
         }
         
         m_btnEnter.enabled = false;
