@@ -470,6 +470,12 @@ public class BattleTests
         LogIn();
         Arrange(() => Base.Set("Prestige", 480));
         LadderScene s = PVPTopList();
+        // The board asks for the list again each time it shows; the rows are not repeated.
+        int rows = s.Near.GetComponentsInChildren<PVPTopListItem>().Length;
+        s.UI.gameObject.SetActive(false);
+        s.UI.gameObject.SetActive(true);
+        Host.Frames(12);
+        Assert.Equal(rows, s.Near.GetComponentsInChildren<PVPTopListItem>().Length);
         int place = int.Parse(s.UI.m_labMyIndex.text);
         Assert.Equal("10", s.UI.m_labRestTimes.text);
         Assert.Equal("Lord", s.Top.m_labHeros[0].text);

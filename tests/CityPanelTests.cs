@@ -131,6 +131,12 @@ public class CityPanelTests
         Assert.Equal(3000, Base().Int("Coin"));
         Assert.Equal("4", d.m_labTakeRestTimes.text);
         Assert.StartsWith("00:", d.m_labTakeCoolDown.text);
+
+        // At the top level the dialog says so, and shows that level's cost and its output alone.
+        N.Core.Instance.Server.Request(() => { N.CityRules.Base(N.Core.Instance.Players.Record).Sub("Buildings").Set("0", 10); return 0; }, r => { });
+        Answered(s);
+        t.Home.SendMessage("OnClick");
+        Assert.Equal(new[] { "10", "Full", "2000", "Coin 1000" }, new[] { d.m_labLevel.text, d.m_labNeedLevel.text, d.m_labCastCoin.text, d.m_labOut.text });
     }
 
     [Fact]

@@ -231,12 +231,17 @@ public class CityTests
         ActivityMonitor monitor = Add<ActivityMonitor>("ActivityMonitor", main);
         monitor.m_FunctionName = "ActivityPVE";
         monitor.m_PS = Add<ParticleSystem>("Sparks", monitor.gameObject);
+        BtnBuilding academy = Add<BtnBuilding>("BtnAcademy", null);
+        academy.m_labLevel = Add<UILabel>("Level", academy.gameObject);
+        academy.m_BuildingType = BuildingType.btSkillCollege;
+        Func<bool> academyShown = () => academy.gameObject.activeInHierarchy && academy.m_labLevel.enabled;
 
         // The camera moves in, then the main panel shows with its anchors on; locked features show grey.
         LoginScene.Until(() => main.activeSelf && anchor.enabled);
         Host.Frame();
         Assert.Equal(Disabled, pvpColor.m_spImage.color);
         Assert.False(monitor.m_PS.gameObject.activeSelf);
+        Assert.False(academyShown());
         Quaternion before = city.transform.rotation;
         Host.Frame();
         Assert.NotEqual(before, city.transform.rotation);
@@ -258,6 +263,7 @@ public class CityTests
         ServerChanges(p => p.Set("Level", 5));
         Host.Frame();
         Assert.Equal(Enabled, pvpColor.m_spImage.color);
+        Assert.True(academyShown());
         GameObject.Find("BtnPVP").SendMessage("OnClick");
         Assert.Equal("PVPTopList", Application.loadedLevelName);
         Assert.Equal("PVPTopList", LevelLoading.m_LoadParam);
@@ -359,6 +365,15 @@ public class CityTests
         Assert.Equal(0.8f, power.pbPower.sliderValue, 3);
         Assert.Equal(Enabled, price.color);
         Assert.Equal(Enabled, coin.LabCoin.color);
+
+        // A dropped connection logs the player out before the HUD goes with the scene; each part lets go quietly.
+        string errors = Game.ErrorsOf(() =>
+        {
+            N.Core.Instance.Server.Online = false;
+            LoginScene.Until(() => Application.loadedLevelName == "Login");
+        });
+        Assert.False(hud);
+        Assert.DoesNotContain("Exception", errors);
     }
 
     [Fact]

@@ -231,6 +231,10 @@ public class EquipmentTests
         Player(Record).Set("Coin", 10);
         Answered();
         s.Enhance.SendMessage("OnAutoSelect", s.Enhance.btnOK.gameObject);
+        // Taking one auto-selected stone back leaves the others picked, and OK on.
+        stone = Item(s.Ed.GridSelector, "Whetstone");
+        stone.SendMessage("OnCheckClick", stone.CheckerBox.gameObject);
+        Assert.True(s.Enhance.btnOK.collider.enabled);
         s.Enhance.SendMessage("OnOK", s.Enhance.btnOK.gameObject);
         Assert.True(Hinted(login, "金币不足"));
         Info(N.Core.Instance.Server.EquipBag(Record).Find(Mine("Sword").Name)).Set("Level", 10);
