@@ -38,17 +38,17 @@ public class ActivityPVECategoryItem : MonoBehaviour
 		        int Width = m_NormalWidth;
 		        if (m_Selected)
 		            Width = m_ActiveWidth;
-		        Vector3 EggScale = m_BG.transform.localScale;
-		        EggScale.x = Width;
-		        m_BG.transform.localScale = EggScale;
+		        Vector3 BGScale = m_BG.transform.localScale;
+		        BGScale.x = Width;
+		        m_BG.transform.localScale = BGScale;
                 m_View.Refresh(m_Container);
 				labName.color = m_CheckColor;
 		    }
 		    else
 		    {
-		        Vector3 EggScale = m_BG.transform.localScale;
-		        EggScale.x = m_NormalWidth;
-		        m_BG.transform.localScale = EggScale;
+		        Vector3 BGScale = m_BG.transform.localScale;
+		        BGScale.x = m_NormalWidth;
+		        m_BG.transform.localScale = BGScale;
 				if (Enabled)
 				{
 					labName.color = m_NormalColor;
@@ -90,10 +90,10 @@ public class ActivityPVECategoryItem : MonoBehaviour
 			EvdeRo.IIntKeyValueContainer container = EvdeRo.EvdeRoCore.getCore().getPVE().getCurActivityInfo();
 			if (container != null)
 			{
-				EvdeRo.IStrKeyValueContainer dEnable = container.getStrContainer(m_ActivityId);
-                if (dEnable != null)
+				EvdeRo.IStrKeyValueContainer activityInfo = container.getStrContainer(m_ActivityId);
+                if (activityInfo != null)
                 {
-					int CloseTime = dEnable.getInt("CloseTime");
+					int CloseTime = activityInfo.getInt("CloseTime");
 					if (CloseTime > 0)
 					{
 						EvdeRo.SWIGTYPE_p_time_t mCloseTime = EvdeRo.EvdeRoCore.IntToTime(CloseTime);
@@ -111,7 +111,7 @@ public class ActivityPVECategoryItem : MonoBehaviour
 					}
 					else
 					{
-						int NextOpenTime = dEnable.getInt("NextOpenTime");
+						int NextOpenTime = activityInfo.getInt("NextOpenTime");
 						EvdeRo.SWIGTYPE_p_time_t mNextOpenTime = EvdeRo.EvdeRoCore.IntToTime(NextOpenTime);
 			            EvdeRo.SWIGTYPE_p_time_t mNextToAfterTime = EvdeRo.EvdeRoCore.getCore().CalcNowToAfterTime(mNextOpenTime);
 		                EvdeRo.TimeHMS diffTime = EvdeRo.EvdeRoCore.TimeDiffToHMS(mNextToAfterTime);

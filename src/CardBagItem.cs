@@ -297,9 +297,9 @@ public class CardBagItem : CardFaceRender {
 			if(FresherGuide.Instance != null && !FresherGuide.Instance.Finished)
 			{
 				ushort TypeBoss = (ushort)CardType.BOSS; // Boss
-				ushort ClassStatus = baseinfo.getUShort("Type");
+				ushort cardType = baseinfo.getUShort("Type");
 				///Boss不可上阵				
-				if (ClassStatus == TypeBoss)
+				if (cardType == TypeBoss)
 				{
 	                return false;
 	            }

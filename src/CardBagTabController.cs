@@ -148,8 +148,8 @@ public class CardBagTabController : MonoBehaviour
                 IEntity myp = pm.getMyPlayerEntity();
                 if (myp != null)
                 {
-                    ICtrler cbi = myp.findCtrler("PlayerBaseInfo");
-                    cbi.getProperty().unregisterListener("Coin", _coinListener);
+                    ICtrler baseInfoCtrler = myp.findCtrler("PlayerBaseInfo");
+                    baseInfoCtrler.getProperty().unregisterListener("Coin", _coinListener);
                     // Cleared only when the player entity was found to unregister from.
                     _coinListener = null;
                 }
@@ -426,8 +426,8 @@ public class CardBagTabController : MonoBehaviour
             yield break;
         }
         IEntity pPlayerEntity = pm.getMyPlayerEntity();
-        ICtrler cbi = pPlayerEntity.findCtrler("PlayerBaseInfo");
-        int money = cbi.getProperty().getInt("Coin");
+        ICtrler baseInfoCtrler = pPlayerEntity.findCtrler("PlayerBaseInfo");
+        int money = baseInfoCtrler.getProperty().getInt("Coin");
         int loop = 30;
         // Float step over 30 frames. For example, 100 to 400 moves 10 per frame, and 100 to 115
         // moves 0.5, with the label showing the floor.
@@ -452,7 +452,7 @@ public class CardBagTabController : MonoBehaviour
 
         // Re-read Coin so the label ends on the exact value. This absorbs rounding and any change
         // that came in while the animation ran.
-        money = cbi.getProperty().getInt("Coin");
+        money = baseInfoCtrler.getProperty().getInt("Coin");
         lbMoney.text = money.ToString();
 
         _moneyAnimating = false;

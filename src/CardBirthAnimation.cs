@@ -259,14 +259,14 @@ public class CardBirthAnimation : MonoBehaviour
 			// never skip ahead.
 			float[] rate = {4.0f/3.0f, 7.0f/6.0f, 2.0f/2.0f, 1.0f/2.0f, -1f};
 			
-			int aboi = Mathf.Abs(i + 1);
+			int rateIndex = Mathf.Abs(i + 1);
 			
-			if(SlotIndex.Length == (aboi + 1))
+			if(SlotIndex.Length == (rateIndex + 1))
 			{
-				if(animation != null && rate[aboi] > 0.0f)
+				if(animation != null && rate[rateIndex] > 0.0f)
 				{
 					string name = animation.clip.name;
-					animation[name].time = rate[aboi];
+					animation[name].time = rate[rateIndex];
 				}
 			}
 		}

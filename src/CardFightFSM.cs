@@ -411,8 +411,8 @@ public class CardFightFSM : MonoBehaviour
 		// "ThrowRight".
 		if(name == "Attack" || name == "Throw")
 		{
-			string righe = _fighter.IsAggressionCard ? "Right" : "Left";
-			name += righe;			
+			string side = _fighter.IsAggressionCard ? "Right" : "Left";
+			name += side;			
 		}
 		
 		return _render.PlayAnimation(name, fade);

@@ -296,16 +296,16 @@ public class CardInfoFloatPanel : MonoBehaviour
 		string auto = cih.getString("AutoSkill");
         string comp1 = cih.getString("ComponentSkill1");
 
-		IStrKeyValueContainer skmc1 = manager.getManualSkillLibrary().getStrContainer(manual1);
-		IStrKeyValueContainer skmc2 = manager.getManualSkillLibrary().getStrContainer(manual2);
-		IStrKeyValueContainer sksc_ = manager.getAutoSkillLibrary().getStrContainer(auto);
-        IStrKeyValueContainer skcs1 = manager.getAutoSkillLibrary().getStrContainer(comp1);
+		IStrKeyValueContainer manualSkill1 = manager.getManualSkillLibrary().getStrContainer(manual1);
+		IStrKeyValueContainer manualSkill2 = manager.getManualSkillLibrary().getStrContainer(manual2);
+		IStrKeyValueContainer autoSkill = manager.getAutoSkillLibrary().getStrContainer(auto);
+        IStrKeyValueContainer componentSkill = manager.getAutoSkillLibrary().getStrContainer(comp1);
 
         string subcolor = "-";
         // When the auto skill is not found, quality defaults to 1. Any quality outside 1–3 gets
         // FF6400.
         short qua = 1;
-        if (sksc_ != null) qua = sksc_.getShort("Quality");
+        if (autoSkill != null) qua = autoSkill.getShort("Quality");
         if (qua == 1)
         {
             subcolor = "E82CFF";
@@ -325,18 +325,18 @@ public class CardInfoFloatPanel : MonoBehaviour
 
 		string text = string.Format(
 			"{0}\n\n\n{1}\n\n\n[{2}]{3}[-]\n\n\n{4}",
-            new object[] { skmc1 != null ? skmc1.getString("Name") : string.Empty,
-							skmc2 != null ? skmc2.getString("Name") : string.Empty,
+            new object[] { manualSkill1 != null ? manualSkill1.getString("Name") : string.Empty,
+							manualSkill2 != null ? manualSkill2.getString("Name") : string.Empty,
                             subcolor,
-							sksc_ != null ? sksc_.getString("Name") : string.Empty, 
-							skcs1 != null ? skcs1.getString("Name") : "无"}
+							autoSkill != null ? autoSkill.getString("Name") : string.Empty, 
+							componentSkill != null ? componentSkill.getString("Name") : "无"}
 			);
 		Skills.text = text;
 
-		Description1.text = skmc1 != null ? skmc1.getString("Descript") : string.Empty;
-		Description2.text = skmc2 != null ? skmc2.getString("Descript") : string.Empty;
-		Description3.text = sksc_ != null ? sksc_.getString("Descript") : string.Empty;
-        Description4.text = skcs1 != null ? skcs1.getString("Descript") : string.Empty;
+		Description1.text = manualSkill1 != null ? manualSkill1.getString("Descript") : string.Empty;
+		Description2.text = manualSkill2 != null ? manualSkill2.getString("Descript") : string.Empty;
+		Description3.text = autoSkill != null ? autoSkill.getString("Descript") : string.Empty;
+        Description4.text = componentSkill != null ? componentSkill.getString("Descript") : string.Empty;
 	}
 
 

@@ -90,8 +90,8 @@ public class CardInfoHelper : MonoBehaviour{
         IElementDefine ElementDef = EvdeRoCore.getElementSystem().getDefineLibrary().getElementDefine(CardName);
         if (ElementDef != null)
         {
-            IStrKeyValueContainer posPropContainer = ElementDef.getPropertyDefaultValues().getStrContainer("Card");
-            IStrKeyValueContainer cardAssetInfo = posPropContainer.getStrContainer("CardAsset");
+            IStrKeyValueContainer cardDefaultProp = ElementDef.getPropertyDefaultValues().getStrContainer("Card");
+            IStrKeyValueContainer cardAssetInfo = cardDefaultProp.getStrContainer("CardAsset");
             return cardAssetInfo;
         }
 
@@ -327,9 +327,9 @@ public class CardInfoHelper : MonoBehaviour{
                 {
                     // Converts the sprite's pixel rect into 0 to 1 UVs. For example, x = 256 in a
                     // 1024-wide texture gives 0.25.
-                    Rect tmp = NGUIMath.ConvertToTexCoords(sprite.outer, atlas.texture.width, atlas.texture.height);
-                    render.material.mainTextureOffset = new Vector2(tmp.x, tmp.y);
-                    render.material.mainTextureScale = new Vector2(tmp.width, tmp.height);
+                    Rect uv = NGUIMath.ConvertToTexCoords(sprite.outer, atlas.texture.width, atlas.texture.height);
+                    render.material.mainTextureOffset = new Vector2(uv.x, uv.y);
+                    render.material.mainTextureScale = new Vector2(uv.width, uv.height);
                 }
             }
         }

@@ -42,12 +42,12 @@ public class CardShopSelectCtrler : MonoBehaviour
 
     void OnCardItemClicked(GameObject go)
     {
-        CardBagItem C = go.GetComponent<CardBagItem>();
+        CardBagItem clickedItem = go.GetComponent<CardBagItem>();
         // Single selection: the old checker goes off before the new one comes on.
         if (m_SelectCardItem != null) {
             m_SelectCardItem.ShowChecker = false;
         }
-        m_SelectCardItem = C;
+        m_SelectCardItem = clickedItem;
         m_SelectCardItem.ShowChecker = true;
     }
 

@@ -282,10 +282,10 @@ public class CardSkill
 			return null;
 
 		//Check dir
-		Vector3 boider = t.position - camera.position;
+		Vector3 toTarget = t.position - camera.position;
 		// The sign shows which side of the camera's vertical plane t lies on.
 		bool righe = 
-			(Vector3.Dot(Vector3.Cross(boider, camera.forward), camera.up) > 0.0f) ? 
+			(Vector3.Dot(Vector3.Cross(toTarget, camera.forward), camera.up) > 0.0f) ? 
 				true : false;
 		
 		// The suffix starts with a space. Attack effects use " Right" when righe is true, while
@@ -348,9 +348,9 @@ public class CardSkill
 			return null;
 
 		//Check dir
-		Vector3 boider = t.position - camera.position;
+		Vector3 toTarget = t.position - camera.position;
 		bool righe = 
-			(Vector3.Dot(Vector3.Cross(boider, camera.forward), camera.up) > 0.0f) ? 
+			(Vector3.Dot(Vector3.Cross(toTarget, camera.forward), camera.up) > 0.0f) ? 
 				true : false;
 		
 		string fx = "Effects/Hit/" + FxHit;

@@ -9,9 +9,9 @@ public class EffectManager : MonoBehaviour
     {
         // EffectName must name a prefab under Resources/Effect. A missing one makes Instantiate
         // throw.
-        GameObject deskObj = (GameObject)Resources.Load("Effect/" + EffectName);
+        GameObject effectPrefab = (GameObject)Resources.Load("Effect/" + EffectName);
 
-        GameObject tempOb = Instantiate(deskObj, Src.transform.position, new Quaternion(0, 0, 0, 0)) as GameObject;
+        GameObject tempOb = Instantiate(effectPrefab, Src.transform.position, new Quaternion(0, 0, 0, 0)) as GameObject;
 
 
        
@@ -43,9 +43,9 @@ public class EffectManager : MonoBehaviour
     /// </summary>
     static public void PlayEffect(FightUnit Target, string EffectName)
     {
-        GameObject deskObj = (GameObject)Resources.Load("Effect/" + EffectName);
+        GameObject effectPrefab = (GameObject)Resources.Load("Effect/" + EffectName);
 
-        GameObject tempOb = Instantiate(deskObj, Target.transform.position, new Quaternion(0, 0, 0, 0)) as GameObject;
+        GameObject tempOb = Instantiate(effectPrefab, Target.transform.position, new Quaternion(0, 0, 0, 0)) as GameObject;
 
 
 

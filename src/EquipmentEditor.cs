@@ -224,8 +224,8 @@ public class EquipmentEditor : MonoBehaviour {
             yield break;
         }
         EvdeRo.IEntity pPlayerEntity = pm.getMyPlayerEntity();
-        EvdeRo.ICtrler cbi = pPlayerEntity.findCtrler("PlayerBaseInfo");
-        int money = cbi.getProperty().getInt("Coin");
+        EvdeRo.ICtrler baseInfoCtrler = pPlayerEntity.findCtrler("PlayerBaseInfo");
+        int money = baseInfoCtrler.getProperty().getInt("Coin");
         int loop = 30;
         // The change is spread over 30 frames, e.g. 1000 → 1300 moves 10 per frame. A near-zero
         // change skips the animation.
@@ -245,7 +245,7 @@ public class EquipmentEditor : MonoBehaviour {
         }
 
         //校正一下，防止误差
-        money = cbi.getProperty().getInt("Coin");
+        money = baseInfoCtrler.getProperty().getInt("Coin");
         lbMoney.text = money.ToString();
         _moneyAnimating = false;
     }

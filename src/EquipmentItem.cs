@@ -51,9 +51,9 @@ public class EquipmentItem : MonoBehaviour
 			// The icon is created once, on first use, and placed at the left of the row.
 			if (_icon == null && PrefabEquipIcon != null)
 			{
-				GameObject trans = NGUITools.AddChild(gameObject, PrefabEquipIcon);
-				trans.transform.localPosition = new Vector3(-209, 0, 0);
-				_icon = trans.GetComponent<EquipmentIcon>();
+				GameObject iconObj = NGUITools.AddChild(gameObject, PrefabEquipIcon);
+				iconObj.transform.localPosition = new Vector3(-209, 0, 0);
+				_icon = iconObj.GetComponent<EquipmentIcon>();
 			}
 
 			if (_icon != null)

@@ -84,13 +84,13 @@ public class EquipmentSelector : MonoBehaviour
 			List<IEntity> el = null;
 			if (UIMode == 0 || UIMode == 1 || UIMode == 2 || UIMode == 4)
 			{
-				FilterMode mm = Filter;
+				FilterMode typeFilter = Filter;
 				if (UIMode == 4)
 				{
-					mm = mm | FilterMode.Piece;
+					typeFilter = typeFilter | FilterMode.Piece;
 				}
 
-				el = EquipmentBag.GetInstance().GetEquipmentsByType(mm);
+				el = EquipmentBag.GetInstance().GetEquipmentsByType(typeFilter);
 
 				// In mode 4 the enhancement target is taken out of its own material list. Only the
 				// first entry with a matching name is removed.

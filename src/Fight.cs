@@ -348,12 +348,12 @@ public class Fight : MonoBehaviour
         unit.IsAggressionCard = isAggression;
 
         //Bind unit and grid.
-        int[] indexz = PosToIndex(unit.FightPos);
-        Cell attGrid = GetCell(indexz, isAggression);
-        if (attGrid != null)
+        int[] idx = PosToIndex(unit.FightPos);
+        Cell cell = GetCell(idx, isAggression);
+        if (cell != null)
         {
-            unit.Anchor = attGrid.Anchor;
-            attGrid.Unit = unit;
+            unit.Anchor = cell.Anchor;
+            cell.Unit = unit;
         }
 
         unitGo.transform.localEulerAngles = this.UnitRotate;
@@ -485,23 +485,23 @@ public class Fight : MonoBehaviour
         Transform child = null;
         int x = 0;
         int y = 0;
-        string isCard;
+        string anchorName;
         for (int i = 0; i < slots.transform.childCount; ++i)
         {
             child = slots.transform.GetChild(i);
-            isCard = child.gameObject.name;
-            if (isCard.IndexOf("LeftAnchor") != -1)
+            anchorName = child.gameObject.name;
+            if (anchorName.IndexOf("LeftAnchor") != -1)
             {
-                x = int.Parse(isCard[10].ToString());
-                y = int.Parse(isCard[11].ToString());
+                x = int.Parse(anchorName[10].ToString());
+                y = int.Parse(anchorName[11].ToString());
                 m_AggressionCells[x, y] = new Cell();
                 m_AggressionCells[x, y].Anchor = child.gameObject;
                 m_AggressionCells[x, y].Position = child.position;
             }
-            else if (isCard.IndexOf("RightAnchor") != -1)
+            else if (anchorName.IndexOf("RightAnchor") != -1)
             {
-                x = int.Parse(isCard[11].ToString());
-                y = int.Parse(isCard[12].ToString());
+                x = int.Parse(anchorName[11].ToString());
+                y = int.Parse(anchorName[12].ToString());
                 m_DefendCells[x, y] = new Cell();
                 m_DefendCells[x, y].Anchor = child.gameObject;
                 m_DefendCells[x, y].Position = child.position;

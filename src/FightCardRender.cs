@@ -45,14 +45,14 @@ public class FightCardRender : NGUIQuadObject
         }
 
         UIAtlas atlas = null;
-        IStrKeyValueContainer std = CardInfoHelper.getCardAssetInfo(cardName);
-        if (std != null)
+        IStrKeyValueContainer assetInfo = CardInfoHelper.getCardAssetInfo(cardName);
+        if (assetInfo != null)
         {
-            string atlasName = CardInfoHelper.getCardAtlasName(std);
+            string atlasName = CardInfoHelper.getCardAtlasName(assetInfo);
             atlas = CardInfoHelper.getCardUIAtlas(atlasName);
             if (atlas != null)
             {
-                SpriteName = CardInfoHelper.getCardSpriteName(std);
+                SpriteName = CardInfoHelper.getCardSpriteName(assetInfo);
             }
             else
             {

@@ -89,9 +89,9 @@ public class FightScoreObject : MonoBehaviour
         this.Sign.Initialize();
         // The sign sits three 0.8-unit slots left of the origin (-2.4). Digit i sits at (i + 1) *
         // 0.8 - 2.4, so the first digit is at -1.6.
-        float triggerShift = 0.8f * 3f;
+        float signShift = 0.8f * 3f;
         Vector3 pos = new Vector3(0f, 0f, 0f);
-        pos.x = -triggerShift;
+        pos.x = -signShift;
         this.Sign.transform.localPosition = pos;
 
         string value = score.ToString();
@@ -114,7 +114,7 @@ public class FightScoreObject : MonoBehaviour
                 this.Numbers[i].Initialize();
                 this.Numbers[i].gameObject.SetActive(false);
             }
-            pos.x = (i + 1) * 0.8f - triggerShift;
+            pos.x = (i + 1) * 0.8f - signShift;
             this.Numbers[i].transform.localPosition = pos;
         }
         

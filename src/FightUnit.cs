@@ -194,8 +194,8 @@ public class FightUnit : MonoBehaviour
 	}
 
 	public Vector3 ReturnBack() {
-		bool bResurrectionFully = false;
-		return _fight.FindPosByAnchor(m_Anchor, ref bResurrectionFully);
+		bool isAggression = false;
+		return _fight.FindPosByAnchor(m_Anchor, ref isAggression);
 	}
 
 	#region Skill cast
@@ -388,8 +388,8 @@ public class FightUnit : MonoBehaviour
 		if (anchor == null)
 			return Vector3.zero;
 
-		bool bResurrectionFully = false;
-		Vector3 dest = _fight.FindPosByAnchor (anchor, ref bResurrectionFully);
+		bool isAggression = false;
+		Vector3 dest = _fight.FindPosByAnchor (anchor, ref isAggression);
 		dest.x += (m_isAggression ? -1 : 1) * CARD_COLLISION_RADIUS;
 		dest.y += 1.0f; // bias
 

@@ -37,15 +37,15 @@ public class FresherGuide : MonoBehaviour
         /// </summary>
         public Vector3 maskPos;
 
-        public GuideConfig(int i, int j, bool click, bool auto, int a, string msg = "")
+        public GuideConfig(int uiStep, int subStep, bool click, bool auto, int align, string msg = "")
         {
             this.index = _counter++;
-            this.uiStep = i;
-            this.subStep = j;
+            this.uiStep = uiStep;
+            this.subStep = subStep;
             this.message = msg;
             this.needClick = click;
             this.autoProceed = auto;
-            this.align = a;
+            this.align = align;
 
             this.maskPos = Vector3.zero;
         }

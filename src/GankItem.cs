@@ -95,11 +95,11 @@ public class GankItem : MonoBehaviour
             string BuyLabelText = Core.getCore().getLanguage().getText("GANK_BUY_LABEL");
             // getGoldForBribing takes no target, so every row shows the same price. It is read
             // again on each Refresh.
-            int m_Price = EvdeRo.EvdeRoCore.getCore().getGankSystem().getGoldForBribing();
-            m_labBuyPrice.text = string.Format(BuyLabelText, m_Price);
+            int price = EvdeRo.EvdeRoCore.getCore().getGankSystem().getGoldForBribing();
+            m_labBuyPrice.text = string.Format(BuyLabelText, price);
             // The alarm color shows only when the price is above the player's gold. A price of 100
             // with 100 gold keeps the normal color.
-            if (m_Price > PlayerInfoHelpler.getMyGold())
+            if (price > PlayerInfoHelpler.getMyGold())
             {
                 m_labBuyPrice.color = m_BuyPriceAlarmColor;
             }

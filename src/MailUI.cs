@@ -58,13 +58,13 @@ public class MailUI : MonoBehaviour
             // Setting the parent keeps world scale, so local scale is reset to 1 under the grid.
             GoItem.transform.localScale = new Vector3(1, 1, 1);
 
-            MailItem TFI = GoItem.GetComponent<MailItem>();
-            TFI.Init(pEntity, this);
+            MailItem mailItem = GoItem.GetComponent<MailItem>();
+            mailItem.Init(pEntity, this);
 
             // The object name is the receive time text. The grid is not repositioned here; Refresh
             // does that once after all rows are added.
-            GoItem.name = TFI.getBaseInfo().getMailReceiveTime().ToString();
-            m_MailItems.Add(TFI);            
+            GoItem.name = mailItem.getBaseInfo().getMailReceiveTime().ToString();
+            m_MailItems.Add(mailItem);            
         }
     }
 

@@ -76,7 +76,7 @@ public class MapCategory : MonoBehaviour {
 		// The loop overwrites this each time, so the last item that is both enabled and visible is
 		// selected. With none, the selection becomes null and the description label keeps its old
 		// text.
-		MapCategoryItem FirstEnableItem = null;
+		MapCategoryItem LastEnableItem = null;
 		for ( int i = 0; i < m_Items.Count; ++i ) {
 			MapCategoryItem item = m_Items[i] as MapCategoryItem;
 
@@ -91,12 +91,12 @@ public class MapCategory : MonoBehaviour {
 
 			//记录最后一个可以使用的
 			if ( bEnable && bVisible ) {
-				FirstEnableItem = item;
+				LastEnableItem = item;
 			}
 		}
 
 		//选择最后一个可以使用的item
-		CurSelectedItem = FirstEnableItem;
+		CurSelectedItem = LastEnableItem;
 	}
 
 	private Vector3 m_InitPos;

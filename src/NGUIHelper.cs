@@ -98,28 +98,28 @@ public class NGUIHelper : MonoBehaviour
     /// </summary>
     public static void MoveToGridItem(GameObject obj)
     {
-        UIDraggablePanel mQrcDrag = NGUITools.FindInParents<UIDraggablePanel>(obj);
+        UIDraggablePanel dragPanel = NGUITools.FindInParents<UIDraggablePanel>(obj);
 
-        if (mQrcDrag == null)
+        if (dragPanel == null)
         {     
             return;
         }
 
-        if (mQrcDrag.panel == null)
+        if (dragPanel.panel == null)
         {            
             return;
         }
 
-        Vector4 clip = mQrcDrag.panel.clipRange;
+        Vector4 clip = dragPanel.panel.clipRange;
 
-        var mTrans = mQrcDrag.panel.cachedTransform;
+        var mTrans = dragPanel.panel.cachedTransform;
         var center = mTrans.localPosition;
         // Converted to world space to match closest.position; both are brought back into
         // panel-local space in MoveTargetPosition.
         center = mTrans.parent.TransformPoint(center);
-        Vector3 offset = center - mQrcDrag.currentMomentum * (mQrcDrag.momentumAmount * 0.1f);
+        Vector3 offset = center - dragPanel.currentMomentum * (dragPanel.momentumAmount * 0.1f);
         // Stops leftover drag momentum so it does not carry on alongside the spring move.
-        mQrcDrag.currentMomentum = Vector3.zero;
+        dragPanel.currentMomentum = Vector3.zero;
 
         // Find the Closest my the Center
         float min = float.MaxValue;
@@ -134,23 +134,23 @@ public class NGUIHelper : MonoBehaviour
             return;
         }
 
-        MoveTargetPosition(closest, mTrans, center, mQrcDrag);
+        MoveTargetPosition(closest, mTrans, center, dragPanel);
 
     }
 
-    public static void MoveTargetPosition(Transform closest, Transform dt, Vector3 center, UIDraggablePanel mQrcDrag)
+    public static void MoveTargetPosition(Transform closest, Transform panelTrans, Vector3 center, UIDraggablePanel dragPanel)
     {
-        Vector4 clip = mQrcDrag.panel.clipRange;
+        Vector4 clip = dragPanel.panel.clipRange;
         if (closest != null)
         {
-            Vector3 okVector = dt.InverseTransformPoint(closest.position);
-            Vector3 temcenter = dt.InverseTransformPoint(center);
+            Vector3 okVector = panelTrans.InverseTransformPoint(closest.position);
+            Vector3 temcenter = panelTrans.InverseTransformPoint(center);
 
             okVector = okVector - temcenter;
             // Axes the panel cannot scroll (scale 0) are not moved.
-            if (mQrcDrag.scale.x == 0) okVector.x = 0;
-            if (mQrcDrag.scale.y == 0) okVector.y = 0;
-            if (mQrcDrag.scale.z == 0) okVector.z = 0;
+            if (dragPanel.scale.x == 0) okVector.x = 0;
+            if (dragPanel.scale.y == 0) okVector.y = 0;
+            if (dragPanel.scale.z == 0) okVector.z = 0;
 
 
             // If the item lies within half the clip width and height of the centre, it is already
@@ -166,10 +166,10 @@ public class NGUIHelper : MonoBehaviour
 
             // The target puts the item at the centre, then shifts by half the clip on scrollable
             // axes: with clip.z 400, x gains 200.
-            Vector3 Bits = dt.localPosition - okVector;
-            if (mQrcDrag.scale.x == 1f) Bits.x = Bits.x + clip.z / 2.0f;
-            if (mQrcDrag.scale.y == 1f) Bits.y = Bits.y - clip.w / 2.0f;
-            SpringPanel.Begin(mQrcDrag.gameObject, Bits, 8f);
+            Vector3 target = panelTrans.localPosition - okVector;
+            if (dragPanel.scale.x == 1f) target.x = target.x + clip.z / 2.0f;
+            if (dragPanel.scale.y == 1f) target.y = target.y - clip.w / 2.0f;
+            SpringPanel.Begin(dragPanel.gameObject, target, 8f);
 
         }
     }

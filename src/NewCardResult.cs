@@ -60,13 +60,13 @@ public class NewCardResult : MonoBehaviour
 			upgradeValues[0], string.Empty, upgradeValues[1], string.Empty, upgradeValues[2], string.Empty);
 		lbValue.text = strText;
 
-		ICardLevelTable cert = EvdeRoCore.getCore().getCardLevelTable();
-		if (cert != null)
+		ICardLevelTable levelTable = EvdeRoCore.getCore().getCardLevelTable();
+		if (levelTable != null)
 		{
 			int currentExp = upgradeValues[6] + upgradeValues[7];
 			
-			uint lowDestExp = cert.getExpByLevel((ushort)upgradeValues[3]);
-			uint highDestExp = cert.getExpByLevel((ushort)(upgradeValues[3]+1));
+			uint lowDestExp = levelTable.getExpByLevel((ushort)upgradeValues[3]);
+			uint highDestExp = levelTable.getExpByLevel((ushort)(upgradeValues[3]+1));
 			// Progress within the current level. Example: level 5 at 100 exp, level 6 at 160, exp
 			// 130 gives 0.5, so the bar is 95 of 190 wide.
 			float value = (float)(currentExp-lowDestExp)/(highDestExp-lowDestExp);
@@ -77,7 +77,7 @@ public class NewCardResult : MonoBehaviour
 			if (cardBaseInfo != null)
 			{
 				ushort maxLevel = cardBaseInfo.getUShort("MaxLevel");
-				uint levelMaxExp = cert.getExpByLevel(maxLevel);
+				uint levelMaxExp = levelTable.getExpByLevel(maxLevel);
 				// Past the max-level exp, the label shows max level and the bar is drawn full.
 				if (levelMaxExp >= currentExp)
 				{
@@ -121,11 +121,11 @@ public class NewCardResult : MonoBehaviour
 		lbValue.text = strText;
 
 		lbLevel.text = lv.ToString();
-		ICardLevelTable cert = EvdeRoCore.getCore().getCardLevelTable();
-		if (cert != null)
+		ICardLevelTable levelTable = EvdeRoCore.getCore().getCardLevelTable();
+		if (levelTable != null)
 		{
-			uint lowDestExp = cert.getExpByLevel(lv);
-			uint highDestExp = cert.getExpByLevel((ushort)(lv+1));
+			uint lowDestExp = levelTable.getExpByLevel(lv);
+			uint highDestExp = levelTable.getExpByLevel((ushort)(lv+1));
 			float value = (float)(exp-lowDestExp)/(highDestExp-lowDestExp);
 			// 进度条百分比位0极限值不是0（会有一个最小位置，因此一定要大于0）
 			value = Mathf.Clamp(value, 0.0001f, 1f);
@@ -134,7 +134,7 @@ public class NewCardResult : MonoBehaviour
 			if (evolvedCardInfo != null)
 			{
 				ushort maxLevel = evolvedCardInfo.getUShort("MaxLevel");
-				uint levelMaxExp = cert.getExpByLevel(maxLevel);
+				uint levelMaxExp = levelTable.getExpByLevel(maxLevel);
 				if (levelMaxExp >= exp)
 				{
 					lbNeedExp.text = "满级还需经验: " + (levelMaxExp - exp).ToString();

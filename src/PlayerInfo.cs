@@ -28,9 +28,9 @@ public class MailVisitorForCount : IEntityVisitor
     public int m_Count = 0;
     public override bool onAccept(IEntity pEntity)
     {
-        var pCtrlerPlayerInfo = EvdeRoCore.getMyMailBaseInfoCtrler(pEntity) as CCtrlerMailBaseInfo;
+        var pCtrlerMailInfo = EvdeRoCore.getMyMailBaseInfoCtrler(pEntity) as CCtrlerMailBaseInfo;
 
-        if (pCtrlerPlayerInfo.getMailState() == MailState.msNew)
+        if (pCtrlerMailInfo.getMailState() == MailState.msNew)
         {
             m_Count++;
         }
@@ -47,9 +47,9 @@ public class EntityVisitorForNotifyCount : IEntityVisitor
     public int m_Count = 0;
     public override bool onAccept(EvdeRo.IEntity pEntity)
     {
-        var pCtrlerPlayerInfo = EvdeRoCore.getMyNoticeBaseInfoCtrler(pEntity) as CCtrlerNoticeBaseInfo;
+        var pCtrlerNoticeInfo = EvdeRoCore.getMyNoticeBaseInfoCtrler(pEntity) as CCtrlerNoticeBaseInfo;
 
-        if (pCtrlerPlayerInfo.getNoticeState() == NoticeState.nsNew)
+        if (pCtrlerNoticeInfo.getNoticeState() == NoticeState.nsNew)
         {
             m_Count++;
         }

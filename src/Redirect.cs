@@ -193,9 +193,9 @@ public class Redirect : MonoBehaviour
             }
             else
             {
-                string sid = ND91SDK.getLoginUin();
+                string uin = ND91SDK.getLoginUin();
                 string session = ND91SDK.getSessionId();
-                EvdeRoCore.getCore().getAccount().login(sid, RedirectListenerForUI.Password, session, RedirectListenerForUI.ServerName);
+                EvdeRoCore.getCore().getAccount().login(uin, RedirectListenerForUI.Password, session, RedirectListenerForUI.ServerName);
             }
         }
         else if (Core.Market == Market_Const.Internal_HTTP)

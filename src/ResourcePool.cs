@@ -7,7 +7,7 @@ using System.Collections.Generic;
 /// </summary>
 public class ResourcePool
 {
-    private static List<ResourcePool> _factory = null;
+    private static List<ResourcePool> _pools = null;
 
     public int MaxCount;
     public float MinLifeTime;
@@ -115,17 +115,17 @@ public class ResourcePool
     public static ResourcePool CreateInstance(int maxcount, float minLifetime, float maxLifetime)
     {
         ResourcePool p = new ResourcePool(maxcount, minLifetime, maxLifetime);
-        if (_factory == null)
-            _factory = new List<ResourcePool>();
-        _factory.Add(p);
+        if (_pools == null)
+            _pools = new List<ResourcePool>();
+        _pools.Add(p);
         return p;
     }
 
     public static void GC()
     {
-        if (_factory != null)
+        if (_pools != null)
         {
-            foreach (ResourcePool p in _factory)
+            foreach (ResourcePool p in _pools)
             {
                 p.Shrink();
             }
@@ -133,18 +133,18 @@ public class ResourcePool
     }
 
     /// <summary>
-    /// Leaves _factory null; a later CreateInstance starts a new list.
+    /// Leaves _pools null; a later CreateInstance starts a new list.
     /// </summary>
     public static void Destroy()
     {
-        if (_factory != null)
+        if (_pools != null)
         {
-            foreach (ResourcePool p in _factory)
+            foreach (ResourcePool p in _pools)
             {
                 p.Dispose();
             }
-            _factory.Clear();
-            _factory = null;
+            _pools.Clear();
+            _pools = null;
         }
     }
 

@@ -43,9 +43,9 @@ public class ServerList : MonoBehaviour {
 	void Update(){
 		if( m_bAutoMove && !GetComponent<UIGrid>().repositionNow ){
 			// 得到推荐服务器
-			ServerItem		category = getServerItem( EvdeRoCore.getCore().getRedirect().getRecommendServerZone() );
-			if( category != null ){
-				NGUIHelper.MoveToGridItem( category.gameObject );
+			ServerItem		item = getServerItem( EvdeRoCore.getCore().getRedirect().getRecommendServerZone() );
+			if( item != null ){
+				NGUIHelper.MoveToGridItem( item.gameObject );
 			}
 			
 			m_bAutoMove = false;

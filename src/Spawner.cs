@@ -36,7 +36,7 @@ public class Spawner : MonoBehaviour
 			// 缓存实际 主要的 游戏对象池 内部对象的游戏对象池列表
 			_caches = new List<ObjectCache>(WarmCache.Length);
 
-			var index = 0;
+			var totalCacheSize = 0;
 			for (int i = 0, length = WarmCache.Length; i < length; ++i)
 			{
 				WarmCache[i].Initialize();
@@ -44,11 +44,11 @@ public class Spawner : MonoBehaviour
 
 				// The total of all cache sizes sets the starting capacity of the active-object
 				// table.
-				index += WarmCache[i].cacheSize;
+				totalCacheSize += WarmCache[i].cacheSize;
 			}
 
 			// 和我们在主设备游戏对象中可以获得的参考资料的数目相等   
-			_activeCachedObjects = new Hashtable(index);
+			_activeCachedObjects = new Hashtable(totalCacheSize);
 		}
 		else
 		{

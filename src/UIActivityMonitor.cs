@@ -13,8 +13,8 @@ public class ActivityMonitorVisitor : EvdeRo.IIntKeyValueContainerVisitor
         if (t > 0)
         {
             EvdeRo.SWIGTYPE_p_time_t time = EvdeRo.EvdeRoCore.IntToTime(t);
-            EvdeRo.SWIGTYPE_p_time_t current = EvdeRo.EvdeRoCore.getCore().CalcNowToAfterTime(time);
-            EvdeRo.TimeHMS hms = EvdeRo.EvdeRoCore.TimeDiffToHMS(current);
+            EvdeRo.SWIGTYPE_p_time_t remaining = EvdeRo.EvdeRoCore.getCore().CalcNowToAfterTime(time);
+            EvdeRo.TimeHMS hms = EvdeRo.EvdeRoCore.TimeDiffToHMS(remaining);
 
             // Example: 0 h 0 min 1 s left still counts as active.
             if (hms.Hour > 0 || hms.Min > 0 || hms.Sec > 0)

@@ -22,9 +22,9 @@ public class Utils : MonoBehaviour
     public static string GetMac()
     {
         String sMacAddress = string.Empty;
-        NetworkInterface[] nice = NetworkInterface.GetAllNetworkInterfaces();
+        NetworkInterface[] interfaces = NetworkInterface.GetAllNetworkInterfaces();
 
-        foreach (NetworkInterface adaper in nice)
+        foreach (NetworkInterface adaper in interfaces)
         {
             if (!adaper.GetPhysicalAddress().ToString().Equals(string.Empty))
             {

@@ -136,8 +136,8 @@ public class VIPUI : MonoBehaviour
                 VIPItem VI = m_VIPItems[MaxLevel - 1] as VIPItem;
                 VI.Actived = true;
             }
-            UIGrid panel = m_Panel.GetComponent<UIGrid>();
-            panel.repositionNow = true;
+            UIGrid grid = m_Panel.GetComponent<UIGrid>();
+            grid.repositionNow = true;
         }
     }
 }

@@ -39,8 +39,8 @@ public class btnSelectInitCard : MonoBehaviour
         EvdeRo.IStrKeyValueContainer propertyDefaultValues = define.getPropertyDefaultValues();
         // The key is "CardName" plus the front index. For example, index 2 reads "CardName2" from
         // the InitCardList defaults.
-        string cardName = "CardName" + frontCard;                    
-        string strCardName = propertyDefaultValues.getString(cardName);
+        string cardNameKey = "CardName" + frontCard;                    
+        string strCardName = propertyDefaultValues.getString(cardNameKey);
 
         // Line breaks are stripped before the length check, so they never count toward
         // m_MaxLength.
