@@ -3,7 +3,6 @@ using System.Runtime.InteropServices;
 
 namespace EvdeRo {
 
-using pINT = System.IntPtr;
 
 /// <summary>
 /// Managed face of the native store listener. Derive from it and override any on* method. Only

@@ -3,7 +3,6 @@ using System.Runtime.InteropServices;
 
 namespace EvdeRo {
 
-using pINT = System.IntPtr;
 
 /// <summary>
 /// Wraps a native object that writes itself into, or reads itself from, an integer-keyed store.
