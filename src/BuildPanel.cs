@@ -115,7 +115,7 @@ public class BuildPanel : MonoBehaviour
 											        "[336699]",
 											        "[6633cc]",
 											        "[cc9933]"};
-					quality = (ushort)info.getUShort("Quality");
+					quality = info.getUShort("Quality");
 					// The leading newline drops the name to the second line; "[-]" closes the
 					// colour tag.
 					_nameWithColor = "\n" + colors[quality] + info.getString("EquipName") + "[-]";
@@ -187,7 +187,7 @@ public class BuildPanel : MonoBehaviour
 			{
 				IStrKeyValueContainer equip_cfg = pDefine.getPropertyDefaultValues().getStrContainer("Equip");				
 				IStrKeyValueContainer info = equip_cfg.getStrContainer("EquipBaseInfo");
-				quality = (ushort)info.getUShort("Quality");
+				quality = info.getUShort("Quality");
 			}
 			int count = EquipmentBag.GetInstance().GetUniversalCount(quality);
 			EnableUniversal(count > 0);

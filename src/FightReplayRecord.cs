@@ -84,8 +84,8 @@ public class FightReplayRecord : IDisposable
             detail.Pos = (short)Key;
             detail.Damage = Value.getInt(0);
             detail.Burst = _burst;
-            detail.Miss = (Boolean)Value.getBool(2);
-            detail.Stun = (Boolean)Value.getBool(3);
+            detail.Miss = Value.getBool(2);
+            detail.Stun = Value.getBool(3);
             detail.hp = Value.getInt(4);
 
             m_DetailItems.Add(detail);
@@ -105,11 +105,11 @@ public class FightReplayRecord : IDisposable
             return frr;
 
         frr.ReplayType = (EReplayItemType)item.getShort(0);
-        frr.IsPlayer = (Boolean)item.getBool(2);
-        frr.FightPos = (short)item.getShort(1);
-        frr.Round = (int)item.getInt(6);
-        frr.IsBigSkill = (bool)item.getBool(7);
-        frr.IsBurst = (bool)item.getBool(8);
+        frr.IsPlayer = item.getBool(2);
+        frr.FightPos = item.getShort(1);
+        frr.Round = item.getInt(6);
+        frr.IsBigSkill = item.getBool(7);
+        frr.IsBurst = item.getBool(8);
         if (frr.ReplayType == EReplayItemType.ritAction)
         {
             string sklName = item.getString(5);

@@ -269,15 +269,15 @@ public class IIntKeyValueContainerVisitor : IDisposable {
   /// is up to the native caller.
   /// </summary>
   private bool SwigDirectorOnAccept__SWIG_8(int Key, IntPtr Value) {
-    return OnAccept(Key, (CVector2) new CVector2(Value, false));
+    return OnAccept(Key, new CVector2(Value, false));
   }
 
   private bool SwigDirectorOnAccept__SWIG_9(int Key, IntPtr Value) {
-    return OnAccept(Key, (CVector3) new CVector3(Value, false));
+    return OnAccept(Key, new CVector3(Value, false));
   }
 
   private bool SwigDirectorOnAccept__SWIG_10(int Key, IntPtr Value) {
-    return OnAccept(Key, (CVector4) new CVector4(Value, false));
+    return OnAccept(Key, new CVector4(Value, false));
   }
 
   /// <summary>

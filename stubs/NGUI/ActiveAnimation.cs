@@ -33,7 +33,7 @@ public class ActiveAnimation : MonoBehaviour
 		ActiveAnimation aa = anim.GetComponent<ActiveAnimation>();
 		if (aa == null) aa = anim.gameObject.AddComponent<ActiveAnimation>();
 		aa.mAnim = anim;
-		aa.mDisableDirection = (Direction)(int)disableCondition;
+		aa.mDisableDirection = (Direction)disableCondition;
 		aa.onFinished = null;
 		aa.Play(clipName, playDirection);
 		return aa;
