@@ -91,8 +91,7 @@ public class CardInfoHelper : MonoBehaviour{
         if (ElementDef != null)
         {
             IStrKeyValueContainer cardDefaultProp = ElementDef.getPropertyDefaultValues().getStrContainer("Card");
-            IStrKeyValueContainer cardAssetInfo = cardDefaultProp.getStrContainer("CardAsset");
-            return cardAssetInfo;
+            return cardDefaultProp.getStrContainer("CardAsset");
         }
 
         return null;
@@ -225,8 +224,7 @@ public class CardInfoHelper : MonoBehaviour{
         {
             string AudioName = getCardSoundName(assetInfo);
 
-            AudioClip clip = getAudioClip(AudioName);
-            return clip;
+            return getAudioClip(AudioName);
         }
 
         return null;
@@ -252,8 +250,7 @@ public class CardInfoHelper : MonoBehaviour{
         {
             string AudioName = getCardSoundName2(assetInfo);
 
-            AudioClip clip = getAudioClip(AudioName);
-            return clip;
+            return getAudioClip(AudioName);
         }
         return null;
     }

@@ -41,8 +41,7 @@ public class CardShopUI : MonoBehaviour {
         if (m_labTrade != null)
         {
             CCtrlerPlayerActivityRecord ActCtrl = EvdeRoCore.getMyPlayerActivityCtrler();
-            int C = ActCtrl.getRemainderTradeTimes();
-            m_labTrade.text = C.ToString();
+            m_labTrade.text = ActCtrl.getRemainderTradeTimes().ToString();
         }
 	}
 

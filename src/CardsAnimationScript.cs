@@ -286,9 +286,7 @@ public class CardsAnimationScript : MonoBehaviour
 
         // Sine ease-out from 0 to 1. At half of TimeStepRotate, t = 0.5 gives sin 45° ≈ 0.707.
         float t = Mathf.Min(_timeElapsed / TimeStepRotate, 1.0f);
-        float st = Mathf.Sin(t * 90.0f * Mathf.Deg2Rad);
-
-        return st;
+        return Mathf.Sin(t * 90.0f * Mathf.Deg2Rad);
     }
 
     private IEnumerator WaitingNextLoop()

@@ -271,8 +271,7 @@ public class FresherGuide : MonoBehaviour
         _currentUI = PlayerPrefs.GetInt("GuideStage_" + uid.ToString());
         if (_currentUI >= 0 && _currentUI != 999)
         {
-            int si = 0;
-            GuideConfig gc = this.FindConfig(_currentUI, si);
+            GuideConfig gc = this.FindConfig(_currentUI, 0);
             if (gc != null)
             {
                 _currentIndex = gc.index;

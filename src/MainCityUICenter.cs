@@ -394,8 +394,6 @@ public class MainCityUICenter : MonoBehaviour
         if (go == null)
         { return; }
 
-        string goName = go.name;
-
-        OpenFunction(goName);
+        OpenFunction(go.name);
     }
 }

@@ -54,9 +54,7 @@ public class PlayerInfoHelpler : MonoBehaviour {
 	
 	static public int getCardBagCapacity()
 	{
-		int capacity= PlayerInfoHelpler.getMyPlayerBaseInfoProperty().getInt(EntityCtrlerPropertyNames.PlayerBaseInfo.CardBagCapacity);
-
-		return capacity;
+		return PlayerInfoHelpler.getMyPlayerBaseInfoProperty().getInt(EntityCtrlerPropertyNames.PlayerBaseInfo.CardBagCapacity);
 	}
 
 	
@@ -71,8 +69,7 @@ public class PlayerInfoHelpler : MonoBehaviour {
 				ICtrler pCtrler = pEntity.findCtrler("PlayerBaseInfo");
 				if (pCtrler != null)
 				{
-					IStrKeyValueContainer pProp = pCtrler.getProperty();
-					return pProp;
+					return pCtrler.getProperty();
 				}
 			}
 		}

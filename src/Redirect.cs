@@ -295,7 +295,6 @@ public class Redirect : MonoBehaviour
     /// </summary>
     public static Redirect getRedirect()
     {
-        Redirect menu = FindObjectOfType(typeof(Redirect)) as Redirect;
-        return menu;
+        return FindObjectOfType(typeof(Redirect)) as Redirect;
     }
 }

@@ -196,8 +196,7 @@ public class Utils : MonoBehaviour
         if (cv3 == null)
             return Vector3.zero;
 
-        Vector3 vec3 = new Vector3(cv3.x, cv3.y, cv3.z);
-        return vec3;
+        return new Vector3(cv3.x, cv3.y, cv3.z);
     }
 
 
