@@ -40,7 +40,7 @@ public class AccountListener : IAccountListener {
 		Array.Add( pClientAccount.getPassword() );
 		Array.Add( pClientAccount.getServerName() );
 
-		if( Core.Market == 1001 )
+		if( Core.Market == Market_Const.UCGAMESDK )
 		{
 			UCConfig.servername = pClientAccount.getServerName();
 		}

@@ -675,7 +675,7 @@ public class CardBag : MonoBehaviour
 				continue;
 			}
 			
-			if (baseInfo.getUShort("Type") == 3)
+			if (baseInfo.getUShort("Type") == (ushort)CardType.BOSS)
 			{
 				//不要在这里排序，因为同时会对卡牌背包themeDB的卡牌信息进行排序
 				result.Add(ci);
@@ -729,7 +729,7 @@ public class CardBag : MonoBehaviour
 
 		if (DataSortMode != SortMode.Price && DataSortMode != SortMode.ExtraExp) 
 		{
-			if (TipMode == 2)
+			if (TipMode == TIPMODE_EVOLVE)
 			{
 				IUniqueId uid = EvdeRo.EvdeRoCore.getCardUniqueId(pEntity);
 				if (_evolveCtrl.hasEvolveRelation(uid) 

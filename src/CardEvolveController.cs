@@ -367,7 +367,7 @@ public class CardEvolveController : MonoBehaviour
                 ReportErrorMessage(code);
                 if (ins != null && !ins.Finished)
                 {
-                    ins.Goto(9, 2);
+                    ins.Goto(EventHandle.CARD_UPGRADE_SHOW, EventHandle.CARD_UPGRADE_SHOW_EFFECT2);
                 }
             }
         }
@@ -477,7 +477,7 @@ public class CardEvolveController : MonoBehaviour
 
         CardBagItem cbi = slot.GetComponent<CardBagItem>();
         cbi.ResetDefaultCard();
-        cbi.UpdateTip(-1, null);
+        cbi.UpdateTip(CardBag.TIPMODE_DISABLE, null);
 
         // The alpha is reset here because SubCardsFadeOutCo leaves sprites and labels near zero.
         UISprite[] imgs = slot.GetComponentsInChildren<UISprite>();

@@ -403,7 +403,7 @@ public class CardUpgradeController : MonoBehaviour {
       } else {
         ReportErrorMessage(code);
         if (fg != null && !fg.Finished) {
-          fg.Goto(9, 2);
+          fg.Goto(EventHandle.CARD_UPGRADE_SHOW, EventHandle.CARD_UPGRADE_SHOW_EFFECT2);
         }
       }
     }
@@ -866,7 +866,7 @@ public class CardUpgradeController : MonoBehaviour {
       }
       // The result always has six entries. When fewer cards are found, the tail stays null, and
       // the caller skips nulls.
-      IEntity[] result = new IEntity[6];
+      IEntity[] result = new IEntity[MAX_SUB_CARDS];
       cnt = 0;
       for (int i = 0; i < list.Count; i++) {
         result[cnt++] = list[i];

@@ -11,7 +11,7 @@ public class ChageAccount : MonoBehaviour
     // Use this for initialization
     void Start()
     {
-        if (Core.Market != 0)
+        if (Core.Market != Market_Const.Internal_HTTP)
         {
             NGUITools.SetActive(gameObject, false);
         }

@@ -431,7 +431,7 @@ public class Core : MonoBehaviour
     {
         if ( bConfirm )
         {
-            if (Core.Market == 1001)
+            if (Core.Market == Market_Const.UCGAMESDK)
             {
                 UCGameSdk.exitSDK();
             }
@@ -468,7 +468,7 @@ public class Core : MonoBehaviour
 
     private void OnApplicationQuit()
     {
-        if (Market == 1001)
+        if (Market == Market_Const.UCGAMESDK)
         {
             UCGameSdk.exitSDK();
         }
@@ -496,7 +496,7 @@ public class Core : MonoBehaviour
 
             EvdeRo.EvdeRoCore.getCore().clear();
 
-            if (Market == 1001)
+            if (Market == Market_Const.UCGAMESDK)
             {
                 UCGameSdk.exitSDK();
             }

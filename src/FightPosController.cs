@@ -66,7 +66,7 @@ public class FightPosController : MonoBehaviour
 		if (FresherGuide.Instance != null)
 		{
 			// The guide trigger is bound to slot 1, the first non-leader slot.
-			FresherGuide.Instance.RegisterTrigger(1, 1, FightCards[1]);
+			FresherGuide.Instance.RegisterTrigger(FresherGuide.Stage.FormationSet, 1, FightCards[1]);
 		}
 	}
 
@@ -104,7 +104,7 @@ public class FightPosController : MonoBehaviour
 
 		if (FresherGuide.Instance != null)
 		{
-			FresherGuide.Instance.StartGuide(1);
+			FresherGuide.Instance.StartGuide(FresherGuide.Stage.FormationSet);
 		}
 	}
 
@@ -311,7 +311,7 @@ public class FightPosController : MonoBehaviour
 
 			if (FresherGuide.Instance != null && !FresherGuide.Instance.Finished)
 			{
-				FresherGuide.Instance.StartGuide(1);
+				FresherGuide.Instance.StartGuide(FresherGuide.Stage.FormationSet);
 			}
 		}
 		else if (code == 1)	// net error
@@ -321,7 +321,7 @@ public class FightPosController : MonoBehaviour
 
 			if (FresherGuide.Instance != null && !FresherGuide.Instance.Finished)
 			{
-				FresherGuide.Instance.Goto(1, 0);
+				FresherGuide.Instance.Goto(FresherGuide.Stage.FormationSet, 0);
 			}
 		}
 		else if (code == 2)	// server error
@@ -331,7 +331,7 @@ public class FightPosController : MonoBehaviour
 
 			if (FresherGuide.Instance != null && !FresherGuide.Instance.Finished)
 			{
-				FresherGuide.Instance.Goto(1, 0);
+				FresherGuide.Instance.Goto(FresherGuide.Stage.FormationSet, 0);
 			}
 		}
 	}

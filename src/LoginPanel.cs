@@ -50,7 +50,7 @@ public class LoginPanel : MonoBehaviour {
 			}
 		}
 		// 如果是UC
-		if( Core.Market == 1001 ){
+		if( Core.Market == Market_Const.UCGAMESDK ){
 			// 隐藏默认账户按钮
 			BtnLoginName.isEnabled = false;
 			LabLoginName.text = "UC账号";

@@ -24,7 +24,7 @@ public class LoginPlayManangerListener : IPlayerManagerListener {
 			LevelLoading.LoadLevel( "MainCity", "Main City" );
 
 			// notify zone, create role
-			if ( Core.Market == 1001 ) {
+			if ( Core.Market == Market_Const.UCGAMESDK ) {
 				NotifyUC(name);
 			}
 		}
@@ -40,7 +40,7 @@ public class LoginPlayManangerListener : IPlayerManagerListener {
 		LevelLoading.LoadLevel( "MainCity", "Main City" );
 
 		// notify zone, create role
-		if ( Core.Market == 1001 ) {
+		if ( Core.Market == Market_Const.UCGAMESDK ) {
 			NotifyUC(NickName);
 		}
 	}

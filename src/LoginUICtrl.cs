@@ -47,7 +47,7 @@ public class LoginUICtrl : MonoBehaviour {
 	
 	// 立即登陆
 	public bool Login( string Account, string Password, string Server ){
-		if( Core.Market == 0 ){
+		if( Core.Market == Market_Const.Internal_HTTP ){
 			if( string.IsNullOrEmpty( Server ) ){
 				Hint.ShowHint( ErrorHint[(int)ErrorType.etServerIsNull], false );
 				return false;
@@ -166,7 +166,7 @@ public class LoginUICtrl : MonoBehaviour {
 	
 	// Use this for initialization
 	private void Start () {
-		if( Core.Market == 0 ){
+		if( Core.Market == Market_Const.Internal_HTTP ){
 			NGUITools.SetActiveSelf( GameLogo.gameObject, false );
 		}
 		else{

@@ -9,7 +9,7 @@ public class MainCity : MonoBehaviour
     /// </summary>
     void OnDisable()
     {
-        if (Core.Market == 1001)
+        if (Core.Market == Market_Const.UCGAMESDK)
         {
             UCGameSdk.destroyFloatButton();
             UCGameSdk.showFloatButton(0, 50, false);
@@ -18,7 +18,7 @@ public class MainCity : MonoBehaviour
 
     IEnumerator Start()
     {
-        if (Core.Market == 1001 && UCConfig.logined)
+        if (Core.Market == Market_Const.UCGAMESDK && UCConfig.logined)
         {
             UCGameSdk.createFloatButton();
             UCGameSdk.showFloatButton(0, 50, true);

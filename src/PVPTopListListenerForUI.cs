@@ -28,7 +28,7 @@ public class PVPTopListListenerForUI : EvdeRo.IPVPTopListListener
             return;
 		}
 
-		if (Result != 0)
+		if (Result != EvdeRo.EvdeRoCore.PVP_ErrorCode_Success)
 		{
 			string ErrorStr = Core.getLanguageText(PVPErrorInfo.strErrorText[Result]);
 			Hint.ShowHint(ErrorStr, false);
@@ -38,7 +38,7 @@ public class PVPTopListListenerForUI : EvdeRo.IPVPTopListListener
 	public override void onStartPVPPK(IPVPTopList pPVPTopList, int TargetIndex, int Result)
 	{
 		Waiting.Hide();
-		if (Result == 0)
+		if (Result == EvdeRo.EvdeRoCore.PVP_ErrorCode_Success)
 		{
 			PVPFight.m_PVPType = PVPFight.EPVPType.pptLadder;
 			LevelLoading.LoadLevel("FightPosConfigLadder", "FightPosConfigLadder");

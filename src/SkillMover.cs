@@ -118,9 +118,9 @@ public class SkillMover : MonoBehaviour
 				if (Anchors.Length == MAX_ANCHORS_COUNT) 
 				{
 					Transform node = null;
-					for (int i = 0; i < Anchors[5].childCount; i++)
+					for (int i = 0; i < Anchors[MAX_ANCHORS_COUNT - 1].childCount; i++)
 					{
-						node = Anchors[5].GetChild(i);
+						node = Anchors[MAX_ANCHORS_COUNT - 1].GetChild(i);
 						if (node == null) 
 						{
 							continue;
