@@ -257,8 +257,7 @@ using System.Runtime.InteropServices;
 using EvdeRo.Native;
 
 partial class EvdeRoCorePINVOKE {
-  static UniqueId UI(HandleRef self) { return Ptr.To<UniqueId>(self); }
-  static UniqueId Copy(HandleRef id) { return UI(id) == null ? null : new UniqueId(UI(id).Value); }
+  static UniqueId Copy(HandleRef id) { return UId(id) == null ? null : new UniqueId(UId(id).Value); }
   static Values CBI(HandleRef self) { return Ptr.To<Ctrler>(self).Property; }
   static IntPtr Id(UniqueId id) { return Ptr.Of(id); }
   static Entity Me { get { return Core.Instance.Players.Mine; } }
@@ -310,9 +309,9 @@ partial class EvdeRoCorePINVOKE {
   public static void ICardUpgrader_setTargetCardId(HandleRef self, HandleRef id) { CU(self).Target = Copy(id); }
   public static IntPtr ICardUpgrader_getTargetCardId(HandleRef self) { return Id(CU(self).Target); }
   public static void ICardUpgrader_addStuffCardId(HandleRef self, HandleRef id) {
-    if (UI(id) != null && !CU(self).Stuff.Exists(u => u.Value == UI(id).Value) && CU(self).Stuff.Count < 6) CU(self).Stuff.Add(Copy(id));
+    if (UId(id) != null && !CU(self).Stuff.Exists(u => u.Value == UId(id).Value) && CU(self).Stuff.Count < 6) CU(self).Stuff.Add(Copy(id));
   }
-  public static void ICardUpgrader_removeStuffCardId(HandleRef self, HandleRef id) { if (UI(id) != null) CU(self).Stuff.RemoveAll(u => u.Value == UI(id).Value); }
+  public static void ICardUpgrader_removeStuffCardId(HandleRef self, HandleRef id) { if (UId(id) != null) CU(self).Stuff.RemoveAll(u => u.Value == UId(id).Value); }
   public static int ICardUpgrader_getStuffCardIdCount(HandleRef self) { return CU(self).Stuff.Count; }
   public static int ICardUpgrader_getMaxStuffCardIdCount(HandleRef self) { return 6; }
   public static IntPtr ICardUpgrader_getStuffCardId(HandleRef self, int i) { return i < 0 || i >= CU(self).Stuff.Count ? IntPtr.Zero : Id(CU(self).Stuff[i]); }
@@ -343,11 +342,11 @@ partial class EvdeRoCorePINVOKE {
   public static int ICardEvolver_getStuffCardInfoCount(HandleRef self) { return CE(self).Stuff.Count; }
   public static IntPtr ICardEvolver_getStuffCardInfo(HandleRef self, int i) { return i < 0 || i >= CE(self).Stuff.Count ? IntPtr.Zero : Ptr.Of(CE(self).Stuff[i]); }
   public static bool ICardEvolver_hasEvolveRelation(HandleRef self, HandleRef id) {
-    Entity c = UI(id) == null ? null : CardEvolver.Mine(UI(id).Value);
+    Entity c = UId(id) == null ? null : CardEvolver.Mine(UId(id).Value);
     return c != null && Core.Instance.CardEvolve.Data.Sub(c.Define.Name) != null;
   }
   public static bool ICardEvolver_isStuffCardComplete(HandleRef self, HandleRef id) {
-    Entity c = UI(id) == null ? null : CardEvolver.Mine(UI(id).Value);
+    Entity c = UId(id) == null ? null : CardEvolver.Mine(UId(id).Value);
     return c != null && !CardRules.EvolveStuff(Me.Cards, c).Exists(s => s.Value == null);
   }
   public static int ICardEvolver_preview(HandleRef self, HandleRef info) { return CE(self).Preview(V(info)); }
@@ -373,7 +372,7 @@ partial class EvdeRoCorePINVOKE {
 
   // the skill refresher
   static AutoSkillRefresher AR(HandleRef self) { return Ptr.To<AutoSkillRefresher>(self); }
-  public static void IAutoSkillRefresher_setTargetCardId(HandleRef self, HandleRef id) { AR(self).SetTarget(UI(id)); }
+  public static void IAutoSkillRefresher_setTargetCardId(HandleRef self, HandleRef id) { AR(self).SetTarget(UId(id)); }
   public static IntPtr IAutoSkillRefresher_getTargetCardId(HandleRef self) { return Id(AR(self).Target); }
   public static string IAutoSkillRefresher_getCurrentAutoSkill(HandleRef self) {
     Entity c = AR(self).Target == null || Me == null ? null : Me.Cards.Find(AR(self).Target.Value);

@@ -127,8 +127,8 @@ partial class EvdeRoCorePINVOKE {
 
   public static IntPtr getMySaleBagCtrler() { return Ptr.Of(Core.Instance.SaleBag); }
   public static IntPtr CCtrlerSaleBag_getContainer(HandleRef self) { return Ptr.Of(Me.SaleCards); }
-  public static int CCtrlerSaleBag_sell(HandleRef self, HandleRef id, int price) { return UI(id) == null ? 1 : SB(self).Sell(UI(id).Value, price); }
-  public static int CCtrlerSaleBag_unsell(HandleRef self, HandleRef id) { return UI(id) == null ? 1 : SB(self).Unsell(UI(id).Value); }
+  public static int CCtrlerSaleBag_sell(HandleRef self, HandleRef id, int price) { return UId(id) == null ? 1 : SB(self).Sell(UId(id).Value, price); }
+  public static int CCtrlerSaleBag_unsell(HandleRef self, HandleRef id) { return UId(id) == null ? 1 : SB(self).Unsell(UId(id).Value); }
   public static void CCtrlerSaleBag_registerListener(HandleRef self, HandleRef l) { Listen(SB(self).Listeners, l); }
   public static void CCtrlerSaleBag_unregisterListener(HandleRef self, HandleRef l) { SB(self).Listeners.Remove(Ptr.To<Director>(l)); }
   public static IntPtr new_ISaleBagListener() { return Ptr.Of(new Director()); }

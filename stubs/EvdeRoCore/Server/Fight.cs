@@ -196,10 +196,8 @@ using System;
 using System.Runtime.InteropServices;
 using EvdeRo.Native;
 
-/// <summary>A card's CardBaseInfo ctrler: its fight values are those of FightCard. No equipment is modelled yet.</summary>
+/// <summary>A card's CardBaseInfo ctrler: its fight values are those of FightCard.</summary>
 partial class EvdeRoCorePINVOKE {
-  static readonly Values noEquipAbilities = new Values();
-
   static FightCard FC(HandleRef self) {
     Ctrler c = Ptr.To<Ctrler>(self);
     return FightCard.Of(c.Entity.Define.Name, Math.Max(1, c.Property.Int("Level")), 0);
