@@ -54,7 +54,7 @@ public class BattleTests
         return root;
     }
 
-    // ---- J26: the map list, a map entered, and the map list's errors
+    // ---- the map list, a map entered, and the map list's errors
 
     internal class MapScene
     {
@@ -103,7 +103,7 @@ public class BattleTests
         return s;
     }
 
-    // J26: the categories and maps the player has reached, with its stars; a map entered leads to the team scene.
+    // The categories and maps the player has reached, with its stars; a map entered leads to the team scene.
     [Fact]
     public void MapList_ShowsReachedMapsWithStars_EnteringAMapOpensTheTeamScene()
     {
@@ -131,7 +131,7 @@ public class BattleTests
         Assert.Equal(EPVEType.ptNormal, EvdeRoCore.getCore().getPVE().getCurPVEType());
     }
 
-    // ---- J29: the fight scenes
+    // ---- the fight scenes
 
     class FightScene
     {
@@ -191,7 +191,7 @@ public class BattleTests
         EvdeRo.Native.Core.Instance.Players.Sync();
     }
 
-    // J29: the PVE fight: the replay of the team against the map's enemies plays to its end, then the result opens.
+    // The PVE fight: the replay of the team against the map's enemies plays to its end, then the result opens.
     [Fact]
     public void PveFight_PlaysTheTeamAgainstTheMapsEnemies_ThenOpensTheResult()
     {
@@ -236,7 +236,7 @@ public class BattleTests
         Assert.Equal(new[] { "Upgrade", "0", "" }, new[] { Application.loadedLevelName, LevelLoading.m_LoadParam, pve.getCurMap() });
     }
 
-    // ---- J30: the result scene
+    // ---- the result scene
 
     class ResultScene
     {
@@ -270,7 +270,7 @@ public class BattleTests
         return s;
     }
 
-    // J30: a won map shows its award, stars and spoils and the level the fight reached, and returns to its map list.
+    // A won map shows its award, stars and spoils and the level the fight reached, and returns to its map list.
     [Fact]
     public void Result_ShowsTheMapsAwardAndTheLevelUp_ReturnsToTheMapsCategory()
     {
@@ -357,7 +357,7 @@ public class BattleTests
         return dialog;
     }
 
-    // ---- J27: the event maps
+    // ---- the event maps
 
     class ActivityScene
     {
@@ -396,7 +396,7 @@ public class BattleTests
         return s;
     }
 
-    // J27: the open events with their entries left; an event map entered and fought takes one entry and gives its coin.
+    // The open events with their entries left; an event map entered and fought takes one entry and gives its coin.
     [Fact]
     public void EventMaps_ShowOpenEventsAndEntriesLeft_AFightTakesAnEntry()
     {
@@ -424,7 +424,7 @@ public class BattleTests
         Assert.Equal("No entries left today.", HintOf(login)());
     }
 
-    // ---- J31: the ladder
+    // ---- the ladder
 
     class LadderScene
     {
@@ -463,7 +463,7 @@ public class BattleTests
         return s;
     }
 
-    // J31: the ladder's lists; a won PK over the player above takes its place, and the prestige raises the knighthood.
+    // The ladder's lists; a won PK over the player above takes its place, and the prestige raises the knighthood.
     [Fact]
     public void Ladder_ListsThePlayers_AWonPKTakesTheHigherPlace()
     {
@@ -536,7 +536,7 @@ public class BattleTests
         Assert.Equal("PVPTopList", Application.loadedLevelName);
     }
 
-    // ---- J32: gank
+    // ---- gank
 
     internal class GankScene
     {
@@ -583,7 +583,7 @@ public class BattleTests
         return s;
     }
 
-    // J32: the raid's lobby and top list; a target of the round beaten in a fight scores the round.
+    // The raid's lobby and top list; a target of the round beaten in a fight scores the round.
     [Fact]
     public void Gank_ShowsTheTopListAndTheRoundsTargets_AWonFightScoresTheRound()
     {
@@ -651,7 +651,7 @@ public class BattleTests
         Assert.Equal("Opens in", s.Lobby.m_labClose.text);
     }
 
-    // ---- J33: rob
+    // ---- rob
 
     internal static RobUI RobPanel()
     {
@@ -666,7 +666,7 @@ public class BattleTests
         return rob;
     }
 
-    // J33: the players to rob with the coin each would give; a rob fought wins their coin or loses the player's.
+    // The players to rob with the coin each would give; a rob fought wins their coin or loses the player's.
     [Fact]
     public void Rob_ListsTargetsWithTheirCoin_AFightWinsTheTargetsCoinOrLosesOwn()
     {

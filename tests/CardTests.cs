@@ -223,7 +223,7 @@ public class CardTests
     }
 
     [Fact]
-    public void J25_Draw_ShowsThePrices_DrawsOneThenTenForGold_ThenAsksForGoldWhenItRunsOut()
+    public void Draw_ShowsThePrices_DrawsOneThenTenForGold_ThenAsksForGoldWhenItRunsOut()
     {
         LoginScene s = LogIn();
         DoorScene d = DoorScene.Open();
@@ -362,7 +362,7 @@ public class CardTests
     }
 
     [Fact]
-    public void J35_Upgrade_MainCardAndAutoSelectedStuff_PreviewThenUpgrade_TheStuffLeavesTheBag()
+    public void Upgrade_MainCardAndAutoSelectedStuff_PreviewThenUpgrade_TheStuffLeavesTheBag()
     {
         LoginScene s = LogIn();
         UpgradeScene u = UpgradeScene.Open("0");
@@ -394,7 +394,7 @@ public class CardTests
     }
 
     [Fact]
-    public void J36_Evolve_AFullLevelCardWithItsStuff_BecomesTheEvolvedCardInItsPlace()
+    public void Evolve_AFullLevelCardWithItsStuff_BecomesTheEvolvedCardInItsPlace()
     {
         LoginScene s = LogIn();
         UpgradeScene u = UpgradeScene.Open("1");
@@ -466,7 +466,7 @@ public class CardTests
     }
 
     [Fact]
-    public void J28_Team_AddsCardsWithinTheCost_SubmitsTheTeam_ThenGoesToTheEquipment()
+    public void Team_AddsCardsWithinTheCost_SubmitsTheTeam_ThenGoesToTheEquipment()
     {
         LoginScene s = LogIn();
         TeamScene t = TeamScene.Open();
@@ -524,7 +524,7 @@ public class CardTests
     }
 
     [Fact]
-    public void J22_SkillRefresh_PicksACard_DrawsANewAutoSkillForGold_ThenReplacesTheOldOne()
+    public void SkillRefresh_PicksACard_DrawsANewAutoSkillForGold_ThenReplacesTheOldOne()
     {
         LoginScene s = LogIn();
         AutoSkillRefresh r = RefreshPanel();
@@ -590,7 +590,7 @@ public class CardTests
     }
 
     [Fact]
-    public void J23_Market_ListsOthersCards_FiltersByQualityAndName_BuysOneForGold()
+    public void Market_ListsOthersCards_FiltersByQualityAndName_BuysOneForGold()
     {
         LoginScene s = LogIn();
         CardShopMarketUI m = MarketPanel("Knight,Knight", "Mage,Mage");
@@ -654,7 +654,7 @@ public class CardTests
     }
 
     [Fact]
-    public void J24_MySales_PutsACardOnTheMarketAtAPrice_CountsATrade_ThenTakesItBack()
+    public void MySales_PutsACardOnTheMarketAtAPrice_CountsATrade_ThenTakesItBack()
     {
         LoginScene s = LogIn();
         SaleScene t = SaleScene.Open();
@@ -691,7 +691,7 @@ public class CardTests
     }
 
     [Fact]
-    public void J34_Bag_ListsMyCards_ShowsACardsDetails_SellsTheAutoSelectedMonsterCardsForTheirPrice()
+    public void Bag_ListsMyCards_ShowsACardsDetails_SellsTheAutoSelectedMonsterCardsForTheirPrice()
     {
         LoginScene s = LogIn();
         BagScene b = BagScene.Open("0");

@@ -56,7 +56,7 @@ public class CityPanelTests
         return r;
     }
 
-    //---- J11 buildings
+    //---- buildings
 
     class Town
     {
@@ -109,7 +109,7 @@ public class CityPanelTests
     }
 
     [Fact]
-    public void J11_Buildings_UpgradeTheTownHall_ThenLevyItsCoin()
+    public void Buildings_UpgradeTheTownHall_ThenLevyItsCoin()
     {
         LoginScene s = Rogue();
         Town t = Town.Open();
@@ -140,7 +140,7 @@ public class CityPanelTests
     }
 
     [Fact]
-    public void J11_BusyQueueAndLevyCooling_AreSkippedForGold_AndNoBuildingPassesTheTownHall()
+    public void BusyQueueAndLevyCooling_AreSkippedForGold_AndNoBuildingPassesTheTownHall()
     {
         LoginScene s = Rogue();
         Town t = Town.Open();
@@ -183,7 +183,7 @@ public class CityPanelTests
         Assert.Equal(new[] { 28, 0 }, new[] { Base().Int("Gold"), EvdeRoCore.getMyPlayerBaseInfoCtrler().getLevyRemainderCoolingTime() });
     }
 
-    //---- J12 shop
+    //---- shop
 
     class ShopScene
     {
@@ -224,7 +224,7 @@ public class CityPanelTests
     }
 
     [Fact]
-    public void J12_Shop_ListsGoldAndGoods_AndBuysCardBagCellsForGold()
+    public void Shop_ListsGoldAndGoods_AndBuysCardBagCellsForGold()
     {
         LoginScene s = Rogue();
         ShopScene shop = ShopScene.Open();
@@ -242,7 +242,7 @@ public class CityPanelTests
     }
 
     [Fact]
-    public void J12_NoBuysLeft_GoldTooLittle_FullPower_AndGoldOnlyThroughTheStore()
+    public void NoBuysLeft_GoldTooLittle_FullPower_AndGoldOnlyThroughTheStore()
     {
         LoginScene s = Rogue();
         ShopScene shop = ShopScene.Open();
@@ -278,7 +278,7 @@ public class CityPanelTests
         Assert.Equal(new[] { "MainCity", "Shop" }, new[] { Application.loadedLevelName, LevelLoading.m_LoadParam });
     }
 
-    //---- J14 mail
+    //---- mail
 
     class MailScene
     {
@@ -321,7 +321,7 @@ public class CityPanelTests
     }
 
     [Fact]
-    public void J14_Mail_ReadTakeTheAttachment_ThenDelete()
+    public void Mail_ReadTakeTheAttachment_ThenDelete()
     {
         LoginScene s = Rogue();
         MailScene m = MailScene.Open();
@@ -353,7 +353,7 @@ public class CityPanelTests
     }
 
     [Fact]
-    public void J14_ACardNeedsRoomInTheBag_ATakenMailHasNothingMore_AndDeleteAllEmptiesTheBox()
+    public void ACardNeedsRoomInTheBag_ATakenMailHasNothingMore_AndDeleteAllEmptiesTheBox()
     {
         LoginScene s = Rogue();
         MailScene m = MailScene.Open();
@@ -376,10 +376,10 @@ public class CityPanelTests
         Assert.True(m.UI.m_lbNoMailHint.gameObject.activeSelf);
     }
 
-    //---- J15 notices
+    //---- notices
 
     [Fact]
-    public void J15_Notices_ANewOneComesIn_AndReadingALadderNoticeOpensTheLadder()
+    public void Notices_ANewOneComesIn_AndReadingALadderNoticeOpensTheLadder()
     {
         LoginScene s = Rogue();
         GameObject prefabs = Prefabs();
@@ -411,10 +411,10 @@ public class CityPanelTests
         LoginScene.Until(() => read.Int("State") == 1);
     }
 
-    //---- J16 prizes and gift codes
+    //---- prizes and gift codes
 
     [Fact]
-    public void J16_Prizes_ShowTheirProgress_TakeOne_AndGiftCodesGiveOnceOnly()
+    public void Prizes_ShowTheirProgress_TakeOne_AndGiftCodesGiveOnceOnly()
     {
         LoginScene s = Rogue();
         GameObject prefabs = Prefabs();
@@ -459,10 +459,10 @@ public class CityPanelTests
         Assert.Equal(new[] { 4000, 100 }, new[] { Base().Int("Coin"), Base().Int("Gold") });
     }
 
-    //---- J17 chat and broadcast
+    //---- chat and broadcast
 
     [Fact]
-    public void J17_Chat_SendsToEveryone_AnEmptyMessageIsNot_AndTheTickerShowsTheServersNews()
+    public void Chat_SendsToEveryone_AnEmptyMessageIsNot_AndTheTickerShowsTheServersNews()
     {
         LoginScene s = Rogue();
         GameObject city = new GameObject("MainUI");
@@ -506,7 +506,7 @@ public class CityPanelTests
         Assert.False(panel.gameObject.activeSelf);
     }
 
-    //---- J18 friends
+    //---- friends
 
     class FriendScene
     {
@@ -572,7 +572,7 @@ public class CityPanelTests
     }
 
     [Fact]
-    public void J18_Friends_ListsFriendsAsksAndSuggestions_AndAcceptingMakesAFriend()
+    public void Friends_ListsFriendsAsksAndSuggestions_AndAcceptingMakesAFriend()
     {
         LoginScene s = Rogue();
         FriendScene f = FriendScene.Open();
@@ -598,7 +598,7 @@ public class CityPanelTests
     }
 
     [Fact]
-    public void J18_RejectRemoveSearchAndAsk_AskingAFriendFails_AndTheBeanPoolEmpties()
+    public void RejectRemoveSearchAndAsk_AskingAFriendFails_AndTheBeanPoolEmpties()
     {
         LoginScene s = Rogue();
         FriendScene f = FriendScene.Open();

@@ -62,7 +62,7 @@ public class CityTests
     }
 
     [Fact]
-    public void J7_Story_TypesItsLines_AndTheLastClickGoesOnToCreateRole()
+    public void Story_TypesItsLines_AndTheLastClickGoesOnToCreateRole()
     {
         NewPlayer();
         GameObject go = new GameObject("Story");
@@ -152,7 +152,7 @@ public class CityTests
     }
 
     [Fact]
-    public void J8_CreateRole_ChoosesACardByTheRing_ATakenNameFails_ThenTheRoleIsMadeWithItsCard()
+    public void CreateRole_ChoosesACardByTheRing_ATakenNameFails_ThenTheRoleIsMadeWithItsCard()
     {
         LoginScene s = NewPlayer();
         RoleScene r = RoleScene.Open();
@@ -187,7 +187,7 @@ public class CityTests
     }
 
     [Fact]
-    public void J8_CreateRole_RefusesAnEmptyOrTooLongName_BeforeAskingTheServer()
+    public void CreateRole_RefusesAnEmptyOrTooLongName_BeforeAskingTheServer()
     {
         LoginScene s = NewPlayer();
         RoleScene r = RoleScene.Open();
@@ -205,7 +205,7 @@ public class CityTests
     static readonly Color Enabled = new Color(0f, 1f, 0f, 1f), Disabled = new Color(0.5f, 0.5f, 0.5f, 1f);
 
     [Fact]
-    public void J9_MainCity_OpensWhatThePlayersLevelReaches_HintsAtTheRest_AndALevelUpUnlocksMore()
+    public void MainCity_OpensWhatThePlayersLevelReaches_HintsAtTheRest_AndALevelUpUnlocksMore()
     {
         LoginScene s = LoggedIn("archer01", "secret02");
         GameObject main = new GameObject("pnlMain");
@@ -295,7 +295,7 @@ public class CityTests
     }
 
     [Fact]
-    public void J10_PlayerHud_ShowsThePlayer_AndFollowsEachChangeTheServerMakes()
+    public void PlayerHud_ShowsThePlayer_AndFollowsEachChangeTheServerMakes()
     {
         LoggedIn("knight01", "secret01");
         GameObject hud = new GameObject("pnlPlayerInfo");
@@ -377,7 +377,7 @@ public class CityTests
     }
 
     [Fact]
-    public void J13_Vip_ListsItsLevels_AndARiseInScorePopsTheUpgradeDialog()
+    public void Vip_ListsItsLevels_AndARiseInScorePopsTheUpgradeDialog()
     {
         LoginScene s = LoginScene.Connected();
         DialogUpgrade dialog = UpgradeDialog();
@@ -415,7 +415,7 @@ public class CityTests
     }
 
     [Fact]
-    public void J20_SoundAndMusicSwitches_AreSaved_AndTheMusicAndCardVoicesFollowThem()
+    public void SoundAndMusicSwitches_AreSaved_AndTheMusicAndCardVoicesFollowThem()
     {
         Core core = Game.Start();
         core.EnableSound = core.EnableMusic = true;
@@ -460,7 +460,7 @@ public class CityTests
     }
 
     [Fact]
-    public void J40_Popups_AnUnlockLeadsToItsScene_OrShowsItsHint_AndTheBagFullButtonsLeadOn()
+    public void Popups_AnUnlockLeadsToItsScene_OrShowsItsHint_AndTheBagFullButtonsLeadOn()
     {
         LoggedIn("knight01", "secret01");
         DialogUpgrade upgrade = UpgradeDialog();
@@ -531,7 +531,7 @@ public class CityTests
     }
 
     [Fact]
-    public void J41_Tutorial_StartsANewPlayerAtTheSavedStage_StepsOnToTheTriggerItShows()
+    public void Tutorial_StartsANewPlayerAtTheSavedStage_StepsOnToTheTriggerItShows()
     {
         LoginScene s = NewPlayer();
         RoleScene r = RoleScene.Open();
@@ -559,7 +559,7 @@ public class CityTests
     }
 
     [Fact]
-    public void J41_Tutorial_IsOverForAPlayerOfLevelThree()
+    public void Tutorial_IsOverForAPlayerOfLevelThree()
     {
         LoggedIn("archer01", "secret02");
         GameObject team;
@@ -572,7 +572,7 @@ public class CityTests
     }
 
     [Fact]
-    public void J19_Help_ShowsTheGuidePages_AndTheCardBookFiltersByType()
+    public void Help_ShowsTheGuidePages_AndTheCardBookFiltersByType()
     {
         LoggedIn("knight01", "secret01");
         CardSound voice = Add<CardSound>("CardSound", null);
@@ -645,7 +645,7 @@ public class CityTests
     }
 
     [Fact]
-    public void J10_PlayerInfo_CountsItsRedDots_AndItsDetailShowsTheTeamBagAndRanks()
+    public void PlayerInfo_CountsItsRedDots_AndItsDetailShowsTheTeamBagAndRanks()
     {
         LoggedIn("knight01", "secret01");
         GameObject block = new GameObject("pnlPlayerInfo");

@@ -164,7 +164,7 @@ public class EquipmentTests
     }
 
     [Fact]
-    public void J37_ArmourPutOnTheFirstCard_ShowsInItsSlot_AndAddsItsHPToTheCard()
+    public void ArmourPutOnTheFirstCard_ShowsInItsSlot_AndAddsItsHPToTheCard()
     {
         LoggedIn("knight01", "secret01");
         LevelLoading.LoadLevel("Equipment", "1");
@@ -204,7 +204,7 @@ public class EquipmentTests
     }
 
     [Fact]
-    public void J38_AWhetstoneEnhancesTheSword_ItsLevelRises_TheStoneIsUsedUp_AndTheCoinPaid()
+    public void AWhetstoneEnhancesTheSword_ItsLevelRises_TheStoneIsUsedUp_AndTheCoinPaid()
     {
         LoginScene login = LoggedIn("knight01", "secret01");
         Editor s = new Editor("0");
@@ -244,7 +244,7 @@ public class EquipmentTests
     }
 
     [Fact]
-    public void J39_AMissingSpearPieceRentedFromAFriend_ThenTheSpearForged()
+    public void AMissingSpearPieceRentedFromAFriend_ThenTheSpearForged()
     {
         LoginScene login = LoggedIn("knight01", "secret01");
         Editor s = new Editor("1");

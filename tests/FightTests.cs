@@ -3,7 +3,7 @@ using Xunit;
 
 public class FightTests
 {
-    // J42: the fight sandbox scene, its prefabs kept under an inactive holder as a scene keeps them out of play.
+    // The fight sandbox scene, its prefabs kept under an inactive holder as a scene keeps them out of play.
     [Fact]
     public void Sandbox_ArrowsPickTheSkill_AttackPlaysItOnAnEnemy_RecycleEmptiesThePool()
     {

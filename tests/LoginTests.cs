@@ -14,7 +14,7 @@ public class LoginTests
     }
 
     [Fact]
-    public void J1_Start_RedirectsAndShowsTheLoginPanel_WithTheRememberedAccountAndServer()
+    public void Start_RedirectsAndShowsTheLoginPanel_WithTheRememberedAccountAndServer()
     {
         LoginScene s = LoginScene.Connected("knight01", "secret01", "Server 3");
 
@@ -27,7 +27,7 @@ public class LoginTests
     }
 
     [Fact]
-    public void J1_RedirectFailOffersRetry_NewerServerOffersUpdate_TooOldOneForcesIt()
+    public void RedirectFailOffersRetry_NewerServerOffersUpdate_TooOldOneForcesIt()
     {
         LoginScene s = LoginScene.Open(0);
         LoginScene.Server.Online = false;
@@ -51,7 +51,7 @@ public class LoginTests
     }
 
     [Fact]
-    public void J2_ChooseServer_ByCategoryAndItem_ThenByTheRecentServer()
+    public void ChooseServer_ByCategoryAndItem_ThenByTheRecentServer()
     {
         LoginScene s = LoginScene.Connected();
         NGUITools.SetActive(s.PnlSelectServer.gameObject, true);
@@ -74,7 +74,7 @@ public class LoginTests
     }
 
     [Fact]
-    public void J3_Login_WrongPasswordFails_TheRightOneEntersMainCityAndIsRemembered()
+    public void Login_WrongPasswordFails_TheRightOneEntersMainCityAndIsRemembered()
     {
         LoginScene s = LoginScene.Connected("knight01", "secret01", "Server 2");
         Assert.Equal("knight01", s.Account.text);
@@ -89,7 +89,7 @@ public class LoginTests
     }
 
     [Fact]
-    public void J3_QuickLogin_RegistersThisMachineOnTheFirstFail_AndANewPlayerStartsTheStory()
+    public void QuickLogin_RegistersThisMachineOnTheFirstFail_AndANewPlayerStartsTheStory()
     {
         LoginScene s = LoginScene.Connected();
         s.Click("BtnQuick");
@@ -101,7 +101,7 @@ public class LoginTests
     }
 
     [Fact]
-    public void J4_Register_ATakenAccountFails_ANewOneLogsInToTheStory()
+    public void Register_ATakenAccountFails_ANewOneLogsInToTheStory()
     {
         LoginScene s = LoginScene.Connected();
         NGUITools.SetActive(s.PnlRegist.gameObject, true);
@@ -119,7 +119,7 @@ public class LoginTests
     [Theory]
     [InlineData(1001)]
     [InlineData(1002)]
-    public void J5_PlatformSignIn_OpensTheLoginPanel_ThenLogsThePlatformAccountIn(int market)
+    public void PlatformSignIn_OpensTheLoginPanel_ThenLogsThePlatformAccountIn(int market)
     {
         LoginScene s = LoginScene.Open(market);
         LoginScene.Until(() => s.PnlLogin.gameObject.activeSelf);
@@ -145,7 +145,7 @@ public class LoginTests
     }
 
     [Fact]
-    public void J6_AboutOpensAndCloses_GamePostShowsItsNoticeOnce()
+    public void AboutOpensAndCloses_GamePostShowsItsNoticeOnce()
     {
         LoginScene s = LoginScene.Connected();
         s.Ctrl.SendMessage("OnAbout");
@@ -169,7 +169,7 @@ public class LoginTests
     }
 
     [Fact]
-    public void J21_SwitchAccount_BackToLoginLoggedOut_AndEscapeAsksToQuit()
+    public void SwitchAccount_BackToLoginLoggedOut_AndEscapeAsksToQuit()
     {
         LoginScene s = LoginScene.Connected();
         s.LogIn("knight01", "secret01", "MainCity");
@@ -190,7 +190,7 @@ public class LoginTests
     }
 
     [Fact]
-    public void J21_NetworkDisconnect_SendsTheGameBackToLoginLoggedOut()
+    public void NetworkDisconnect_SendsTheGameBackToLoginLoggedOut()
     {
         LoginScene s = LoginScene.Connected();
         s.LogIn("archer01", "secret02", "MainCity");
